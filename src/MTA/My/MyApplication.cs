@@ -1,0 +1,6 @@
+namespace MTA.My
+{
+    partial class MyApplication
+    {
+    }
+}
