@@ -15,7 +15,7 @@ using System.Xml;
 namespace MTA
 {
   [StandardModule]
-  static class Module1
+  static partial class Module1
   {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void Run(string[] args)

@@ -7,6 +7,6 @@ namespace MTA.My {
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     [Microsoft.VisualBasic.HideModuleNameAttribute()]
-    internal static partial class MyApplication {
+    internal partial class MyApplication {
     }
 }
