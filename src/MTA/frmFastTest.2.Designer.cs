@@ -27,37 +27,6 @@ namespace MTA
         //Required by the Windows Form Designer
 
         private System.ComponentModel.IContainer components;
-        public System.Windows.Forms.Panel Panel0;
-        public System.Windows.Forms.Panel Panel1;
-        internal System.Windows.Forms.Label Label1;
-        internal System.Windows.Forms.Label Label2;
-        internal System.Windows.Forms.Label Label3;
-        public System.Windows.Forms.TextBox txbxTitle;
-        public System.Windows.Forms.TextBox txbxICD10;
-        public System.Windows.Forms.TextBox txbxICD9;
-        internal System.Windows.Forms.Label Label4;
-        public System.Windows.Forms.TextBox txbxLink;
-        internal System.Windows.Forms.Label lbllink;
-        private System.Windows.Forms.ToolTip ToolTip1;
-        private System.Windows.Forms.PictureBox PictureBox1;
-        public System.Windows.Forms.RichTextBox txbxDescription;
-        public System.Windows.Forms.Button btnLinkTest;
-        public System.Windows.Forms.Panel Panel2;
-        public System.Windows.Forms.BindingNavigator BindingNavigator1;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorAddNewItem;
-        public System.Windows.Forms.ToolStripLabel BindingNavigatorCountItem;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorMoveFirstItem;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorMovePreviousItem;
-        public System.Windows.Forms.ToolStripSeparator BindingNavigatorSeparator;
-        public System.Windows.Forms.ToolStripTextBox BindingNavigatorPositionItem;
-        public System.Windows.Forms.ToolStripSeparator BindingNavigatorSeparator1;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorMoveNextItem;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorMoveLastItem;
-        public System.Windows.Forms.ToolStripSeparator BindingNavigatorSeparator2;
-        public System.Windows.Forms.DataGridView DataGridView1;
-        public System.Windows.Forms.ToolStripButton BindingNavigatorDeleteItem;
-        public System.Windows.Forms.ProgressBar prgbx;
-        private System.Windows.Forms.PictureBox PictureBox2;
 
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.  

@@ -1,7 +1,6 @@
 using MTA.My;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using RustemSoftChart;
 using System;
 using System.Data;
 using System.Drawing;

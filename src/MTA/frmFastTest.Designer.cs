@@ -1,58 +1,7 @@
 namespace MTA {
     using Microsoft.VisualBasic.CompilerServices;
 
-    [DesignerGenerated()]
     public partial class frmFastTest : System.Windows.Forms.Form {
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel _Panel0;
-        private System.Windows.Forms.Panel _Panel1;
-        private System.Windows.Forms.ToolTip _ToolTip1;
-        private System.Windows.Forms.PictureBox _PictureBox1;
-        private System.Windows.Forms.Panel _Panel2;
-        private System.Windows.Forms.DataGridView _DataGridView1;
-        private System.Windows.Forms.BindingNavigator _BindingNavigator1;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorAddNewItem;
-        private System.Windows.Forms.ToolStripLabel _BindingNavigatorCountItem;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorMoveFirstItem;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorMovePreviousItem;
-        private System.Windows.Forms.ToolStripSeparator _BindingNavigatorSeparator;
-        private System.Windows.Forms.ToolStripTextBox _BindingNavigatorPositionItem;
-        private System.Windows.Forms.ToolStripSeparator _BindingNavigatorSeparator1;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorMoveNextItem;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorMoveLastItem;
-        private System.Windows.Forms.ToolStripSeparator _BindingNavigatorSeparator2;
-        private System.Windows.Forms.ToolStripButton _BindingNavigatorDeleteItem;
-        private System.Windows.Forms.RichTextBox _txbxDescription;
-        private System.Windows.Forms.Label _Label4;
-        private System.Windows.Forms.TextBox _txbxICD10;
-        private System.Windows.Forms.TextBox _txbxICD9;
-        private System.Windows.Forms.TextBox _txbxTitle;
-        private System.Windows.Forms.Label _Label3;
-        private System.Windows.Forms.Label _Label2;
-        private System.Windows.Forms.Label _Label1;
-        private System.Windows.Forms.Button _btnLinkTest;
-        private System.Windows.Forms.TextBox _txbxLink;
-        private System.Windows.Forms.Label _lbllink;
-        private System.Windows.Forms.ProgressBar _prgbx;
-        private System.Windows.Forms.PictureBox _PictureBox2;
-        private System.Windows.Forms.MenuStrip _MenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem _FileMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem _mnItSaveData;
-        private System.Windows.Forms.ToolStripMenuItem _mnItAdd;
-        private System.Windows.Forms.ToolStripMenuItem _mnItEdit;
-        private System.Windows.Forms.ToolStripMenuItem _ToolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem _mnItAnalyze;
-        private System.Windows.Forms.ToolStripSeparator _ToolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem _mnItSaveReserve;
-        private System.Windows.Forms.ToolStripMenuItem _mnItRestoreReserve;
-        private System.Windows.Forms.ToolStripSeparator _ToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem _mnItExit;
-        private System.Windows.Forms.ToolStripMenuItem _ToolsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem _TestEditFormToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem _AnalyzeReportToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem _LaboratorySettingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem _ApplyDefaultSettingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator _ToolStripMenuItem6;
         private System.Windows.Forms.ToolStripMenuItem _AllDisordersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem _HelpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem _mnItHelp;
@@ -123,17 +72,6 @@ namespace MTA {
             GotFocus += frmFastTest_GotFocus;
             Column2 = new System.Windows.Forms.DataGridViewButtonColumn();
             InitializeComponent();
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing) {
-            try {
-                if ((disposing && (components != null))) {
-                    components.Dispose();
-                }
-            } finally {
-                base.Dispose(disposing);
-            }
         }
     }
 }

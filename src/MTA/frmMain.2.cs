@@ -8,7 +8,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using RustemSoftChart;
 
 namespace MTA
 {

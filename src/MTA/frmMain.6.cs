@@ -1,7 +1,6 @@
 namespace MTA {
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
-    using RustemSoftChart;
     using System;
     using System.Data.OleDb;
     using System.Diagnostics;

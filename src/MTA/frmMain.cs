@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using RustemSoftChart;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

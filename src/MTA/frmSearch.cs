@@ -21,7 +21,6 @@ namespace MTA
             __ENCAddToList(this);
             InitializeComponent();
         }
-        [DebuggerNonUserCode()]
         private static List<WeakReference> __ENCList = new List<WeakReference>();
 
         [DebuggerNonUserCode()]

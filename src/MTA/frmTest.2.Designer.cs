@@ -6,7 +6,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MTA
 {
-    [DesignerGenerated()]
     public partial class frmTest : System.Windows.Forms.Form
     {
 

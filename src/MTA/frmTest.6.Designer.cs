@@ -3,7 +3,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MTA
 {
-    [DesignerGenerated()]
     public partial class frmTest : System.Windows.Forms.Form
     {
         internal virtual System.Windows.Forms.Label lblAddNewTestProcedure7

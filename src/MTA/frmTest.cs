@@ -1,8 +1,5 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Rustem;
-using Rustem.ChartUtility;
-using Rustem.Database;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;

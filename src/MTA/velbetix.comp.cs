@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 namespace MTA
 {
-    [Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
     public partial class frmTest : Form
     {
         /// <summary>
@@ -363,9 +362,6 @@ namespace MTA
         private Label _lbl5_8;
         private Label _lbl5_9;
         private TextBox _txt5_4_24;
-        private Button _btnCBC;
-        private Button _btnPrenat;
-        private Button _btnObstetr;
         /// <summary>
         /// Each picker's Value carries a full date and time whatever its display Format. Only the
         /// part a picker displays is the part the user edited.
@@ -414,13 +410,6 @@ namespace MTA
         /// </summary>
         private ToolTip _ToolTip1;
         private TabPage _TabPage36;
-        private Label _lblOtherTestsPanel;
-        private Label _lblAddNewTestProcedure36;
-        private Label _lblAddNewTestProcedure32;
-        private Label _lblAddNewTestProcedure33;
-        private Label _lblAddNewTestProcedure34;
-        private Label _lblAddNewTestProcedure35;
-        private Label _lblAddNewTestProcedure8;
         private Label _lblAddNewTestProcedure7;
         private Label _lblAddNewTestProcedure6;
         private Label _lblAddNewTestProcedure9;
