@@ -7,8 +7,21 @@ namespace MTA
     // SKELETON (issue 7): frmFastTest's missing members.
     public partial class frmFastTest : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Finds the control of this name anywhere below the parent (depth first), or returns
+        /// Nothing when there is none.
+        /// </summary>
         public Control getControlByName(ref object parent, string name)
         {
+            foreach (Control ctl in ((Control)parent).Controls)
+            {
+                if (ctl.Name == name)
+                    return ctl;
+                object child = ctl;
+                Control found = getControlByName(ref child, name);
+                if (found != null)
+                    return found;
+            }
             return null;
         }
 
