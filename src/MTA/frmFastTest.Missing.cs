@@ -178,16 +178,7 @@ namespace MTA
                     }
                 }
                 TestRow["Date"] = GlobModl.TestDateTime;
-                try
-                {
-                    FileSystem.Kill(GlobModl.TempDir + "\\" + ID + ".xml");
-                }
-                catch (Exception ex)
-                {
-                    ProjectData.SetProjectError(ex);
-                    ProjectData.ClearProjectError();
-                }
-                dsTests.WriteXml(GlobModl.TempDir + "\\" + ID + ".xml");
+                WriteTempFile(dsTests, ID + ".xml");
 
                 if (GlobModl.SymptomsUse)
                 {
@@ -276,7 +267,7 @@ namespace MTA
             disorder["F3"] = MyProject.Forms.frmMain.Encrypt(txbxICD9.Text.Trim(), reversed, ID);
             disorder["F4"] = MyProject.Forms.frmMain.Encrypt(txbxICD10.Text.Trim(), GlobModl.CryptPassword, ID);
             disorder["F5"] = MyProject.Forms.frmMain.Encrypt(txbxLink.Text.Trim(), reversed, ID);
-            WriteUserData(disorders, "MTA102.dat");
+            WriteTempFile(disorders, "MTA102.dat");
 
             DataSet tests = ReadUserData("MTA103.dat", "MTA003.dat");
             RemoveDisorderRows(tests.Tables[0]);
@@ -313,7 +304,7 @@ namespace MTA
                 test["F6"] = MyProject.Forms.frmMain.Encrypt(comment, GlobModl.CryptPassword, ID);
                 tests.Tables[0].Rows.Add(test);
             }
-            WriteUserData(tests, "MTA103.dat");
+            WriteTempFile(tests, "MTA103.dat");
 
             if (GlobModl.SymptomsUse)
             {
@@ -327,7 +318,7 @@ namespace MTA
                     symptom["F2"] = MyProject.Forms.frmMain.Encrypt(Conversions.ToString(DataGridView1.Rows[s].Cells["F2"].Value), GlobModl.CryptPassword, "1");
                     symptoms.Tables[0].Rows.Add(symptom);
                 }
-                WriteUserData(symptoms, "MTA104.dat");
+                WriteTempFile(symptoms, "MTA104.dat");
             }
             AddNew = false;
             Text = "Edit " + txbxTitle.Text + " Disorder";
@@ -361,7 +352,8 @@ namespace MTA
             return ds;
         }
 
-        private void WriteUserData(DataSet ds, string file)
+        // Writes a file of TempDir whole (the old one is deleted first).
+        private void WriteTempFile(DataSet ds, string file)
         {
             try
             {
