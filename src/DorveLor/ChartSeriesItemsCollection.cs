@@ -8,7 +8,6 @@ namespace DorveLor
     using System.ComponentModel;
     using System.ComponentModel.Design.Serialization;
     using System.Web.UI;
-    using DorveLor.CollectionEditor;
 	
 
     /// <summary>
