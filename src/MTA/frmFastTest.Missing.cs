@@ -229,8 +229,9 @@ namespace MTA
         /// <summary>
         /// Writes the user's disorder as the form's Load and the analysis read it back: MTA102.dat
         /// holds its title, description, ICD-9, ICD-10 and link (F1, F3 and F5 with the reversed
-        /// password), MTA103.dat one row per test (F4 the expected result: Low, High, Normal,
-        /// Positive, Negative or the value; F6 the comment), MTA104.dat its symptoms. Each text is
+        /// password), MTA103.dat one row per test (F1 the procedure ID, F2 its name, F4 the
+        /// expected result: Low, High, Normal, Positive, Negative or the value, F6 the comment),
+        /// MTA104.dat its symptoms (F1 the symptom ID, F2 its name). Each text is
         /// encrypted with the disorder ID. A new disorder takes the next free "nX" ID; files
         /// missing yet are made with the columns of MTA002/MTA003.
         /// </summary>
@@ -274,10 +275,10 @@ namespace MTA
             foreach (Control row in Panel1.Controls)
             {
                 Control box = RowValueControl(row);
-                if (box == null)
-                    continue;
                 string i = Strings.Mid(row.Name, 3);
-                string value = RowValue(row, box);
+                string value = box == null ? "" : RowValue(row, box);
+                if (value == "")
+                    continue;
                 string level = value;
                 object r = row;
                 if (box.Name == "txt" + i)
@@ -298,9 +299,9 @@ namespace MTA
                 test["F0"] = ID;
                 test["F1"] = box.Tag.ToString().Trim();
                 test["F2"] = MyProject.Forms.frmMain.Encrypt(getControlByName(ref cb, "cb" + i).Text.Trim(), GlobModl.CryptPassword, ID);
-                test["F3"] = MyProject.Forms.frmMain.Encrypt(value, GlobModl.CryptPassword, ID);
+                test["F3"] = string.Empty;
                 test["F4"] = MyProject.Forms.frmMain.Encrypt(level, GlobModl.CryptPassword, ID);
-                test["F5"] = MyProject.Forms.frmMain.Encrypt("", GlobModl.CryptPassword, ID);
+                test["F5"] = string.Empty;
                 test["F6"] = MyProject.Forms.frmMain.Encrypt(comment, GlobModl.CryptPassword, ID);
                 tests.Tables[0].Rows.Add(test);
             }

@@ -10,8 +10,8 @@ namespace MTA
     /// <summary>
     /// The symptom picker of the test forms. Symptom comes in as the row's "ID|name" (or empty)
     /// and goes out as the ticked symptoms, "ID|name" joined by "^", or empty when cancelled. The
-    /// list is GlobModl.tblSymptoms (F1 the symptom's ID, F3 its name or a synonym), filtered by
-    /// the text typed above it.
+    /// list is GlobModl.tblSymptoms (F1 the symptom's name, F2 its ID, F3 its name or a synonym,
+    /// which leads to the symptom itself), filtered by the text typed above it.
     /// </summary>
     public partial class frmSymptoms : Form
     {
@@ -66,10 +66,10 @@ namespace MTA
             List<string> shown = new List<string>();
             foreach (DataRowView row in view)
             {
-                string item = row["F1"].ToString().Trim() + "|" + row["F3"].ToString().Trim();
-                if (row["F3"].ToString().Trim() != "" && Strings.InStr(row["F3"].ToString(), txtSearch.Text.Trim(), CompareMethod.Text) > 0 && !shown.Contains(item))
+                string item = row["F2"].ToString().Trim() + "|" + row["F1"].ToString().Trim();
+                if (row["F3"].ToString().Trim() != "" && Strings.InStr(row["F3"].ToString(), txtSearch.Text.Trim(), CompareMethod.Text) > 0 && !shown.Contains(item + row["F3"].ToString()))
                 {
-                    shown.Add(item);
+                    shown.Add(item + row["F3"].ToString());
                     lstSymptoms.Items.Add(new ComboboxItem { Text = row["F3"].ToString().Trim(), Value = item }, ticked.Contains(item));
                 }
             }
