@@ -769,12 +769,14 @@ namespace MTA
                     dateColumn.DataPropertyName = "Date";
                     // Date and F1 are bound but hidden, so each grid row keeps its date and
                     // symptom ID while only the symptom text shows.
-                    dateColumn.Width = 1;
+                    // The narrowest a column may be (its MinimumWidth); 1 throws.
+                    dateColumn.Width = 5;
                     grid.Columns.Add(dateColumn);
                     DataGridViewTextBoxColumn idColumn = new DataGridViewTextBoxColumn();
                     idColumn.Name = "F1";
                     idColumn.DataPropertyName = "F1";
-                    idColumn.Width = 1;
+                    // The narrowest a column may be (its MinimumWidth); 1 throws.
+                    idColumn.Width = 5;
                     grid.Columns.Add(idColumn);
                     Column2.Name = "F2";
                     Column2.DataPropertyName = "F2";
