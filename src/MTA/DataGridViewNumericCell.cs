@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using CYRODOR.DataGridViewColumns;
 
 namespace MTA
 {
@@ -242,11 +243,11 @@ namespace MTA
                             // also match inside a longer parameter name.
                             if (!(theSub == null) & Strings.InStr(parameterNames, theEvent.Name, CompareMethod.Binary) > 0)
                             {
-                                var Handler = new ColumnEventRelay(theColumn, "box_" + theEvent.Name);
+                                var Handler = new BoxEventRelay(theColumn, "box_" + theEvent.Name);
                                 // Every relayed event is bound as a plain EventHandler. An event
                                 // whose delegate type differs throws here, and that throw is
                                 // swallowed, so the event stays unwired.
-                                theEvent.AddEventHandler(theEditingControl, new EventHandler(Handler.se));
+                                theEvent.AddEventHandler(theEditingControl, new EventHandler(Handler.Relay));
                             }
                         }
                         catch (Exception ex9)

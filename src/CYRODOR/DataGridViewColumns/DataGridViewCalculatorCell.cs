@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using MTA.DataGridViewColumns;
 using System.Drawing;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using System.Data;
 
 namespace CYRODOR.DataGridViewColumns
@@ -33,7 +35,7 @@ namespace CYRODOR.DataGridViewColumns
                 {
                     // The new column is discarded at once; the cast below fails for any other
                     // column type and falls to the outer catch.
-                    var C = new CYRODOR.DataGridViewColumns.DataGridViewCalculatorColumn();
+                    var C = new MTA.DataGridViewColumns.DataGridViewCalculatorColumn();
                     C = (DataGridViewCalculatorColumn)OwningColumn;
 
                     if ((C.CurrencySymbol != String.Empty))
@@ -90,7 +92,7 @@ namespace CYRODOR.DataGridViewColumns
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewCalculatorEditingControl ctl = (DataGridViewCalculatorEditingControl)DataGridView.EditingControl;
 
-            var C = new CYRODOR.DataGridViewColumns.DataGridViewCalculatorColumn();
+            var C = new MTA.DataGridViewColumns.DataGridViewCalculatorColumn();
             C = (DataGridViewCalculatorColumn)OwningColumn;
 
             //Copy all properties from the column's box

@@ -1,6 +1,7 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System.Drawing;
 using System.Windows.Forms;
+using MTA.DataGridViewColumns;
 using System.Reflection;
 using Microsoft.VisualBasic;
 namespace CYRODOR.DataGridViewColumns
@@ -160,10 +161,10 @@ namespace CYRODOR.DataGridViewColumns
                         // name contained in a longer collected name also matches.
                         if (!ReferenceEquals(m, null) & Strings.InStr(assignString, @event.Name, Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                         {
-                            var d = new EventForwarder(column, "box_" + @event.Name);
+                            var d = new BoxEventRelay(column, "box_" + @event.Name);
                             // Handlers are always built as EventHandler; an event of any other
                             // delegate type fails here and is skipped.
-                            @event.AddEventHandler(editingControl, new System.EventHandler(d.se));
+                            @event.AddEventHandler(editingControl, new System.EventHandler(d.Relay));
                         }
                     }
                     catch (System.Exception ex)

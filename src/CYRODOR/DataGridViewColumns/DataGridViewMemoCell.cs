@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using MTA.DataGridViewColumns;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace CYRODOR.DataGridViewColumns
 {
@@ -24,7 +26,7 @@ namespace CYRODOR.DataGridViewColumns
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewMemoEditingControl ctl = (DataGridViewMemoEditingControl)DataGridView.EditingControl;
 
-            var C = new CYRODOR.DataGridViewColumns.DataGridViewMemoColumn();
+            var C = new MTA.DataGridViewColumns.DataGridViewMemoColumn();
             // The new column is thrown away; the cast throws if this cell sits in any other column
             // type.
             C = (DataGridViewMemoColumn)OwningColumn;

@@ -3,6 +3,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Globalization;
 using System.Windows.Forms;
+using MTA;
 
 namespace CYRODOR.DataGridViewColumns
 {

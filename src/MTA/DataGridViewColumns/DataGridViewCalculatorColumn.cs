@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using CYRODOR.DataGridViewColumns;
 
 namespace MTA.DataGridViewColumns
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using CYRODOR.DataGridViewColumns;
 
 
 namespace MTA.DataGridViewColumns

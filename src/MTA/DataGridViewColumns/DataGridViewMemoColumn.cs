@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using CYRODOR.DataGridViewColumns;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace MTA.DataGridViewColumns

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using DtBase.Convert;
-using DtBase.Tools;
 
 namespace MTA.DataGridViewColumns
 {
