@@ -12,7 +12,7 @@ namespace MTA
 {
     namespace DataGridViewColumns
     {
-        public class DataGridViewNumericCell : DataGridViewTextBoxCell
+        public class DataGridViewNumericCell : DataGridViewBoxCell
         {
             private string DecimalSeparator;
         

@@ -9,7 +9,7 @@ using System.Data;
 
 namespace CYRODOR.DataGridViewColumns
 {
-    public class DataGridViewCalculatorCell: DataGridViewTextBoxCell
+    public class DataGridViewCalculatorCell: DataGridViewBoxCell
     {
 
         private String DecimalSeparator;

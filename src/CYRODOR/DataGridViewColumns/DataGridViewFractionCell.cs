@@ -6,7 +6,7 @@ using System.Reflection;
 using Microsoft.VisualBasic;
 namespace CYRODOR.DataGridViewColumns
 {
-    public class DataGridViewFractionCell : System.Windows.Forms.DataGridViewTextBoxCell
+    public class DataGridViewFractionCell : DataGridViewBoxCell
     {
         public DataGridViewFractionCell() : base()
         {

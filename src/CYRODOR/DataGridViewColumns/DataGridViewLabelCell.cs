@@ -7,7 +7,7 @@ namespace CYRODOR.DataGridViewColumns
     /// Cell of the Label column: its text is shown, while it is edited, in a Label set like the
     /// column's box; the label's text is what the cell keeps.
     /// </summary>
-    public class DataGridViewLabelCell : DataGridViewTextBoxCell
+    public class DataGridViewLabelCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewLabelEditingControl);
         public override Type ValueType => typeof(string);

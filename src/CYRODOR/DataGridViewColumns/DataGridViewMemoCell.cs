@@ -10,7 +10,7 @@ namespace CYRODOR.DataGridViewColumns
     /// <summary>
     /// Text cell for longer strings, edited with the memo editing control and stored as string.
     /// </summary>
-    public class DataGridViewMemoCell: DataGridViewTextBoxCell
+    public class DataGridViewMemoCell: DataGridViewBoxCell
     {
         //ctor
         public DataGridViewMemoCell()

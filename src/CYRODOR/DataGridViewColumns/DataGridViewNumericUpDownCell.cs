@@ -8,7 +8,7 @@ namespace CYRODOR.DataGridViewColumns
     /// Number cell of the NumericUpDown column: edited in a NumericUpDown with the range, step
     /// and decimal places of the column's box.
     /// </summary>
-    public class DataGridViewNumericUpDownCell : DataGridViewTextBoxCell
+    public class DataGridViewNumericUpDownCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewNumericUpDownEditingControl);
         public override Type ValueType => typeof(decimal);

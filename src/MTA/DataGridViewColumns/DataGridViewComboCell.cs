@@ -9,7 +9,7 @@ namespace MTA.DataGridViewColumns
     /// Cell of the Combo column: it holds the ValueMember value of the row chosen and shows that
     /// row's DisplayMember from the column's Combo; it is edited in a Combo set like the column's.
     /// </summary>
-    public class DataGridViewComboCell : DataGridViewTextBoxCell
+    public class DataGridViewComboCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewComboEditingControl);
         public override Type ValueType => typeof(string);

@@ -9,7 +9,7 @@ namespace MTA.DataGridViewColumns
     /// Date cell of the DateTime column: shows its date by the column's DateTimeDisplayFormat
     /// and edits it in a DateTimeBox set like the column's box.
     /// </summary>
-    public class DataGridViewDateTimeCell : DataGridViewTextBoxCell
+    public class DataGridViewDateTimeCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewDateTimeEditingControl);
         public override Type ValueType => typeof(DateTime);

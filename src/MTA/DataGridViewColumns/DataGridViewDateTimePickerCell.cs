@@ -11,7 +11,7 @@ namespace MTA.DataGridViewColumns
     /// DateTimeDisplayFormat and DelimiterChar and edits it with a DateTimePicker set like the
     /// column's box, in the column's DateTimeEditFormat.
     /// </summary>
-    public class DataGridViewDateTimePickerCell : DataGridViewTextBoxCell
+    public class DataGridViewDateTimePickerCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewDateTimePickerEditingControl);
         public override Type ValueType => typeof(DateTime);

@@ -9,7 +9,7 @@ namespace MTA.DataGridViewColumns
     /// Cell of the DomainUpDown column: edits its text in a DomainUpDown that offers the items
     /// of the column's box, or else the DisplayMember values of the column's DataSource table.
     /// </summary>
-    public class DataGridViewDomainUpDownCell : DataGridViewTextBoxCell
+    public class DataGridViewDomainUpDownCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewDomainUpDownEditingControl);
         public override Type ValueType => typeof(string);
@@ -29,6 +29,7 @@ namespace MTA.DataGridViewColumns
                     ctl.Items.Add(Convert.ToString(row[C.DisplayMember]));
             }
             ctl.Text = Convert.ToString(GetValue(rowIndex));
+            ctl.SelectedIndex = ctl.Items.IndexOf(ctl.Text);
             ctl.EditingControlValueChanged = false;
         }
     }

@@ -8,7 +8,7 @@ namespace MTA.DataGridViewColumns
     /// Cell of the MaskedTextBox column: edits its text through a MaskedTextBox with the mask
     /// and settings of the column's box; the grid hands the text to the editor.
     /// </summary>
-    public class DataGridViewMaskedTextBoxCell : DataGridViewTextBoxCell
+    public class DataGridViewMaskedTextBoxCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewMaskedTextBoxEditingControl);
         public override Type ValueType => typeof(string);

@@ -59,7 +59,7 @@ namespace MTA.DataGridViewColumns
             {
                 if (value is string)
                 {
-                    value = Conversions.ToString(value);
+                    Text = Conversions.ToString(value);
                 }
             }
         }

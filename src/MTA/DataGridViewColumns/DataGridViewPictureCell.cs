@@ -11,7 +11,7 @@ namespace MTA.DataGridViewColumns
     /// (with or without its extension); the cell and its PictureBox editor show that picture,
     /// and the value stays as text where there is no such file.
     /// </summary>
-    public class DataGridViewPictureCell : DataGridViewTextBoxCell
+    public class DataGridViewPictureCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewPictureEditingControl);
         public override Type ValueType => typeof(string);

@@ -10,7 +10,7 @@ namespace MTA.DataGridViewColumns
     /// Time cell of the TimeUpDown column: shows its time by the column's TimeDisplayFormat and
     /// edits it in a TimeUpDownBox set like the column's box.
     /// </summary>
-    public class DataGridViewTimeUpDownCell : DataGridViewTextBoxCell
+    public class DataGridViewTimeUpDownCell : DataGridViewBoxCell
     {
         public override Type EditType => typeof(DataGridViewTimeUpDownEditingControl);
         public override Type ValueType => typeof(DateTime);
