@@ -36,7 +36,7 @@ public class CalculatorBox : TextBox
             }
             if (DecimalLength >= 0)
             {
-                result = Math.Round(result, DecimalLength);
+                result = Math.Round(result, DecimalLength, MidpointRounding.AwayFromZero);
             }
             Text = result.ToString(CultureInfo.CurrentCulture).Replace(sep, DelimiterChar);
             SelectionStart = Text.Length;
