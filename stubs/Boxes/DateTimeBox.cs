@@ -27,6 +27,14 @@ namespace AnyBoxControl
             }
         }
 
+        // A date typed in full becomes the value at once.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (DateTime.TryParse(Text, out DateTime typed))
+                value = typed;
+            base.OnTextChanged(e);
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             boxIsEmpty = Text.Trim() == string.Empty;

@@ -91,7 +91,7 @@ namespace DataGridViewColumns.Tests
             {
                 var box = form.Edit<AnyBoxControl.DateTimeBox>();
                 Assert.Equal("02/03/2001", box.Text);
-                box.DateTimeValue = new DateTime(2020, 11, 25);
+                box.Text = "11/25/2020";
                 Assert.Equal(new DateTime(2020, 11, 25), form.End());
                 Assert.Equal("11/25/2020", form.View[0, 0].FormattedValue);
             }
