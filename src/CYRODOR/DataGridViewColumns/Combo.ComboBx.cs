@@ -20,6 +20,16 @@ namespace CYRODOR.DataGridViewColumns
 
     public partial class Combo
     {
+        private partial class frmDG_old_withDataGrid
+        {
+            public frmDG_old_withDataGrid()
+            {
+                InitializeComponent();
+                Load += frmDG_Load;
+                KeyDown += frmDG_KeyDown;
+            }
+        }
+
         /// <summary>
         /// The list inside a Combo: it shows the Combo's source, keeps the Combo's Value and Text
         /// in step with the item chosen, and opens the dictionary window on the source's table.
@@ -179,6 +189,7 @@ namespace CYRODOR.DataGridViewColumns
                     dg.StartRow = Math.Max(list.SelectedIndex, 0);
                     dg.ReturnRow = dg.StartRow;
                     dg.DataGrid1.DataSource = related ? MainTbl : Tbl;
+                    dg.Location = list.PointToScreen(new Point(0, list.Height));
                     dg.ShowDialog(list.FindForm());
                     AutoincrementLastValue = dg.AutoincrementLastValue;
                     if (!related && dg.ReturnRow >= 0 && dg.ReturnRow < list.Items.Count)
@@ -197,11 +208,12 @@ namespace CYRODOR.DataGridViewColumns
         public string gif0 = string.Empty, gif1 = string.Empty, gif2 = string.Empty, gifC0 = string.Empty,
             gifC1 = string.Empty, gifO0 = string.Empty, gifO1 = string.Empty;
 
-        // The picture held in the string (base64 image data); a blank one where there is none.
+        // The picture whose bytes the string holds (one character a byte, code page 1252, as the
+        // dictionary window reads its own); a blank one where there is none.
         public Image StringImage(string data)
         {
             if (!string.IsNullOrEmpty(data))
-                return Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String(data)));
+                return Image.FromStream(new System.IO.MemoryStream(System.Text.Encoding.GetEncoding(1252).GetBytes(data)));
             var blank = new Bitmap(16, 16);
             using (Graphics g = Graphics.FromImage(blank))
             {
