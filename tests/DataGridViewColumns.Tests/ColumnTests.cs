@@ -37,6 +37,13 @@ namespace DataGridViewColumns.Tests
         }
 
         public void label_Click(object sender, EventArgs e, LabelEvents Click) => Clicks++;
+
+        public void calculator_Click(object sender, EventArgs e, CalculatorEvents Click) => Clicks++;
+
+        public static void ClickOn(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
     }
 
     // Each column type through a real grid: begin the edit, change the value in the column's
@@ -53,9 +60,19 @@ namespace DataGridViewColumns.Tests
         }
 
         [Fact]
-        public void CalculatorCellKeepsTheResultOfTheExpressionTyped()
+        public void CalculatorCellKeepsTheResultOfTheExpressionTypedAndRelaysTheEditorsClick()
         {
-            Assert.Equal(14d, EditWith<CalculatorBox>(new DataGridViewCalculatorColumn(), 2d, c => { c.Text = "2+3*4"; c.Calculate(); }));
+            var column = new DataGridViewCalculatorColumn();
+            using (var form = new GridForm(column, 2d))
+            {
+                column.Click += form.calculator_Click;
+                var box = form.Edit<CalculatorBox>();
+                GridForm.ClickOn(box);
+                Assert.Equal(1, form.Clicks);
+                box.Text = "2+3*4";
+                box.Calculate();
+                Assert.Equal(14d, form.End());
+            }
         }
 
         [Fact]
@@ -134,7 +151,7 @@ namespace DataGridViewColumns.Tests
                 column.Click += form.label_Click;
                 var label = form.Edit<Label>();
                 Assert.Equal("old", label.Text);
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+                GridForm.ClickOn(label);
                 Assert.Equal(1, form.Clicks);
                 label.Text = "new";
                 Assert.Equal("new", form.End());
