@@ -126,6 +126,13 @@ namespace DataGridViewColumns.Tests
                 Assert.Equal(new DateTime(1999, 12, 31), form.End());
                 Assert.Equal("12.31.1999", form.View[0, 0].FormattedValue);
             }
+            // A date kept as text, as the program keeps dates of birth, stays text.
+            using (var form = new GridForm(new DataGridViewDateTimePickerColumn(), "2/3/2001"))
+            {
+                Assert.Equal("02/03/2001", form.View[0, 0].FormattedValue);
+                form.Edit<DateTimePicker>().Value = new DateTime(1999, 12, 31);
+                Assert.Equal(new DateTime(1999, 12, 31).ToShortDateString(), form.End());
+            }
         }
 
         [Fact]

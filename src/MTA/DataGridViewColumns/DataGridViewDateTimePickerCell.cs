@@ -22,18 +22,34 @@ namespace MTA.DataGridViewColumns
             return date.ToString("MM") + delimiter + date.ToString("dd") + delimiter + date.ToString("yyyy");
         }
 
+        // A date held as a DateTime or as text (the program keeps dates of birth as short dates);
+        // today where there is none.
+        private static bool TryDate(object value, out DateTime date)
+        {
+            if (value is DateTime held)
+            {
+                date = held;
+                return true;
+            }
+            if (value is string text && DateTime.TryParse(text, out date))
+                return true;
+            date = DateTime.Today;
+            return false;
+        }
+
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
             var C = OwningColumn as DataGridViewDateTimePickerColumn;
-            if (value is DateTime date && C != null)
+            if (C != null && TryDate(value, out DateTime date))
                 return Stencil(date, C.DateTimeDisplayFormat, C.DelimiterChar);
             return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
         }
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
+            // The date picked keeps the kind of value the cell held.
             if (DataGridView?.EditingControl is DataGridViewDateTimePickerEditingControl ctl)
-                return ctl.Value;
+                return Value is string ? (object)ctl.Value.ToShortDateString() : ctl.Value;
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 
@@ -44,7 +60,8 @@ namespace MTA.DataGridViewColumns
             var C = (DataGridViewDateTimePickerColumn)OwningColumn;
             BoxEventRelay.Attach(DataGridView, C, C.box, ctl, ref ctl.EventsAssigned, "DateTimePickerEvents");
             ctl.Format = C.DateTimeEditFormat;
-            ctl.Value = GetValue(rowIndex) is DateTime date ? date : DateTime.Today;
+            TryDate(GetValue(rowIndex), out DateTime date);
+            ctl.Value = date;
             ctl.EditingControlValueChanged = false;
         }
     }
