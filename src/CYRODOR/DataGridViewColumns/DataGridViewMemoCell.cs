@@ -1,14 +1,16 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using MTA.DataGridViewColumns;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace CYRODOR.DataGridViewColumns
 {
     /// <summary>
     /// Text cell for longer strings, edited with the memo editing control and stored as string.
     /// </summary>
-    public class DataGridViewMemoCell: DataGridViewTextBoxCell
+    public class DataGridViewMemoCell: DataGridViewBoxCell
     {
         //ctor
         public DataGridViewMemoCell()
@@ -24,7 +26,7 @@ namespace CYRODOR.DataGridViewColumns
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewMemoEditingControl ctl = (DataGridViewMemoEditingControl)DataGridView.EditingControl;
 
-            var C = new CYRODOR.DataGridViewColumns.DataGridViewMemoColumn();
+            var C = new MTA.DataGridViewColumns.DataGridViewMemoColumn();
             // The new column is thrown away; the cast throws if this cell sits in any other column
             // type.
             C = (DataGridViewMemoColumn)OwningColumn;
