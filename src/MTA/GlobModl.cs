@@ -74,7 +74,8 @@ namespace MTA
         public static string ChartStyle = "";
         public static string ChartType = "";
         public static string CryptFile = "";
-        public static string CryptPassword = "";
+        // The password the data files' encrypted columns are written with (frmMain.Encrypt).
+        public static string CryptPassword = "MTA-Lab-Tests-Catalogue";
         public static string curAppName = "";
         public static string db_ConnStr = "";
         public static string db_InitCtlg = "";
