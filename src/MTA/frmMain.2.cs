@@ -261,7 +261,8 @@ namespace MTA
                     withBlock1.Name = "ID";
                     withBlock1.DataPropertyName = "ID";
                     withBlock1.HeaderText = "";
-                    withBlock1.Width = 1;
+                    // Mono refuses a width under the column's minimum where .NET uses the minimum.
+                    withBlock1.Width = Math.Max(1, withBlock1.MinimumWidth);
                 }
 
                 withBlock.Columns.Add(tbxID);
@@ -623,6 +624,7 @@ namespace MTA
 
             // The file is overwritten with only the rows copied above.
             patients.WriteXml(GlobModl.TempDir + @"\Patients.xml");
+            GlobModl.SetUpdated = false;
         }
     }
 }

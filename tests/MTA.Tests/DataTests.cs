@@ -4,8 +4,14 @@ using Xunit;
 
 namespace MTA.Tests
 {
-    public class DataTests
+    public class DataTests : IDisposable
     {
+        // The main window holds WinForms controls that must not be left to the finalizer.
+        public void Dispose()
+        {
+            MyProject.Forms.frmMain = null;
+        }
+
         [Fact]
         public void EncryptedTextDecryptsOnlyWithItsPasswordAndSalt()
         {
