@@ -21,7 +21,6 @@ namespace MTA
         public frmMain()
         {
             tip = new TransparentForm();
-            tip.Size = new Size(30, 26);
             Load += frmMain_Load;
             Closing += frmMain_Closing;
             Move += frmMain_Move;
