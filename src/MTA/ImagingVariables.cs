@@ -9,7 +9,7 @@ namespace MTA
     // 16x16 placeholder.
     public class ImagingVariables
     {
-        private const string BlankGif = "R0lGODlhEAAQAPAAAAAAAAAAACH5BAEAAAAALAAAAAAQABAAAAIOhI+py+0Po5y02ouzPgUAOw==";
+        private const string BlankGif = "R0lGODlhEAAQAPAAAPDw8AAAACH5BAAAAAAALAAAAAAQABAAAAIOhI+py+0Po5y02ouzPgUAOw==";
 
         public string SchGif = BlankGif;
         public string SchGif1 = BlankGif;
