@@ -72,6 +72,8 @@ namespace MTA {
             GotFocus += frmFastTest_GotFocus;
             Column2 = new System.Windows.Forms.DataGridViewButtonColumn();
             InitializeComponent();
+            BindingNavigatorAddNewItem.Click += BindingNavigatorAddNewItem_Click;
+            DataGridView1.RowsAdded += (sender, e) => rowsAddedRaised = true;
         }
     }
 }

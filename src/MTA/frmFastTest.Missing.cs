@@ -578,6 +578,24 @@ namespace MTA
             }
         }
 
+        private bool rowsAddedRaised;
+
+        /// <summary>
+        /// The navigator's Add adds a row to the symptoms' data source; the grid's RowsAdded then
+        /// opens the symptom picker. Mono's grid raises no RowsAdded for such rows, so where it was
+        /// not raised the picker is opened here for the new (last) row.
+        /// </summary>
+        private void BindingNavigatorAddNewItem_Click(object sender, EventArgs e)
+        {
+            if (!rowsAddedRaised && DataGridView1.RowCount > 0)
+            {
+                SymptomJustAdded = false;
+                SymptomsJustAdded = false;
+                DataGridView1_RowsAdded(DataGridView1, new DataGridViewRowsAddedEventArgs(DataGridView1.RowCount - 1, 1));
+            }
+            rowsAddedRaised = false;
+        }
+
         private void txbxNewDisorder_TextChanged(object sender, EventArgs e)
         {
             SetUpdated = true;
@@ -633,40 +651,50 @@ namespace MTA
             btnDisorders_Click(sender, e);
         }
 
+        // The reserve copies, the settings and the help are the main window's, as its menus do them.
         private void mnItSaveReserve_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.mnItSaveReserve_Click(sender, e);
         }
 
         private void mnItRestoreReserve_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.mnItRestoreReserve_Click(sender, e);
         }
 
         private void TestEditFormToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.TestEditFormToolStripMenuItem_Click(sender, e);
         }
 
         private void AnalyzeReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.AnalyzeReportToolStripMenuItem_Click(sender, e);
         }
 
         private void LaboratorySettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.LaboratorySettingsToolStripMenuItem_Click(sender, e);
         }
 
         private void ApplyDefaultSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.ApplyDefaultSettingsToolStripMenuItem_Click(sender, e);
         }
 
         private void mnItHelp_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.mnItHelp_Click(sender, e);
         }
 
         private void ToolStripMenuItem5_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.ToolStripMenuItem5_Click(sender, e);
         }
 
         private void DemoMenuItem4_Click(object sender, EventArgs e)
         {
+            MyProject.Forms.frmMain.DemoMenuItem4_Click(sender, e);
         }
 
         // The account panel. Licensing, subscription and the account live with the vendor: their
