@@ -534,7 +534,7 @@ namespace MTA
         /// <summary>
         /// Text typed or set in a procedure combo selects the item it names (any case), so the row
         /// is built as when the item is picked; an emptied combo drops its selection, which hides
-        /// the row. Other text leaves the row as it is.
+        /// the row and changes the test. Other text leaves the row as it is.
         /// </summary>
         private void ComboBox_TextChanged(object sender, EventArgs e)
         {
@@ -543,7 +543,12 @@ namespace MTA
                 ComboBox cmb = (ComboBox)sender;
                 int found = cmb.FindStringExact(cmb.Text.Trim());
                 if (found != cmb.SelectedIndex && (found >= 0 || cmb.Text.Trim() == ""))
+                {
+                    // A procedure taken out of its row changes the test.
+                    if (found < 0)
+                        SetUpdated = true;
                     cmb.SelectedIndex = found;
+                }
             }
             catch (Exception ex)
             {

@@ -18,22 +18,23 @@ namespace MTA.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-fast-" + Guid.NewGuid().ToString("N"));
         private static byte[] settings;
 
-        private frmMain Start(bool singlePatient = false)
+        // The settings the forms read are set after the start, as the registry is shared.
+        private frmMain Start()
         {
             Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
             Directory.CreateDirectory(dir);
             if (settings != null)
                 File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", singlePatient ? "1" : "0");
-            Interaction.SaveSetting("MTA", "Options", "FastTestEditForm", "1");
-            Interaction.SaveSetting("MTA", "Options", "SymptomsUse", "1");
-            Interaction.SaveSetting("MTA", "Options", "ProceduresCopy", "0");
-            Interaction.SaveSetting("MTA", "Options", "PositiveNegative", "0");
-            Interaction.SaveSetting("MTA", "Options", "UnitsTypeConventional", "1");
+            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
             GlobModl.SetUpdated = false;
             var main = MyProject.Forms.frmMain;
             main.Show();
             settings = File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
+            GlobModl.FastTestEditForm = true;
+            GlobModl.SymptomsUse = true;
+            GlobModl.ProceduresCopy = false;
+            GlobModl.PositiveNegative = false;
+            GlobModl.UnitsTypeConventional = true;
             return main;
         }
 
@@ -41,16 +42,20 @@ namespace MTA.Tests
         {
             MyProject.Forms.frmMain.tip.Dispose();
             MyProject.Forms.frmMain = null;
+            MyProject.Forms.frmFastTest = null;
             Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
             Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
-            Directory.Delete(dir, true);
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
         }
 
         // Runs the action; each form that opens meanwhile (modal ones too) is handed once to
-        // onForm, which may close it.
+        // onForm, which may close it. They are disposed afterwards (Mono's finalizer would fail on
+        // their tool strips).
         private static void WithForms(Action action, Action<Form> onForm)
         {
-            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var seen = new HashSet<Form>(before);
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -68,6 +73,8 @@ namespace MTA.Tests
             finally
             {
                 timer.Dispose();
+                foreach (Form form in seen.Except(before).Where(f => !f.IsDisposed && !(f is frmMain)))
+                    form.Dispose();
             }
         }
 
@@ -127,6 +134,170 @@ namespace MTA.Tests
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["_10"].Value.ToString() == "9.5" && r.Cells["_10"].Style.BackColor == Color.PowderBlue);
             DataRow symptom = Table("1S.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
             Assert.Equal("Fatigue", MyProject.Forms.frmMain.Decrypt(symptom["F2"].ToString(), "frmFastTest", "S"));
+        }
+
+        // The sample patient's latest test in the quick form, as the tests grid's Edit opens it.
+        private void EditTest(Action<frmFastTest> edit)
+        {
+            var main = Start();
+            main.DataGridView2.Rows[main.DataGridView2.Rows.Count - 1].Selected = true;
+            WithForms(() => main.btnEdit.PerformClick(), form =>
+            {
+                if (form is frmFastTest)
+                    edit((frmFastTest)form);
+            });
+        }
+
+        [Fact]
+        public void ClearedTestIsSavedEmptyWhenClosingAsksToSave()
+        {
+            List<string> asked = null;
+            EditTest(test =>
+            {
+                Assert.NotEqual("", Find<ComboBox>(test, "cb0").Text);
+                MessageBoxes.Answer(() => test.btnClear.PerformClick(), DialogResult.Yes);
+                asked = MessageBoxes.Answer(() => test.Close(), DialogResult.Yes);
+            });
+            Assert.Contains("changed. Would you like to Save", asked.Single());
+            DataRow saved = Table("1.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
+            Assert.All(saved.Table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "Date"), c => Assert.Equal("", saved[c].ToString()));
+        }
+
+        [Fact]
+        public void PatientDetailsEditedFromTheTestReachPatientsXml()
+        {
+            EditTest(test =>
+            {
+                WithForms(() => test.btnPatient.PerformClick(), form =>
+                {
+                    var fields = (frmPatientFields)form;
+                    Find<TextBox>(fields, "FirstName").Text = "Janet";
+                    fields.btnOk.PerformClick();
+                });
+                Assert.EndsWith("for Janet Sample", test.Text);
+                test.Close();
+            });
+            Assert.Equal("Janet", Table("Patients.xml").Rows[0]["FirstName"]);
+        }
+
+        [Fact]
+        public void AnalyzeSavesTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
+        {
+            frmMain main = Start();
+            // the main window's switch opens the single-patient window
+            WithForms(() => main.btnSwitch.PerformClick(), form =>
+            {
+                if (!(form is frmFastTest))
+                    return;
+                var test = (frmFastTest)form;
+                Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
+                Find<NumericBox>(test, "txt0").Text = "14";
+                test.btnAnalyze.PerformClick();
+                test.btnSwitch.PerformClick();
+            });
+            Assert.Contains(Table("1.xml").Rows.Cast<DataRow>(), r => r["_1"].ToString() == "14|sec|11|13.5");
+            Assert.False(GlobModl.SinglePatient);
+            Assert.Equal("0", Interaction.GetSetting("MTA", "Options", "SinglePatient"));
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void ADisorderSavedInTheEditorIsReadBackEncrypted()
+        {
+            Start();
+            GlobModl.TestDateTime = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            var editor = new frmFastTest { Disorder = true, AddNew = true };
+            editor.Show();
+            editor.txbxTitle.Text = "Bleeding Ulcer";
+            editor.txbxICD10.Text = "K25.4";
+            editor.txbxLink.Text = "ulcer";
+            Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
+            Find<NumericBox>(editor, "txt0").Text = "9";
+            Find<PictureBox>(editor, "pbc0").Text = "10|seen after bleeding";
+            WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
+            editor.btnSave.PerformClick();
+            editor.Close();
+            editor.Dispose();
+            Assert.True(editor.DisorderUpdated);
+            Assert.Equal("1X", editor.ID);
+            var main = MyProject.Forms.frmMain;
+            DataRow disorder = Table("MTA102.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
+            Assert.Equal("Bleeding Ulcer", main.Decrypt(disorder["F1"].ToString(), Strings.StrReverse(GlobModl.CryptPassword), "1X"));
+            DataRow test = Table("MTA103.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
+            Assert.Equal("10", test["F1"]);
+            Assert.Equal("Low", main.Decrypt(test["F4"].ToString(), GlobModl.CryptPassword, "1X"));
+            DataRow symptom = Table("MTA104.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
+            Assert.Equal("1", symptom["F1"]);
+            Assert.Equal("Fatigue", main.Decrypt(symptom["F2"].ToString(), GlobModl.CryptPassword, "1"));
+
+            var again = new frmFastTest { Disorder = true, AddNew = false, ID = "1X" };
+            again.Show();
+            Assert.Equal("Edit Bleeding Ulcer Disorder", again.Text);
+            Assert.Equal("K25.4", again.txbxICD10.Text);
+            Assert.Equal("Hemoglobin (Hgb)", Find<ComboBox>(again, "cb0").Text);
+            Assert.Equal(Color.PowderBlue, Find<NumericBox>(again, "txt0").BackColor);
+            Assert.Equal("10|seen after bleeding", Find<PictureBox>(again, "pbc0").Text);
+            Assert.Equal("Fatigue", again.DataGridView1.Rows[0].Cells["F2"].Value);
+            again.Close();
+            again.Dispose();
+        }
+
+        [Fact]
+        public void ValuesAreColouredAgainstTheirRowsRange()
+        {
+            NewTest(test =>
+            {
+                Find<ComboBox>(test, "cb0").Text = "hemoglobin (hgb)";
+                NumericBox value = Find<NumericBox>(test, "txt0");
+                Assert.Equal("12.1", Find<NumericBox>(test, "txtMin0").Text);
+                Assert.Equal("15.1", Find<NumericBox>(test, "txtMax0").Text);
+                value.Text = "16";
+                Assert.Equal(Color.LightPink, value.BackColor);
+                value.Text = "13";
+                Assert.Equal(Color.White, value.BackColor);
+                Find<NumericBox>(test, "txtMin0").Text = "13.5";
+                Assert.Equal(Color.PowderBlue, value.BackColor);
+                Find<NumericBox>(test, "txtMin0").Text = "";
+                Assert.Equal(Color.White, value.BackColor);
+                value.Text = "";
+                Assert.Equal(Color.White, value.BackColor);
+                MessageBoxes.Answer(() => test.Close(), DialogResult.No);
+            });
+        }
+
+        [Fact]
+        public void ARowEmptiedOrSwitchedDropsItsOldValue()
+        {
+            EditTest(test =>
+            {
+                var hgb = Enumerable.Range(0, 40).Select(i => Find<ComboBox>(test, "cb" + i)).First(c => c.Text == "Hemoglobin (Hgb)");
+                string row = hgb.Name.Substring(2);
+                // the row's delete icon clicked
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<PictureBox>(test, "pbx" + row), new object[] { EventArgs.Empty });
+                Assert.False(Find<NumericBox>(test, "txt" + row).Visible);
+                Assert.Equal("", hgb.Text);
+                var next = Find<ComboBox>(test, "cb" + (int.Parse(row) + 1));
+                next.Text = "Prothrombin Time (PT)";
+                Find<NumericBox>(test, "txt" + (int.Parse(row) + 1)).Text = "50";
+                test.btnSave.PerformClick();
+                test.Close();
+            });
+            DataRow saved = Table("1.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
+            Assert.Equal("", saved["_10"].ToString());
+            Assert.StartsWith("50|", saved["_1"].ToString());
+        }
+
+        [Fact]
+        public void GetControlByNameFindsNestedControlsAndNothingElse()
+        {
+            var outer = new Panel();
+            var row = new Panel { Name = "pn3" };
+            var box = new ComboBox { Name = "cb3" };
+            row.Controls.Add(box);
+            outer.Controls.Add(row);
+            Assert.Same(box, Find<Control>(outer, "cb3"));
+            Assert.Same(row, Find<Control>(outer, "pn3"));
+            Assert.Null(Find<Control>(outer, "cb4"));
         }
     }
 }
