@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using MTA.My;
+using Xunit;
+
+namespace MTA.Tests
+{
+    // The main window as the program starts it, over a working folder of its own (MTA_TEMPDIR).
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-main-" + Guid.NewGuid().ToString("N"));
+        // The first start builds Settings.dat from the catalogue (seconds); later ones reuse it.
+        private static byte[] settings;
+
+        private frmMain Start()
+        {
+            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
+            Directory.CreateDirectory(dir);
+            if (settings != null)
+                System.IO.File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
+            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
+            GlobModl.SetUpdated = false;
+            var main = MyProject.Forms.frmMain;
+            main.Show();
+            settings = System.IO.File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
+            return main;
+        }
+
+        public void Dispose()
+        {
+            var main = MyProject.Forms.frmMain;
+            main.tip.Dispose();
+            MyProject.Forms.frmMain = null;
+            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
+            Directory.Delete(dir, true);
+        }
+
+        private DataTable File(string name)
+        {
+            var ds = new DataSet();
+            ds.ReadXml(Path.Combine(dir, name));
+            return ds.Tables[0];
+        }
+
+        [Fact]
+        public void StartShowsTheSamplePatientWithHerTestsFlagged()
+        {
+            var main = Start();
+            Assert.Equal("Medical Tests Analyzer - Evaluation version", main.Text);
+            Assert.Equal("Sample", main.DataGridView1.Rows[0].Cells["LastName"].Value);
+            DataGridView tests = main.DataGridView2;
+            Assert.Equal(2, tests.Rows.Count);
+            Assert.Equal("Hemoglobin (Hgb)", tests.Columns["_10"].HeaderText);
+            Assert.Equal(Color.White, tests.Rows[0].Cells["_10"].Style.BackColor);
+            Assert.Equal(Color.PowderBlue, tests.Rows[1].Cells["_10"].Style.BackColor);
+            Assert.True(main.btnDelete.Enabled);
+        }
+
+        [Fact]
+        public void ClosingSavesTheSettingsThatTheNextStartReadsBack()
+        {
+            var main = Start();
+            GlobModl.ShowAdditionalPatientsFields = true;
+            GlobModl.UnitsTypeConventional = false;
+            GlobModl.LicStop = 2;
+            GlobModl.strLabTitle = "City Lab";
+            main.Close();
+            GlobModl.ShowAdditionalPatientsFields = false;
+            GlobModl.UnitsTypeConventional = true;
+            GlobModl.LicStop = 0;
+            GlobModl.strLabTitle = "";
+            try
+            {
+                var again = Start();
+                Assert.True(GlobModl.ShowAdditionalPatientsFields);
+                Assert.True(again.DataGridView1.Columns["Address"].Visible);
+                Assert.False(GlobModl.UnitsTypeConventional);
+                Assert.Equal(2, GlobModl.LicStop);
+                Assert.Equal("City Lab", GlobModl.strLabTitle);
+            }
+            finally
+            {
+                Interaction.SaveSetting("MTA", "ConnectDB", "ShowAdditionalPatientsFields", "0");
+                Interaction.SaveSetting("MTA", "Options", "UnitsTypeConventional", "1");
+            }
+        }
+
+        [Fact]
+        public void PatientsAddedEditedAndDeletedReachPatientsXml()
+        {
+            var main = Start();
+            main.BindingNavigatorAddNewItem.PerformClick();
+            main.DataGridView1.CurrentCell = main.DataGridView1.Rows[1].Cells["LastName"];
+            DataGridViewRow added = main.DataGridView1.CurrentRow;
+            added.Cells["LastName"].Value = "Doe";
+            added.Cells["FirstName"].Value = "John";
+            main.DataGridView1.Rows[0].Cells["FirstName"].Value = "Janet";
+            main.ToolStripButton1.PerformClick();
+            DataRow[] rows = File("Patients.xml").Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "1 Sample Janet", "2 Doe John" }, rows.Select(r => r["ID"] + " " + r["LastName"] + " " + r["FirstName"]));
+            Assert.False(GlobModl.SetUpdated);
+
+            main.DataGridView1.CurrentCell = main.DataGridView1.Rows[1].Cells["LastName"];
+            MessageBoxes.Answer(() => main.BindingNavigatorDeleteItem.PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { "Sample" }, File("Patients.xml").Rows.Cast<DataRow>().Select(r => r["LastName"]));
+            Assert.False(System.IO.File.Exists(Path.Combine(dir, "2.xml")));
+        }
+
+        [Fact]
+        public void DeletingATestLeavesThePatientsFiles()
+        {
+            var main = Start();
+            main.DataGridView2.Rows[0].Selected = true;
+            var asked = MessageBoxes.Answer(() => main.btnDelete.PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { "Are you sure you want to Delete the test dated as '09/15/2025 08:40'?" }, asked);
+            Assert.Equal(new[] { "03/02/2026 09:30" }, File("1.xml").Rows.Cast<DataRow>().Select(r => r["Date"]));
+            Assert.All(File("1S.xml").Rows.Cast<DataRow>(), r => Assert.Equal("03/02/2026 09:30", r["Date"]));
+            Assert.Equal(1, main.DataGridView2.Rows.Count);
+        }
+    }
+}
