@@ -122,5 +122,20 @@ namespace MTA.Tests
             Assert.All(File("1S.xml").Rows.Cast<DataRow>(), r => Assert.Equal("03/02/2026 09:30", r["Date"]));
             Assert.Equal(1, main.DataGridView2.Rows.Count);
         }
+    
+
+        [Fact]
+        public void ToolsMenuChoosesTheTestFormAndRestoresTheDefaultRanges()
+        {
+            var main = Start();
+            GlobModl.FastTestEditForm = true;
+            MessageBoxes.Answer(() => main.TestEditFormToolStripMenuItem.PerformClick(), DialogResult.No);
+            Assert.False(GlobModl.FastTestEditForm);
+
+            main.ReferenceRangesTable.Rows[0]["F5"] = main.Encrypt("99", GlobModl.CryptPassword, "1");
+            main.ReferenceRangesTable.WriteXml(Path.Combine(dir, "Settings.dat"));
+            MessageBoxes.Answer(() => main.ApplyDefaultSettingsToolStripMenuItem.PerformClick(), DialogResult.Yes);
+            Assert.Equal("11", main.RefRangesTable(main.ReferenceRangesTable.Rows[0]["ID"].ToString()).Rows[0]["F5"]);
+        }
     }
 }
