@@ -254,6 +254,9 @@ namespace MTA
                 withBlock.DataSource = bdsPatients;
                 // The column order here is the order UpdatePatients saves by index. ID must stay
                 // first, because column 0 is typed as int and hidden below.
+                // Mono drops the rows with the columns but leaves the current cell on them, and
+                // then fails leaving it: a second showing clears the current cell first.
+                withBlock.CurrentCell = null;
                 withBlock.Columns.Clear();
                 var tbxID = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {

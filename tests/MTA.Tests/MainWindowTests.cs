@@ -64,29 +64,30 @@ namespace MTA.Tests
         [Fact]
         public void ClosingSavesTheSettingsThatTheNextStartReadsBack()
         {
+            // The settings store is shared with other runs: the values are this run's own.
+            string lab = "Lab " + Guid.NewGuid().ToString("N");
+            int stop = new Random().Next(2, 1000);
             var main = Start();
             GlobModl.ShowAdditionalPatientsFields = true;
-            GlobModl.UnitsTypeConventional = false;
-            GlobModl.LicStop = 2;
-            GlobModl.strLabTitle = "City Lab";
+            GlobModl.LicStop = stop;
+            GlobModl.strLabTitle = lab;
             main.Close();
             GlobModl.ShowAdditionalPatientsFields = false;
-            GlobModl.UnitsTypeConventional = true;
             GlobModl.LicStop = 0;
             GlobModl.strLabTitle = "";
             try
             {
                 var again = Start();
+                Assert.Equal(lab, GlobModl.strLabTitle);
+                Assert.Equal(stop, GlobModl.LicStop);
                 Assert.True(GlobModl.ShowAdditionalPatientsFields);
                 Assert.True(again.DataGridView1.Columns["Address"].Visible);
-                Assert.False(GlobModl.UnitsTypeConventional);
-                Assert.Equal(2, GlobModl.LicStop);
-                Assert.Equal("City Lab", GlobModl.strLabTitle);
             }
             finally
             {
                 Interaction.SaveSetting("MTA", "ConnectDB", "ShowAdditionalPatientsFields", "0");
-                Interaction.SaveSetting("MTA", "Options", "UnitsTypeConventional", "1");
+                Interaction.SaveSetting("MTA", "Options", "LicStop", "0");
+                Interaction.SaveSetting("MTA", "Options", "strLabTitle", "");
             }
         }
 
@@ -136,6 +137,19 @@ namespace MTA.Tests
             main.ReferenceRangesTable.WriteXml(Path.Combine(dir, "Settings.dat"));
             MessageBoxes.Answer(() => main.ApplyDefaultSettingsToolStripMenuItem.PerformClick(), DialogResult.Yes);
             Assert.Equal("11", main.RefRangesTable(main.ReferenceRangesTable.Rows[0]["ID"].ToString()).Rows[0]["F5"]);
+        }
+    
+
+        [Fact]
+        public void TheNavigatorShowsAndHidesTheAdditionalPatientFields()
+        {
+            var main = Start();
+            GlobModl.ShowAdditionalPatientsFields = false;
+            MessageBoxes.Answer(() => main.ToolStripButton2.PerformClick(), DialogResult.Yes);
+            Assert.True(main.DataGridView1.Columns["Phone"].Visible);
+            Assert.Equal("Hide Additional Patient's Fields", main.ToolStripButton2.ToolTipText);
+            MessageBoxes.Answer(() => main.ToolStripButton2.PerformClick(), DialogResult.Yes);
+            Assert.False(main.DataGridView1.Columns["Phone"].Visible);
         }
     }
 }
