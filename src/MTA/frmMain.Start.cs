@@ -63,7 +63,10 @@ namespace MTA
             Width = (int)Conversion.Val(Setting("Positions", "frmWidth", Conversions.ToString(Width)));
             Top = (int)Conversion.Val(Setting("Positions", "WindTop", Conversions.ToString(Top)));
             Left = (int)Conversion.Val(Setting("Positions", "WindLeft", Conversions.ToString(Left)));
-            WindowState = (FormWindowState)(int)Conversion.Val(Setting("Positions", "WindState", "0"));
+            // A window closed while minimized comes back in its normal state.
+            var state = (FormWindowState)(int)Conversion.Val(Setting("Positions", "WindState", "0"));
+            if (state != FormWindowState.Minimized)
+                WindowState = state;
             frmMain_Move(this, EventArgs.Empty);
 
             ToolStripButton2.ToolTipText = (GlobModl.ShowAdditionalPatientsFields ? "Hide" : "Show") + " Additional Patient's Fields";
