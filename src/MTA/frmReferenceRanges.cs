@@ -28,7 +28,7 @@ namespace MTA
         private string SIUnit = "";
         private string Factor = "1";
         private bool UnitsMode;
-        private DataTable Ranges;
+        internal DataTable Ranges;
 
         internal Label lbl;
         internal Panel pnlRanges;
