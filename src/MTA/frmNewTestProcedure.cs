@@ -1124,7 +1124,8 @@ namespace MTA {
                 dsXML1.ReadXml(GlobModl.TempDir + @"\Settings.dat");
                 foreach (DataRow dr1 in dsXML1.Tables[0].Rows) {
                     if (Operators.CompareString(dr1["ID"].ToString(), newID, false) == 0) {
-                        FoundValue = Conversions.ToString(dr1["F4"]);
+                        // The catalogue keeps the smoker status as "1" or "0" (CreateMeasureSettings).
+                        FoundValue = Conversions.ToString(Interaction.IIf(Conversions.ToString(dr1["F4"]) == "Yes", "1", Interaction.IIf(Conversions.ToString(dr1["F4"]) == "No", "0", "")));
                         Sex = Conversions.ToString(dr1["F3"]);
                         Age = Conversions.ToString(dr1["F2"]);
                         Technique = Conversions.ToString(dr1["F5"]);

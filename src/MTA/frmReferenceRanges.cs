@@ -58,7 +58,7 @@ namespace MTA
             pnlRanges = new Panel();
             dgvRanges = new DataGridView();
             bsRanges = new BindingSource();
-            BindingNavigator1 = new BindingNavigator(true);
+            BindingNavigator1 = new BindingNavigator(false);
             ToolStripButton1 = new ToolStripButton();
             lblUnits = new Label();
             cmbUnits = new ComboBox();
@@ -74,6 +74,10 @@ namespace MTA
             lbl.TextAlign = ContentAlignment.MiddleCenter;
 
             bsRanges.DataSource = Ranges;
+            BindingNavigator1.AddNewItem = new ToolStripButton("Add Range");
+            BindingNavigator1.DeleteItem = new ToolStripButton("Delete Range");
+            BindingNavigator1.Items.Add(BindingNavigator1.AddNewItem);
+            BindingNavigator1.Items.Add(BindingNavigator1.DeleteItem);
             BindingNavigator1.BindingSource = bsRanges;
             BindingNavigator1.Dock = DockStyle.None;
             BindingNavigator1.Location = new Point(8, 4);
@@ -166,13 +170,6 @@ namespace MTA
             var frmMain = MyProject.Forms.frmMain;
             try
             {
-                foreach (DataRow dr in UnitsTableRows())
-                {
-                    AddUnit(dr[0].ToString());
-                    foreach (string alt in Strings.Split(dr[1].ToString(), ","))
-                        AddUnit(alt.Trim());
-                }
-
                 var dsXML = new DataSet();
                 dsXML.ReadXml(GlobModl.TempDir + @"\MTA000.dat");
                 foreach (DataRow dr in dsXML.Tables[0].Rows)
@@ -195,10 +192,28 @@ namespace MTA
                     {
                         if (Ranges.Rows.Count == 0 && Operators.CompareString(frmMain.Decrypt(row["F7"].ToString(), GlobModl.CryptPassword, "1").Trim(), "", false) != 0)
                             UnitName = frmMain.Decrypt(row["F7"].ToString(), GlobModl.CryptPassword, "1").Trim();
+                        // A row that holds only the unit (as a new procedure's first row) is no range.
+                        if (Operators.CompareString((row["F1"].ToString() + row["F2"].ToString() + row["F3"].ToString() + row["F4"].ToString() + frmMain.Decrypt(row["F5"].ToString(), GlobModl.CryptPassword, "1") + frmMain.Decrypt(row["F6"].ToString(), GlobModl.CryptPassword, "1")).Trim(), "", false) == 0)
+                            continue;
                         Ranges.Rows.Add(row["F1"].ToString(), row["F2"].ToString(), row["F3"].ToString(), row["F4"].ToString(),
                             frmMain.Decrypt(row["F5"].ToString(), GlobModl.CryptPassword, "1"), frmMain.Decrypt(row["F6"].ToString(), GlobModl.CryptPassword, "1"),
                             frmMain.Decrypt(row["F8"].ToString(), GlobModl.CryptPassword, "1"), frmMain.Decrypt(row["F9"].ToString(), GlobModl.CryptPassword, "1"));
                     }
+                }
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+
+            try
+            {
+                foreach (DataRow dr in UnitsTableRows())
+                {
+                    AddUnit(dr[0].ToString());
+                    foreach (string alt in Strings.Split(dr[1].ToString(), ","))
+                        AddUnit(alt.Trim());
                 }
             }
             catch (Exception ex)
