@@ -124,6 +124,7 @@ namespace MTA
             btnCancel.Anchor = AnchorStyles.Bottom;
             btnCancel.Click += btnCancel_Click;
 
+            pnlRanges.Size = new Size(620, 312);
             pnlRanges.Dock = DockStyle.Fill;
             pnlRanges.Controls.AddRange(new Control[] { BindingNavigator1, dgvRanges, lblUnits, cmbUnits, lblSI, btnOk, btnCancel });
 
