@@ -1125,17 +1125,19 @@ namespace MTA {
                 foreach (DataRow dr1 in dsXML1.Tables[0].Rows) {
                     if (Operators.CompareString(dr1["ID"].ToString(), newID, false) == 0) {
                         // The catalogue keeps the smoker status as "1" or "0" (CreateMeasureSettings).
-                        FoundValue = Conversions.ToString(Interaction.IIf(Conversions.ToString(dr1["F4"]) == "Yes", "1", Interaction.IIf(Conversions.ToString(dr1["F4"]) == "No", "0", "")));
-                        Sex = Conversions.ToString(dr1["F3"]);
-                        Age = Conversions.ToString(dr1["F2"]);
-                        Technique = Conversions.ToString(dr1["F5"]);
-                        Comments = Conversions.ToString(dr1["F6"]);
+                        // The row that the first save appends holds no range: its empty columns
+                        // read back as DBNull, which ToString turns into "".
+                        FoundValue = Conversions.ToString(Interaction.IIf(dr1["F4"].ToString() == "Yes", "1", Interaction.IIf(dr1["F4"].ToString() == "No", "0", "")));
+                        Sex = dr1["F3"].ToString();
+                        Age = dr1["F2"].ToString();
+                        Technique = dr1["F5"].ToString();
+                        Comments = dr1["F6"].ToString();
                         Units = MyProject.Forms.frmMain.Decrypt(Conversions.ToString(dr1["F7"]), GlobModl.CryptPassword, "1").Trim();
                         if (Operators.CompareString(Units, "", false) == 0) {
                             Units = Conversions.ToString(Interaction.IIf(TestType == 1, "µIU/mL", "Boolean"));
                         }
 
-                        LowRange = Conversions.ToString(dr1["F10"]);
+                        LowRange = dr1["F10"].ToString();
                         Found = true;
                         break;
                     }
