@@ -439,7 +439,7 @@ namespace MTA
 
         /// <summary>
         /// Shows the Units resource: each unit with the names it is also written as, its SI unit
-        /// and conversion factor, and its description where the resource gives one.
+        /// and the factor to it.
         /// </summary>
         public void ShowUnitsDescription()
         {
@@ -454,8 +454,6 @@ namespace MTA
                 foreach (DataRow dr in UnitsTableRows())
                 {
                     var node = tvUnits.Nodes.Add(dr[0].ToString());
-                    if (dr.Table.Columns.Count > 4 && Operators.CompareString(dr[4].ToString().Trim(), "", false) != 0)
-                        node.Text = dr[0].ToString() + " - " + dr[4].ToString().Trim();
                     if (Operators.CompareString(dr[1].ToString().Trim(), "", false) != 0)
                         node.Nodes.Add("Also written: " + dr[1].ToString().Trim());
                     if (Operators.CompareString(dr[2].ToString().Trim(), "---", false) == 0 | Operators.CompareString(dr[2].ToString().Trim(), "", false) == 0)
