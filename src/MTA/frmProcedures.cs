@@ -111,6 +111,9 @@ namespace MTA
 			//
 			this.Controls.Add(btnOk);
 			this.Controls.Add(btnCancel);
+			// The panel is sized from the form as it is now, after the form's scaling, so that it
+			// ends above the buttons.
+			frmSizeChanged(this, EventArgs.Empty);
 			try
 			{
 				// If reading or parsing the catalogue fails, the catch below discards the error,
