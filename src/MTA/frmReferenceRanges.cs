@@ -22,6 +22,7 @@ namespace MTA
         public string UnitName = "";
 
         private string ID = "";
+        private string CatalogueUnit = "";
         private string CatalogueSI = "";
         private string CatalogueFactor = "";
         // The encrypted SI unit and the plain factor, as Settings.dat keeps them in F10 and F11.
@@ -181,6 +182,7 @@ namespace MTA
                         lbl.Text = frmMain.Decrypt(dr["F6"].ToString(), GlobModl.CryptPassword, "1");
                         Text = "Reference Ranges: " + lbl.Text;
                         UnitName = frmMain.Decrypt(dr["F9"].ToString(), GlobModl.CryptPassword, "1").Trim();
+                        CatalogueUnit = UnitName;
                         CatalogueSI = dr["F16"].ToString().Trim();
                         CatalogueFactor = frmMain.Decrypt(dr["F17"].ToString(), GlobModl.CryptPassword, "1");
                         break;
@@ -253,13 +255,14 @@ namespace MTA
 
         /// <summary>
         /// The SI unit and factor of a unit, as CreateMeasureSettings resolves them: the
-        /// catalogue's own SI unit and factor first; without an SI unit, the Units resource's row
-        /// for the unit ("---" or empty there means the unit itself, factor 1).
+        /// catalogue's own SI unit and factor first (for the catalogue's unit); without an SI
+        /// unit, the Units resource's row for the unit ("---" or empty there means the unit
+        /// itself, factor 1).
         /// </summary>
         private void ResolveSI(string unit)
         {
             var frmMain = MyProject.Forms.frmMain;
-            SIUnit = CatalogueSI;
+            SIUnit = Conversions.ToString(Interaction.IIf(Operators.CompareString(unit, CatalogueUnit, false) == 0, CatalogueSI, ""));
             Factor = CatalogueFactor;
             try
             {

@@ -189,6 +189,15 @@ namespace MTA.Tests
             Assert.Equal("3.33", ranges.Rows[0]["F8"]);
             Assert.Equal("mmol/L", ranges.Rows[0]["F10"]);
             Assert.Equal(-1, main.ParameterValueState("53", "55", Born(40), "F", ""));
+
+            // Another unit takes its SI unit from the Units resource, not the catalogue's.
+            form = new frmReferenceRanges();
+            form.SID = "1.3.1";
+            form.Show();
+            Assert.Equal("SI units: mmol/L   Factor: 0.0555", form.lblSI.Text);
+            form.cmbUnits.Text = "mmol/L";
+            Assert.Equal("SI units: mmol/L   Factor: 1", form.lblSI.Text);
+            form.Close();
         }
 
         [Fact]
