@@ -70,7 +70,7 @@ namespace MTA
                 h.Append("<p><b>Patient:</b> " + Enc(Field(patient, "LastName") + ", " + Field(patient, "FirstName") + " " + Field(patient, "MI")) + "<br>\r\n");
                 h.Append("<b>Patient ID:</b> " + Enc(Field(patient, "PatientID")) + "<br>\r\n");
                 h.Append("<b>Date of Birth:</b> " + Enc(Field(patient, "DOB")) + "<br>\r\n");
-                h.Append("<b>Sex:</b> " + Enc(sex) + " &nbsp; <b>Smoker:</b> " + Enc(smoker) + "<br>\r\n");
+                h.Append("<b>Sex:</b> " + Enc(sex) + "<br>\r\n<b>Smoker:</b> " + Enc(smoker) + "<br>\r\n");
                 h.Append("<b>Address:</b> " + Enc(Field(patient, "Address") + " " + Field(patient, "City") + " " + Field(patient, "State") + " " + Field(patient, "ZIP")) + "<br>\r\n");
                 h.Append("<b>Phone:</b> " + Enc(Field(patient, "Phone")) + "</p>\r\n");
             }

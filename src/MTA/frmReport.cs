@@ -24,6 +24,10 @@ namespace MTA
 
         private bool atLineStart = true;
 
+        private System.Text.StringBuilder rtf = new System.Text.StringBuilder();
+
+        private List<Color> rtfColors = new List<Color>();
+
         private sealed class Cell
         {
             public string Text = "";
@@ -140,6 +144,8 @@ namespace MTA
                     case "div":
                     case "li":
                         NewLine();
+                        if (closing & tag == "p")
+                            Put("\n", false, false, Color.Black, size, false);
                         break;
                     case "font":
                         if (closing)
@@ -185,7 +191,10 @@ namespace MTA
                         break;
                 }
             }
-            rtbReport.SelectionStart = 0;
+            var head = new System.Text.StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 " + rtbReport.Font.FontFamily.Name + ";}{\\f1 " + FontFamily.GenericMonospace.Name + ";}}{\\colortbl ;");
+            foreach (var c in rtfColors)
+                head.Append("\\red" + c.R + "\\green" + c.G + "\\blue" + c.B + ";");
+            rtbReport.Rtf = head.Append("}").Append(rtf).Append("}").ToString();
         }
 
         /// <summary>
@@ -223,12 +232,21 @@ namespace MTA
         {
             if (text == "")
                 return;
-            var style = (bold ? FontStyle.Bold : FontStyle.Regular) | (italic ? FontStyle.Italic : FontStyle.Regular);
-            rtbReport.SelectionStart = rtbReport.TextLength;
-            rtbReport.SelectionLength = 0;
-            rtbReport.SelectionFont = fixedWidth ? new Font(FontFamily.GenericMonospace, size - 1, style) : new Font(rtbReport.Font.FontFamily, size, style);
-            rtbReport.SelectionColor = color;
-            rtbReport.SelectedText = text;
+            if (!rtfColors.Contains(color))
+                rtfColors.Add(color);
+            rtf.Append("{" + (fixedWidth ? "\\f1" : "\\f0") + "\\fs" + (int)(size * 2) + (bold ? "\\b" : "") + (italic ? "\\i" : "") + "\\cf" + (rtfColors.IndexOf(color) + 1) + " ");
+            foreach (char ch in text)
+            {
+                if (ch == '\n')
+                    rtf.Append("\\par\r\n");
+                else if (ch == '\\' | ch == '{' | ch == '}')
+                    rtf.Append("\\" + ch);
+                else if (ch > 127)
+                    rtf.Append("\\u" + (short)ch + "?");
+                else
+                    rtf.Append(ch);
+            }
+            rtf.Append("}");
             atLineStart = text.EndsWith("\n");
         }
 
