@@ -67,12 +67,15 @@ namespace MTA
             string smoker = Field(patient, "Smoker");
             if (!GlobModl.DoNotShowPatientData)
             {
-                h.Append("<p><b>Patient:</b> " + Enc(Field(patient, "LastName") + ", " + Field(patient, "FirstName") + " " + Field(patient, "MI")) + "<br>\r\n");
-                h.Append("<b>Patient ID:</b> " + Enc(Field(patient, "PatientID")) + "<br>\r\n");
-                h.Append("<b>Date of Birth:</b> " + Enc(Field(patient, "DOB")) + "<br>\r\n");
-                h.Append("<b>Sex:</b> " + Enc(sex) + "<br>\r\n<b>Smoker:</b> " + Enc(smoker) + "<br>\r\n");
-                h.Append("<b>Address:</b> " + Enc(Field(patient, "Address") + " " + Field(patient, "City") + " " + Field(patient, "State") + " " + Field(patient, "ZIP")) + "<br>\r\n");
-                h.Append("<b>Phone:</b> " + Enc(Field(patient, "Phone")) + "</p>\r\n");
+                h.Append("<p>");
+                string[,] lines = { { "Patient", Field(patient, "LastName") + ", " + Field(patient, "FirstName") + " " + Field(patient, "MI") }, { "Patient ID", Field(patient, "PatientID") }, { "Date of Birth", Field(patient, "DOB") }, { "Sex", sex }, { "Smoker", smoker }, { "Address", Strings.Trim(Field(patient, "Address") + " " + Field(patient, "City") + " " + Field(patient, "State") + " " + Field(patient, "ZIP")) }, { "Phone", Field(patient, "Phone") } };
+                for (int i = 0; i < lines.GetLength(0); i++)
+                {
+                    // Fields the patient's record leaves empty are not listed.
+                    if (lines[i, 1] != "")
+                        h.Append("<b>" + lines[i, 0] + ":</b> " + Enc(lines[i, 1]) + "<br>\r\n");
+                }
+                h.Append("</p>\r\n");
             }
 
             // The test of that date, found by its text or, written another way, by its time.
