@@ -62,23 +62,34 @@ namespace MTA.Tests
             ds.WriteXml(GlobModl.TempDir + @"\" + file);
         }
 
+        // Runs open, and uses the dialog of type T that it shows (the dialog must close).
+        private static void OnDialog<T>(Action<T> use, Action open) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null)
+                    return;
+                timer.Stop();
+                use(f);
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         // Runs Report as the Report buttons do and reads the window it opens before closing it.
         private static string ShowReport(string date)
         {
             string shown = null;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<frmReport>().FirstOrDefault();
-                if (f == null)
-                    return;
-                timer.Stop();
-                shown = f.rtbReport.Text;
-                f.Close();
-            };
-            timer.Start();
-            MyProject.Forms.frmMain.Report("1", date);
-            timer.Dispose();
+            OnDialog<frmReport>(f => { shown = f.rtbReport.Text; f.Close(); }, () => MyProject.Forms.frmMain.Report("1", date));
             return shown;
         }
 
@@ -96,13 +107,12 @@ namespace MTA.Tests
         [Fact]
         public void HiddenPatientDataAndReferenceRangesAreGoneFromTheNextReport()
         {
-            using (var settings = new frmReportSettings())
+            OnDialog<frmReportSettings>(f =>
             {
-                settings.Show();
-                settings.chbx2.Checked = true;
-                settings.chbx3.Checked = true;
-                settings.btnOk.PerformClick();
-            }
+                f.chbx2.Checked = true;
+                f.chbx3.Checked = true;
+                f.btnOk.PerformClick();
+            }, () => MyProject.Forms.frmMain.AnalyzeReportToolStripMenuItem_Click(null, EventArgs.Empty));
             string report = ShowReport(Date1);
             Assert.DoesNotContain("Doe", report);
             Assert.DoesNotContain("13.5 - 17.5", report);
@@ -112,12 +122,11 @@ namespace MTA.Tests
         [Fact]
         public void LaboratoryTitleIsOnTheReport()
         {
-            using (var lab = new frmLabSettings())
+            OnDialog<frmLabSettings>(f =>
             {
-                lab.Show();
-                lab.txbx.Text = "City Lab";
-                lab.btnOk.PerformClick();
-            }
+                f.txbx.Text = "City Lab";
+                f.btnOk.PerformClick();
+            }, () => MyProject.Forms.frmMain.LaboratorySettingsToolStripMenuItem_Click(null, EventArgs.Empty));
             Assert.StartsWith("City Lab", ShowReport(Date1));
         }
 
