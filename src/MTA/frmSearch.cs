@@ -298,6 +298,12 @@ namespace MTA
                                         if (lbl.Name.Substring(0, 3) == "lbl")
                                         {
                                             string i = Strings.Replace(lbl.Text, ":", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+                                            // The list marks urine tests, so the label's text is
+                                            // marked the same way before the two are compared.
+                                            if (Strings.InStr(lbl.Name, "l5_4_", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                                            {
+                                                i = i + " (URINE TEST)";
+                                            }
                                             // A null SelectedItem throws here for every label. The
                                             // throw is caught each time, so the walk ends with no
                                             // match and the form still closes.
