@@ -52,7 +52,7 @@ namespace MTA
             MinimizeBox = false;
             HelpButton = true;
 
-            GroupBox1 = Make("GroupBox1", new GroupBox { Text = "Patient and Test", Location = new Point(5, 2), Size = new Size(1030, 78) });
+            GroupBox1 = Make("GroupBox1", new GroupBox { Text = "Patient and Test", Location = new Point(5, 2), Size = new Size(1030, 100) });
             Controls.Add(GroupBox1);
             Control[] fields = {
                 Make("DatePicker", new DateTimePicker { Format = DateTimePickerFormat.Short }),
@@ -69,14 +69,14 @@ namespace MTA
             for (int i = 0; i <= fields.Length - 1; i++)
             {
                 var cap = Make("Label" + (i + 1), new Label { Text = captions[i], AutoSize = false, TextAlign = ContentAlignment.MiddleRight });
-                cap.SetBounds(5 + (i % 7) * 146, 18 + (i / 7) * 28, 64, 21);
-                fields[i].SetBounds(71 + (i % 7) * 146, 18 + (i / 7) * 28, 76, 21);
+                cap.SetBounds(5 + (i % 5) * 205, 16 + (i / 5) * 27, 70, 21);
+                fields[i].SetBounds(77 + (i % 5) * 205, 16 + (i / 5) * 27, 120, 21);
                 fields[i].KeyDown += CtrlKeyDown;
                 GroupBox1.Controls.Add(cap);
                 GroupBox1.Controls.Add(fields[i]);
             }
 
-            TabControl1 = Make("TabControl1", new TabControl { Location = new Point(5, 84), Size = new Size(1030, 610) });
+            TabControl1 = Make("TabControl1", new TabControl { Location = new Point(5, 106), Size = new Size(1030, 590) });
             TabControl1.SelectedIndexChanged += TabPage_Leave;
             Controls.Add(TabControl1);
             var pages = new Dictionary<string, TabPage>();
