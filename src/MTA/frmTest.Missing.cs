@@ -103,7 +103,7 @@ namespace MTA
             int n = 0;
             foreach (TabPage page in pages.Values)
             {
-                var link = Make(links[n].Name, new Label { Text = "Add New Test Procedure", BorderStyle = BorderStyle.Fixed3D, ForeColor = Color.Purple, AutoSize = true, Location = new Point(800, 5) });
+                var link = Make(links[n].Name, new Label { Text = "Add New Test Procedure", BorderStyle = BorderStyle.Fixed3D, ForeColor = Color.Purple, AutoSize = true, Location = new Point(800, 1) });
                 ToolTip1.SetToolTip(link, "Add Your own Test Procedure into this Panel");
                 page.Controls.Add(link);
                 n += 1;
@@ -114,18 +114,31 @@ namespace MTA
             foreach (TabPage page in pages.Values)
             {
                 var title = page.Controls[page.Controls.Count - 1];
-                title.SetBounds(7, 5, 600, 20);
+                title.SetBounds(7, 1, 600, 18);
                 title.Font = new Font(Font, FontStyle.Bold);
             }
-            foreach (var grp in props.Where(pr => pr.PropertyType == typeof(Label) && Regex.IsMatch(pr.Name, @"^lbl\d+_\d+_\d+(_\d+)*$"))
-                .Select(pr => pr.Name).GroupBy(nm => Regex.Match(nm, @"^lbl(\d+_\d+)_").Groups[1].Value))
+            var labels = props.Where(pr => pr.PropertyType == typeof(Label) && Regex.IsMatch(pr.Name, @"^lbl\d+_\d+_\d+(_\d+)*$"))
+                .Select(pr => Make(pr.Name, new Label { AutoSize = false, Text = Strings.Replace(Strings.Mid(pr.Name, 4), "_", "."), BackColor = Color.Transparent })).ToList();
+            // The procedures run down columns of 25 rows, 20 pixels apart. On a panel whose own
+            // procedures LabelsUserDefinedTestProcedures puts in the first column, that column
+            // stops above them; a probe row (SID "g.p.0X") tells where they begin.
+            var probe = new DataSet();
+            probe.Tables.Add().Columns.Add("SID");
+            foreach (var grp in labels.GroupBy(l => Regex.Match(l.Name, @"^lbl(\d+_\d+)_").Groups[1].Value))
             {
+                var page = pages[grp.Key];
+                probe.Tables[0].Rows.Clear();
+                probe.Tables[0].Rows.Add(Strings.Replace(grp.Key, "_", ".") + ".0X");
+                LabelsUserDefinedTestProcedures(page, probe);
+                var mark = page.Controls[page.Controls.Count - 1];
+                int first = mark.Left < 100 ? Math.Max(0, (mark.Top - 40) / 20 + 1) : 25;
+                page.Controls.Remove(mark);
                 int row = 0;
-                foreach (string nm in grp.OrderBy(SidKey, StringComparer.Ordinal))
+                foreach (var lbl in grp.OrderBy(l => SidKey(l.Name), StringComparer.Ordinal))
                 {
-                    var lbl = Make(nm, new Label { AutoSize = false, Text = Strings.Replace(Strings.Mid(nm, 4), "_", "."), BackColor = Color.Transparent });
-                    lbl.SetBounds(7 + (row / 24) * 342, 30 + (row % 24) * 20, 155, 17);
-                    pages[grp.Key].Controls.Add(lbl);
+                    int col = row < first ? 0 : 1 + (row - first) / 25;
+                    lbl.SetBounds(7 + col * 342, 20 + (row < first ? row : (row - first) % 25) * 20, 155, 17);
+                    page.Controls.Add(lbl);
                     row += 1;
                 }
             }
