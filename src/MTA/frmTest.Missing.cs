@@ -103,7 +103,7 @@ namespace MTA
             int n = 0;
             foreach (TabPage page in pages.Values)
             {
-                var link = Make(links[n].Name, new Label { Text = "Add New Test Procedure", BorderStyle = BorderStyle.Fixed3D, ForeColor = Color.Purple, AutoSize = true, Location = new Point(800, 1) });
+                var link = Make(links[n].Name, new Label { Text = "Add New Test Procedure", BorderStyle = BorderStyle.Fixed3D, ForeColor = Color.Purple, Bounds = new Rectangle(450, 0, 150, 19), TextAlign = ContentAlignment.MiddleCenter });
                 ToolTip1.SetToolTip(link, "Add Your own Test Procedure into this Panel");
                 page.Controls.Add(link);
                 n += 1;
@@ -114,7 +114,7 @@ namespace MTA
             foreach (TabPage page in pages.Values)
             {
                 var title = page.Controls[page.Controls.Count - 1];
-                title.SetBounds(7, 1, 600, 18);
+                title.SetBounds(7, 1, 430, 17);
                 title.Font = new Font(Font, FontStyle.Bold);
             }
             var labels = props.Where(pr => pr.PropertyType == typeof(Label) && Regex.IsMatch(pr.Name, @"^lbl\d+_\d+_\d+(_\d+)*$"))
@@ -282,30 +282,30 @@ namespace MTA
                     LabelsUserDefinedTestProcedures(page, dsXML);
                 foreach (DataRow procedureRow in dsXML.Tables[0].Rows)
                 {
-                    string sid = Strings.Replace(procedureRow["SID"].ToString().Trim(), ".", "_");
+                    // A further limit row has no SID (and Strings.Replace gives Nothing for "").
+                    string sid = procedureRow["SID"].ToString().Trim().Replace(".", "_");
                     if (sid == "")
                         continue;
-                    string name = My.MyProject.Forms.frmMain.Decrypt(procedureRow[5].ToString(), GlobModl.CryptPassword, "1").Trim();
-                    if (!sid.Contains("_"))
+                    var found = Controls.Find("lbl" + sid, true);
+                    if (procedureRow["ID"].ToString().Trim() == "")
                     {
-                        // A group row ("1") names the outer tab.
-                        foreach (TabPage outer in TabControl1.TabPages)
-                            if (outer.Name == "TabPage" + sid && name != "")
-                                outer.Text = name;
+                        // A panel row ("1.2") titles its page and label, a group row ("1") its
+                        // outer tab; their names are plain, in F5.
+                        string title = procedureRow["F5"].ToString().Trim();
+                        var tab = sid.Contains("_") ? (found.Length > 0 ? found[0].Parent : null) : Controls.Find("TabPage" + sid, true).FirstOrDefault();
+                        if (title != "" && tab != null)
+                        {
+                            tab.Text = title;
+                            if (found.Length > 0)
+                                found[0].Text = title;
+                        }
                         continue;
                     }
-                    var found = Controls.Find("lbl" + sid, true);
+                    string name = My.MyProject.Forms.frmMain.Decrypt(procedureRow[5].ToString(), GlobModl.CryptPassword, "1").Trim();
                     if (found.Length == 0 || name == "")
                         continue;
                     var lbl = (Label)found[0];
                     var page = (TabPage)lbl.Parent;
-                    if (Operators.ConditionalCompareObjectEqual(page.Tag, sid, false))
-                    {
-                        // A panel row ("1.2") titles its page.
-                        lbl.Text = name;
-                        page.Text = name;
-                        continue;
-                    }
                     lbl.Text = name + ":";
                     AddProcedureRow(page, lbl, procedureRow);
                 }
