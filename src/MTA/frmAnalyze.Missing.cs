@@ -580,10 +580,9 @@ namespace MTA
                 // opens the row to the whole text (ExpandDetails).
                 var lblComment = new Label();
                 lblComment.Name = "txt_" + k;
-                lblComment.Location = new Point(556, 4);
-                lblComment.AutoSize = true;
-                lblComment.MaximumSize = new Size(Math.Max(row.Width - 560, 120), 0);
                 lblComment.Text = dr["F6"].ToString();
+                int width = Math.Max(row.Width - 560, 120);
+                lblComment.SetBounds(556, 4, width, TextRenderer.MeasureText(lblComment.Text + " ", lblComment.Font, new Size(width, 0), TextFormatFlags.WordBreak).Height);
                 row.Controls.AddRange(new Control[] { arrow, lblTest, sts, lblValue, lblMin, lblMax, lblUnit, btnRanges, lblComment });
                 row.BackColor = Math.Round(k / 2d) == k / 2d ? Color.LightGoldenrodYellow : Color.Ivory;
                 // Rows start the way ConstrictExpand leaves them, so the section's height is
@@ -705,7 +704,7 @@ namespace MTA
                         if (ds.Tables[0].Rows[i]["F0"].ToString() == sID)
                             ds.Tables[0].Rows.RemoveAt(i);
                     }
-                    ds.WriteXml(GlobModl.TempDir + @"\" + fileName);
+                    ds.WriteXml(GlobModl.TempDir + @"\" + fileName, XmlWriteMode.WriteSchema);
                 }
                 catch (Exception ex)
                 {
