@@ -82,16 +82,16 @@ namespace MTA
             TabPage3.Text = "Web";
 
             // Page 1: the title, the ranked buttons from Top 20 (40 in the index), the notes below.
-            PlaceLabel(Label2, "Label2", "Disorders Ranked by the Test's Results and Symptoms", 5, 1, false);
+            PlaceLabel(Label2, "Label2", "Disorders Ranked by the Test's Results and Symptoms", 5, 0, false);
             Label2.Font = new Font(Font.FontFamily, 10f, FontStyle.Bold);
             Label2.ForeColor = Color.Navy;
-            PlaceLabel(Label9, "Label9", "Filter:", 5, 21, false);
-            PlaceLabel(Label10, "Label10", "type a part of the disorder's name", 258, 21, false);
+            PlaceLabel(Label9, "Label9", "Filter:", 5, 22, false);
+            PlaceLabel(Label10, "Label10", "type a part of the disorder's name", 258, 22, false);
             Label10.ForeColor = Color.Gray;
             Label9.Visible = false;
             Label10.Visible = false;
             TextBox1.Name = "TextBox1";
-            TextBox1.SetBounds(50, 18, 200, 20);
+            TextBox1.SetBounds(50, 19, 200, 20);
             TextBox1.Visible = false;
             ProgressBar1.Name = "ProgressBar1";
             ProgressBar1.SetBounds(5, 264, 700, 4);
@@ -155,8 +155,7 @@ namespace MTA
             chbxConstrictExpand.Appearance = Appearance.Button;
             chbxConstrictExpand.FlatStyle = FlatStyle.Flat;
             chbxConstrictExpand.FlatAppearance.BorderSize = 0;
-            chbxConstrictExpand.ImageAlign = ContentAlignment.MiddleLeft;
-            chbxConstrictExpand.TextAlign = ContentAlignment.MiddleRight;
+            chbxConstrictExpand.TextImageRelation = TextImageRelation.ImageBeforeText;
             ptbxExpandDesc.Name = "ptbxExpandDesc";
             ptbxExpandDesc.SetBounds(6, 84, 16, 16);
             ptbxExpandDesc.Image = My.Resources.Resources.nodePlus0;
@@ -570,7 +569,7 @@ namespace MTA
                 lblUnit.Text = unit;
                 var btnRanges = new Button();
                 btnRanges.Name = "btnRngV" + k;
-                btnRanges.SetBounds(496, 5, 56, 22);
+                btnRanges.SetBounds(496, 5, 56, 20);
                 btnRanges.Text = "Ranges";
                 btnRanges.FlatStyle = FlatStyle.Popup;
                 btnRanges.Tag = Strings.Replace(sid, ".", "_");
