@@ -172,7 +172,6 @@ namespace MTA
             ptbxDescription.Image = My.Resources.Resources.list;
             lblDescription.Name = "lblDescription";
             lblDescription.Location = new Point(22, 4);
-            lblDescription.AutoSize = true;
             pnlDescription.Controls.Add(ptbxDescription);
             pnlDescription.Controls.Add(lblDescription);
             pnlDescrImage.Name = "pnlDescrImage";
@@ -182,11 +181,8 @@ namespace MTA
             pnlDescrImage.BackgroundImageLayout = ImageLayout.Zoom;
             pnlDescrImage.Visible = false;
             pnlTests0.Name = "pnlTests0";
-            pnlTests0.Width = 700;
             pnlTests1.Name = "pnlTests1";
-            pnlTests1.Width = 700;
             pnlSymptoms.Name = "pnlSymptoms";
-            pnlSymptoms.Width = 700;
             TabPage2.Controls.AddRange(new Control[] { pnlDescrImage, ptbxPg2Up, ptbxPg2Down, ProgressBar3, lblName, lblICD9, lblICD10, Label7, Label14, Label6, Label11, Label13, chbxConstrictExpand, ptbxExpandDesc, ptbxTreeVertical0, pnlDescription, pnlTests0, pnlTests1, pnlSymptoms });
 
             // Page 3: the disorder's or a test's web page, with the arrows back to page 2 on the left.
@@ -383,7 +379,8 @@ namespace MTA
                     }
                 }
                 Label6.Visible = strHTMLname != string.Empty;
-                lblDescription.MaximumSize = new Size(pnlDescription.Width - ptbxDescription.Width - SystemInformation.VerticalScrollBarWidth - 7, 0);
+                int width = pnlDescription.Width - ptbxDescription.Width - SystemInformation.VerticalScrollBarWidth - 7;
+                lblDescription.Size = new Size(width, TextRenderer.MeasureText(lblDescription.Text + " ", lblDescription.Font, new Size(width, 0), TextFormatFlags.WordBreak).Height);
 
                 var catalogue = new DataSet();
                 catalogue.ReadXml(GlobModl.TempDir + @"\MTA000.dat");
@@ -445,6 +442,7 @@ namespace MTA
         private Label AddSectionHeader(Panel pnl, string nodeName, string title)
         {
             pnl.Controls.Clear();
+            pnl.Width = pnlDescription.Right;
             var node = new PictureBox();
             node.Name = nodeName;
             node.SetBounds(0, 2, 16, 16);
