@@ -508,7 +508,7 @@ namespace MTA
 
                 var row = new Panel();
                 row.Name = "pn1_" + k;
-                row.SetBounds(12, pnl.Height, pnl.Width - 17, 35);
+                row.SetBounds(12, pnl.Height, pnlDescription.Width - 5, 35);
                 row.Tag = string.Empty;
                 var arrow = new PictureBox();
                 arrow.Name = "atx_" + k;
@@ -567,7 +567,7 @@ namespace MTA
                 lblUnit.Text = unit;
                 var btnRanges = new Button();
                 btnRanges.Name = "btnRngV" + k;
-                btnRanges.SetBounds(496, 5, 56, 20);
+                btnRanges.SetBounds(496, 4, 56, 22);
                 btnRanges.Text = "Ranges";
                 btnRanges.FlatStyle = FlatStyle.Popup;
                 btnRanges.Tag = Strings.Replace(sid, ".", "_");
