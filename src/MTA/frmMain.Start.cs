@@ -44,7 +44,7 @@ namespace MTA
         {
             GlobModl.shortAppName = "MTA";
             GlobModl.curAppName = "Medical Tests Analyzer";
-            GlobModl.AppPath = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) + "\\";
+            GlobModl.AppPath = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) + Path.DirectorySeparatorChar;
             // The working folder: MTA_TEMPDIR when it is set (a test or a user points it
             // elsewhere), else the user's local application data folder.
             GlobModl.TempDir = Environment.GetEnvironmentVariable("MTA_TEMPDIR");
