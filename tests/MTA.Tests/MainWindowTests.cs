@@ -17,13 +17,13 @@ namespace MTA.Tests
         // The first start builds Settings.dat from the catalogue (seconds); later ones reuse it.
         private static byte[] settings;
 
-        private frmMain Start()
+        private frmMain Start(string singlePatient = "0")
         {
             Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
             Directory.CreateDirectory(dir);
             if (settings != null)
                 System.IO.File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
+            Interaction.SaveSetting("MTA", "Options", "SinglePatient", singlePatient);
             GlobModl.SetUpdated = false;
             var main = MyProject.Forms.frmMain;
             main.Show();
@@ -150,6 +150,37 @@ namespace MTA.Tests
             Assert.Equal("Hide Additional Patient's Fields", main.ToolStripButton2.ToolTipText);
             MessageBoxes.Answer(() => main.ToolStripButton2.PerformClick(), DialogResult.Yes);
             Assert.False(main.DataGridView1.Columns["Phone"].Visible);
+        }
+    
+
+        [Fact]
+        public void SinglePatientStartShowsTheQuickTestFormUntilItsSwitch()
+        {
+            bool mainHidden = false;
+            string caption = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                frmFastTest quick = Application.OpenForms.OfType<frmFastTest>().FirstOrDefault(f => f.Visible);
+                if (quick == null)
+                    return;
+                timer.Stop();
+                mainHidden = !MyProject.Forms.frmMain.Visible;
+                caption = quick.Text;
+                quick.btnSwitch.PerformClick();
+            };
+            timer.Start();
+            var main = Start("1");
+            for (int i = 0; i < 100 && caption == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            timer.Dispose();
+            Assert.True(mainHidden);
+            Assert.Equal("Medical Tests Analyzer - Evaluation version", caption);
+            Assert.True(main.Visible);
+            Assert.False(GlobModl.SinglePatient);
         }
     }
 }
