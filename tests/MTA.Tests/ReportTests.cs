@@ -141,6 +141,7 @@ namespace MTA.Tests
             var charts = new frmCharts();
             charts.ID = "1";
             charts.Show();
+            Assert.Equal(new System.Drawing.Rectangle(30, 40, 640, 480), charts.Bounds);
             Assert.Equal(new[] { "Hemoglobin", "WBC" }, charts.lstProcedures.Items.Cast<string>());
             var hb = charts.Charts[0];
             Assert.Equal(new[] { 9.1, 18.2 }, hb.Values);
