@@ -44,6 +44,12 @@ namespace MTA.Tests
             var settings = new DataSet();
             settings.ReadXml(GlobModl.TempDir + @"\Settings.dat");
             main.ReferenceRangesTable = settings.Tables[0];
+            ShowAll();
+        }
+
+        // Every part shown, and no laboratory: the settings the tests begin and end with.
+        private static void ShowAll()
+        {
             GlobModl.DoNotShowTestResultExplanations = GlobModl.DoNotShowReferenceRanges = GlobModl.DoNotShowPatientData = false;
             GlobModl.DoNotShowLaboratoryName = GlobModl.DoNotShowLaboratoryLogo = GlobModl.DoNotShowTestPanelName = false;
             GlobModl.strLabTitle = GlobModl.strLabLogoPath = "";
@@ -51,6 +57,7 @@ namespace MTA.Tests
 
         public void Dispose()
         {
+            ShowAll();
             Directory.Delete(GlobModl.TempDir, true);
             GlobModl.TempDir = oldTempDir;
         }
