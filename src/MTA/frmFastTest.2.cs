@@ -571,7 +571,9 @@ namespace MTA {
                             if (cmVal is  null) {
                                 cmVal = new ComboBox();
                                 var ctlg = cmVal;
-                                ctlg.Text = InitValue;
+                                // A stored "1" or "-1" reads as the Positive or Negative it was
+                                // saved from, as in the Negative/Positive combo above.
+                                ctlg.Text = ((InitValue) ?? "") == "1" ? "Positive" : (((InitValue) ?? "") == "-1" ? "Negative" : InitValue);
                                 ctlg.Name = "cmb" + rowIndex;
                                 ctlg.Height = cmb.Height;
                                 ctlg.Top = cmb.Top;

@@ -118,7 +118,8 @@ namespace MTA
 
         /// <summary>
         /// The value of a row as the test files keep it: value|units|min|max for a measured value,
-        /// "1"/"0" for a check box, "1"/"-1" for Positive/Negative, else the text.
+        /// "1"/"-1" for Positive/Negative (a check box ticked or not: the tests grid reads any
+        /// other value of a Boolean as Positive), else the text.
         /// </summary>
         private string RowValue(Control row, Control box)
         {
@@ -131,7 +132,7 @@ namespace MTA
                 return box.Text.Trim() + "|" + getControlByName(ref r, "msrcbx" + i).Text + "|" + getControlByName(ref r, "txtMin" + i).Text + "|" + getControlByName(ref r, "txtMax" + i).Text;
             }
             if (box is CheckBox)
-                return ((CheckBox)box).Checked ? "1" : "0";
+                return ((CheckBox)box).Checked ? "1" : "-1";
             if (box is ComboBox && box.Text == "Positive")
                 return "1";
             if (box is ComboBox && box.Text == "Negative")
@@ -288,7 +289,7 @@ namespace MTA
                 }
                 else if (value == "1")
                     level = "Positive";
-                else if (value == "-1" || value == "0")
+                else if (value == "-1")
                     level = "Negative";
                 string comment = string.Empty;
                 Control pbc = getControlByName(ref r, "pbc" + i);

@@ -288,6 +288,33 @@ namespace MTA.Tests
         }
 
         [Fact]
+        public void PositiveAndNegativeFindingsReadBackAsSaved()
+        {
+            NewTest(test =>
+            {
+                Find<ComboBox>(test, "cb0").Text = "Red Cell Antibody Screen";
+                Find<ComboBox>(test, "cmb0").SelectedItem = "Positive";
+                Assert.Equal(Color.LightPink, Find<ComboBox>(test, "cmb0").BackColor);
+                Find<ComboBox>(test, "cb1").Text = "Urine Nitrite";
+                Find<ComboBox>(test, "cmb1").SelectedItem = "Negative";
+                test.btnSave.PerformClick();
+                test.Close();
+            });
+            var main = MyProject.Forms.frmMain;
+            main.DataGridView2.Rows[main.DataGridView2.Rows.Count - 1].Selected = true;
+            WithForms(() => main.btnEdit.PerformClick(), form =>
+            {
+                var test = (frmFastTest)form;
+                Assert.Equal("Positive", Find<ComboBox>(test, "cmb0").Text);
+                Assert.Equal("Negative", Find<ComboBox>(test, "cmb1").Text);
+                test.Close();
+            });
+            DataRow saved = Table("1.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
+            Assert.Equal("1", saved["_135"]);
+            Assert.Equal("-1", saved["_210"]);
+        }
+
+        [Fact]
         public void GetControlByNameFindsNestedControlsAndNothingElse()
         {
             var outer = new Panel();
