@@ -142,9 +142,9 @@ namespace MTA
 
         /// <summary>
         /// Saves the form. For a patient, the rows go into the test row, the test file ID.xml is
-        /// rewritten whole,
-        /// and with symptoms in use ID S.xml is rebuilt as frmTest does. For a disorder, see
-        /// SaveDisorder. Errors are swallowed, and SetUpdated goes back to false on success.
+        /// rewritten whole, and with symptoms in use ID S.xml is rebuilt as frmTest does. For a
+        /// disorder, see SaveDisorder. Errors are swallowed; SetUpdated goes back to false on
+        /// success.
         /// </summary>
         public void Save()
         {
