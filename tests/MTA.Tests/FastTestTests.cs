@@ -315,6 +315,29 @@ namespace MTA.Tests
         }
 
         [Fact]
+        public void TheRowsSelectButtonPicksProceduresIntoEmptyRows()
+        {
+            NewTest(test =>
+            {
+                // the select button shows on the row under the mouse
+                typeof(Control).GetMethod("OnMouseHover", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<Panel>(test, "pn2"), new object[] { EventArgs.Empty });
+                Assert.True(Find<Button>(test, "bP2").Visible);
+                Assert.False(Find<Button>(test, "bP0").Visible);
+                WithForms(() => Find<Button>(test, "bP2").PerformClick(), form =>
+                {
+                    var picker = (frmProcedures)form;
+                    foreach (ListViewItem item in picker.ListBox1.Items)
+                        item.Checked = item.Text == "INR" || item.Text == "Platelets (PLT)";
+                    picker.btnOk.PerformClick();
+                });
+                Assert.Equal("INR", Find<ComboBox>(test, "cb2").Text);
+                Assert.Equal("Platelets (PLT)", Find<ComboBox>(test, "cb0").Text);
+                Assert.Equal("10^3/µL", Find<ComboBox>(test, "msrcbx0").Text);
+                MessageBoxes.Answer(() => test.Close(), DialogResult.No);
+            });
+        }
+
+        [Fact]
         public void GetControlByNameFindsNestedControlsAndNothingElse()
         {
             var outer = new Panel();
