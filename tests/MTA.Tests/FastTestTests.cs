@@ -102,10 +102,14 @@ namespace MTA.Tests
             });
         }
 
-        private static void PickSymptom(frmSymptoms picker, string name)
+        // Ticks the symptoms of these names (each found through the search box) and answers OK.
+        private static void PickSymptom(frmSymptoms picker, params string[] names)
         {
-            picker.txtSearch.Text = name;
-            picker.lstSymptoms.SetItemChecked(0, true);
+            foreach (string name in names)
+            {
+                picker.txtSearch.Text = name;
+                picker.lstSymptoms.SetItemChecked(0, true);
+            }
             picker.btnOk.PerformClick();
         }
 
@@ -122,7 +126,13 @@ namespace MTA.Tests
                 Find<NumericBox>(test, "txt1").Text = "88";
                 // a letter where a number belongs is kept as typed and harms nothing
                 Find<NumericBox>(test, "txtMin1").Text = "7O";
-                WithForms(() => test.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
+                WithForms(() => test.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue", "Pale skin"));
+                Assert.Equal(2, test.DataGridView1.RowCount);
+                // a symptom clicked is picked again; another one is deleted
+                WithForms(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(test.DataGridView1, new object[] { new DataGridViewCellEventArgs(2, 0) }),
+                    picker => PickSymptom((frmSymptoms)picker, "Fever"));
+                test.BindingNavigator1.BindingSource.Position = 1;
+                test.BindingNavigatorDeleteItem.PerformClick();
                 test.btnSave.PerformClick();
                 test.Close();
             });
@@ -133,7 +143,7 @@ namespace MTA.Tests
             DataGridView grid = MyProject.Forms.frmMain.DataGridView2;
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["_10"].Value.ToString() == "9.5" && r.Cells["_10"].Style.BackColor == Color.PowderBlue);
             DataRow symptom = Table("1S.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
-            Assert.Equal("Fatigue", MyProject.Forms.frmMain.Decrypt(symptom["F2"].ToString(), "frmFastTest", "S"));
+            Assert.Equal("Fever", MyProject.Forms.frmMain.Decrypt(symptom["F2"].ToString(), "frmFastTest", "S"));
         }
 
         // The sample patient's latest test in the quick form, as the tests grid's Edit opens it.
