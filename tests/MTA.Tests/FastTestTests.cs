@@ -202,7 +202,8 @@ namespace MTA.Tests
                 var test = (frmFastTest)form;
                 Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
                 Find<NumericBox>(test, "txt0").Text = "14";
-                test.btnAnalyze.PerformClick();
+                // the analysis it goes on to is closed again
+                WithForms(() => test.btnAnalyze.PerformClick(), analysis => analysis.Close());
                 test.btnSwitch.PerformClick();
             });
             Assert.Contains(Table("1.xml").Rows.Cast<DataRow>(), r => r["_1"].ToString() == "14|sec|11|13.5");
