@@ -1,11 +1,135 @@
+using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using MTA.My;
 using Xunit;
 
 namespace MTA.Tests
 {
-    public class FullTestFormTests
+    // The full test form (frmTest) as the main window opens it, on the sample patient and the
+    // shipped catalogue in a fresh working folder.
+    public class FullTestFormTests : IDisposable
     {
+        private readonly frmMain main;
+
+        public FullTestFormTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mta-fulltest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
+            main = MyProject.Forms.frmMain;
+            main.Show();
+            GlobModl.FastTestEditForm = false;
+            GlobModl.SymptomsUse = true;
+            GlobModl.UnitsTypeConventional = true;
+        }
+
+        public void Dispose()
+        {
+            MyProject.Forms.frmMain = null;
+            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
+        }
+
+        // Opens the form as the main window does (modal), lets use() work on it, then closes it.
+        private static void WithTestForm(Action open, Action<frmTest> use)
+        {
+            Exception failure = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<frmTest>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    use(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                MessageBoxes.Answer(() => form.Close(), DialogResult.No);
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (failure != null)
+                throw new Exception("In the test form", failure);
+        }
+
+        private void EditFirstTest(Action<frmTest> use)
+        {
+            main.DataGridView2.Rows[0].Selected = true;
+            WithTestForm(() => main.mnItEdit_Click(null, EventArgs.Empty), use);
+        }
+
+        private static T Box<T>(frmTest form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void ValuesEnteredOnTwoTabsAreSavedShownInTheTestsGridAndReopened()
+        {
+            EditFirstTest(test =>
+            {
+                Assert.Equal("6.1", Box<NumericBox>(test, "txt1_2_1").Text);
+                Box<NumericBox>(test, "txt1_2_1").Text = "15";
+                Box<NumericBox>(test, "txt2_1_3").Text = "150";
+                test.btnSave.PerformClick();
+            });
+            Assert.Equal("15", main.DataGridView2.Rows[0].Cells["_8"].Value.ToString());
+            EditFirstTest(test =>
+            {
+                Assert.Equal("15", Box<NumericBox>(test, "txt1_2_1").Text);
+                Assert.Equal("150", Box<NumericBox>(test, "txt2_1_3").Text);
+                Assert.Equal("Sample", test.txbLastName.Text);
+            });
+        }
+
+        [Fact]
+        public void PanelsAndLabelsComeFromTheCatalogue()
+        {
+            EditFirstTest(test =>
+            {
+                Assert.Equal("CBC Panel", test.TabPage7.Text);
+                Assert.Equal("CBC Panel", test.lbl1_2.Text);
+                Assert.Equal("White Blood Cells (WBC):", test.lbl1_2_1.Text);
+                Assert.Same(test.TabPage7, test.lbl1_2_1.Parent);
+                Assert.Equal("8", Box<NumericBox>(test, "txt1_2_1").Tag);
+                Assert.Equal("10^3/µL", Box<Label>(test, "lblmsr1_2_1").Text);
+            });
+        }
+
+        [Fact]
+        public void AValueOutOfItsRangeIsColouredWhenLeft()
+        {
+            EditFirstTest(test =>
+            {
+                test.btnCBC.PerformClick();
+                var wbc = Box<NumericBox>(test, "txt1_2_1");
+                Assert.Equal(Color.White, wbc.BackColor);
+                wbc.Focus();
+                wbc.Text = "15";
+                test.txbMI.Focus();
+                Assert.Equal(Color.LightPink, wbc.BackColor);
+                wbc.Focus();
+                wbc.Text = "1";
+                test.txbMI.Focus();
+                Assert.Equal(Color.PowderBlue, wbc.BackColor);
+            });
+        }
+
         // frmSearch lists a urine test (a label on panel 5_4) with " (URINE TEST)" added, and
         // choosing that item finds the label and the tabs that show it.
         [Fact]
@@ -26,6 +150,66 @@ namespace MTA.Tests
                 Assert.Same(test.TabControl6, search._ct);
                 Assert.Equal("TabPage30", search._ctr);
             }
+        }
+
+        [Fact]
+        public void SymptomsOfTheTestAreListed()
+        {
+            main.DataGridView2.Rows[1].Selected = true;
+            WithTestForm(() => main.mnItEdit_Click(null, EventArgs.Empty), test =>
+                Assert.Equal(new[] { "Fatigue", "Pale skin" }, test.DataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["F2"].Value.ToString()).ToArray()));
+        }
+
+        [Fact]
+        public void DefaultsSetTheTestFormOptionsAndSaveThem()
+        {
+            string saved = Interaction.GetSetting("MTA", "Options", "ProceduresCopy", "0");
+            GlobModl.ProceduresCopy = false;
+            try
+            {
+                EditFirstTest(test =>
+                {
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var defaults = Application.OpenForms.OfType<frmDefaultSet>().FirstOrDefault();
+                        if (defaults == null)
+                            return;
+                        timer.Stop();
+                        ((CheckBox)defaults.Controls["chbProceduresCopy"]).Checked = true;
+                        defaults.btnOk.PerformClick();
+                    };
+                    timer.Start();
+                    test.btnDefault.PerformClick();
+                    timer.Dispose();
+                });
+                // (The saved setting is not read back: the settings store is shared with other runs.)
+                Assert.True(GlobModl.ProceduresCopy);
+            }
+            finally
+            {
+                Interaction.SaveSetting("MTA", "Options", "ProceduresCopy", saved);
+                GlobModl.ProceduresCopy = false;
+            }
+        }
+
+        [Fact]
+        public void ANewTestIsSavedOnClosingAndASecondOnTheSameMinuteIsRefused()
+        {
+            int before = main.DataGridView2.RowCount;
+            WithTestForm(() => main.mnItAdd_Click(null, EventArgs.Empty), test => Box<NumericBox>(test, "txt1_2_1").Text = "7");
+            Assert.Equal(before + 1, main.DataGridView2.RowCount);
+            string date = GlobModl.TestDateTime;
+            WithTestForm(() => main.mnItAdd_Click(null, EventArgs.Empty), test =>
+            {
+                test.DatePicker.Value = main.ConvertDateTimeByCulture(date);
+                test.TimePicker.Value = test.DatePicker.Value;
+                var texts = MessageBoxes.Answer(() => test.Close());
+                Assert.Contains("There is already a Test dated", Assert.Single(texts));
+                Assert.True(test.Visible);
+                test.DatePicker.Value = test.DatePicker.Value.AddDays(-1);
+            });
+            Assert.Equal(before + 2, main.DataGridView2.RowCount);
         }
     }
 }
