@@ -621,7 +621,7 @@ namespace MTA
                           rBtn.Visible = true;
                       }
 
-                      var refRangeTable = MyProject.Forms.frmMain.RefRangesTable(ID);
+                      var refRangeTable = MyProject.Forms.frmMain.RefRangesTable(frmTpa.newID);
                       var mLbl = new System.Windows.Forms.Label();
 
                       tempArg3 = this;
@@ -745,7 +745,7 @@ namespace MTA
                               box = new ComboBox();
                               var lbl1 = box;
                               lbl1.Name = "cmb" + newId;
-                              lbl1.Tag = ID;
+                              lbl1.Tag = frmTpa.newID;
                               lbl1.Height = lblTest.Height;
                               lbl1.Top = lblTest.Top - 2;
                               lbl1.Left = lblTest.Left + 210 - delta;
@@ -753,17 +753,19 @@ namespace MTA
                               lbl1.TabIndex = 0;
                               lbl1.Items.Add("Negative");
                               lbl1.Items.Add("Positive");
+                              // The new procedure has no column in the test yet; Save would add it.
+                              if (!TestRow.Table.Columns.Contains("_" + frmTpa.newID)) TestRow.Table.Columns.Add("_" + frmTpa.newID);
                               // The stored value "1" shows Positive and "-1" shows Negative.
                               // Anything else leaves the box blank, which colours it white.
-                              if (TestRow["_" + ID].ToString() == "1")
+                              if (TestRow["_" + frmTpa.newID].ToString() == "1")
                               {
                                   lbl1.Text = "Positive";
                               }
-                              else if (TestRow["_" + ID].ToString() == "-1")
+                              else if (TestRow["_" + frmTpa.newID].ToString() == "-1")
                               {
                                   lbl1.Text = "Negative";
                               }
-                              lbl1.BackColor = DefineColorByValue(ID, Conversions.ToString(lbl1.SelectedItem));
+                              lbl1.BackColor = DefineColorByValue(frmTpa.newID, Conversions.ToString(lbl1.SelectedItem));
                               lbl1 = null;
                               box.Validated += this.CrossUpdateBoxes;
                               box.SelectedValueChanged += this.Box_ValueChanged;
