@@ -139,6 +139,8 @@ namespace MTA
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Reference Ranges";
+            KeyPreview = true;
+            KeyDown += (sender, e) => { if (e.KeyCode == Keys.Escape) Close(); };
         }
 
         private static DataGridViewColumn TextColumn(string name, int width, bool readOnly)
@@ -346,17 +348,23 @@ namespace MTA
         {
             dgvRanges.EndEdit();
             bsRanges.EndEdit();
-            var rows = Ranges.Select("", "", DataViewRowState.CurrentRows);
-            for (int i = 0; i < rows.Length; i++)
+            // The ranges in the grid's order; a row left blank is no range.
+            var list = new System.Collections.Generic.List<DataRow>();
+            for (int i = 0; i < Ranges.DefaultView.Count; i++)
             {
-                string problem = CheckRow(rows[i]);
+                DataRow row = Ranges.DefaultView[i].Row;
+                if (Operators.CompareString(string.Concat(row["Age from"], row["Age to"], row["Sex"], row["Smoker"], row["Low"], row["High"]).Trim(), "", false) == 0)
+                    continue;
+                string problem = CheckRow(row);
                 if (Operators.CompareString(problem, "", false) != 0)
                 {
-                    MessageBox.Show("Range " + Conversions.ToString(i + 1) + ": " + problem, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Range " + Conversions.ToString(list.Count + 1) + ": " + problem, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     dgvRanges.CurrentCell = dgvRanges.Rows[i].Cells[0];
                     return;
                 }
+                list.Add(row);
             }
+            var rows = list.ToArray();
 
             var frmMain = MyProject.Forms.frmMain;
             try

@@ -176,6 +176,8 @@ namespace MTA.Tests
             Assert.Equal("mg/dL", form.cmbUnits.Text);
             form.Ranges.Rows[0]["Low"] = "60";
             form.Ranges.Rows.Add("0", "12", "", "", "50", "100", "", "");
+            // A row left blank is no range.
+            form.Ranges.Rows.Add("", "", "", "", "", "", "", "");
             GlobModl.UnitsTypeConventional = false;
             form.btnOk.PerformClick();
             Assert.True(form.Changed);
