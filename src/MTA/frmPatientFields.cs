@@ -24,7 +24,7 @@ namespace MTA
         public frmPatientFields()
         {
             Text = "Patient";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -26,7 +26,7 @@ namespace MTA
         {
             Text = "Symptoms";
             ClientSize = new Size(320, 400);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             txtSearch.Dock = DockStyle.Top;
             lstSymptoms.Dock = DockStyle.Fill;
             lstSymptoms.CheckOnClick = true;
