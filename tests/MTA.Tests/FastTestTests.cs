@@ -191,7 +191,7 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void AnalyzeSavesTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
+        public void ReportAndAnalyzeSaveTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
         {
             frmMain main = Start();
             // the main window's switch opens the single-patient window
@@ -202,11 +202,13 @@ namespace MTA.Tests
                 var test = (frmFastTest)form;
                 Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
                 Find<NumericBox>(test, "txt0").Text = "14";
-                // the analysis it goes on to is closed again
+                // the report and the analysis they go on to are closed again
+                WithForms(() => test.btnReport.PerformClick(), report => report.Close());
                 WithForms(() => test.btnAnalyze.PerformClick(), analysis => analysis.Close());
                 test.btnSwitch.PerformClick();
             });
             Assert.Contains(Table("1.xml").Rows.Cast<DataRow>(), r => r["_1"].ToString() == "14|sec|11|13.5");
+            Assert.Contains("Prothrombin Time (PT)", File.ReadAllText(Path.Combine(dir, "Report.htm")));
             Assert.False(GlobModl.SinglePatient);
             Assert.Equal("0", Interaction.GetSetting("MTA", "Options", "SinglePatient"));
             Assert.True(main.Visible);
