@@ -279,6 +279,26 @@ namespace MTA.Tests
         }
 
         [Fact]
+        public void ARangeChangedThroughTheRowsButtonRecoloursItsValue()
+        {
+            NewTest(test =>
+            {
+                Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
+                Find<NumericBox>(test, "txt0").Text = "14";
+                Assert.Equal(Color.LightPink, Find<NumericBox>(test, "txt0").BackColor);
+                WithForms(() => Find<Button>(test, "btnmsr0").PerformClick(), form =>
+                {
+                    var ranges = (frmReferenceRanges)form;
+                    ranges.Ranges.Rows[0]["High"] = "15";
+                    ranges.btnOk.PerformClick();
+                });
+                Assert.Equal("15", Find<NumericBox>(test, "txtMax0").Text);
+                Assert.Equal(Color.White, Find<NumericBox>(test, "txt0").BackColor);
+                MessageBoxes.Answer(() => test.Close(), DialogResult.No);
+            });
+        }
+
+        [Fact]
         public void ARowEmptiedOrSwitchedDropsItsOldValue()
         {
             EditTest(test =>
