@@ -215,25 +215,37 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void ADisorderSavedInTheEditorIsReadBackEncrypted()
+        public void ADisorderAddedFromTheAnalysisIsSavedEncryptedListedAndRanked()
         {
-            Start();
-            GlobModl.TestDateTime = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
-            var editor = new frmFastTest { Disorder = true, AddNew = true };
-            editor.Show();
-            editor.txbxTitle.Text = "Bleeding Ulcer";
-            editor.txbxICD10.Text = "K25.4";
-            editor.txbxLink.Text = "ulcer";
-            Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
-            Find<NumericBox>(editor, "txt0").Text = "9";
-            Find<PictureBox>(editor, "pbc0").Text = "10|seen after bleeding";
-            WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
-            editor.btnSave.PerformClick();
-            editor.Close();
-            editor.Dispose();
+            var main = Start();
+            main.AllDisordersToolStripMenuItem_Click(null, EventArgs.Empty);
+            frmAnalyze index = Application.OpenForms.OfType<frmAnalyze>().Last();
+            frmFastTest editor = null;
+            WithForms(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(index.buttonAddDisorder, new object[] { EventArgs.Empty }), form =>
+            {
+                if (!(form is frmFastTest))
+                    return;
+                editor = (frmFastTest)form;
+                editor.txbxTitle.Text = "Bleeding Ulcer";
+                editor.txbxICD10.Text = "K25.4";
+                editor.txbxLink.Text = "ulcer";
+                Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
+                Find<NumericBox>(editor, "txt0").Text = "9";
+                Find<PictureBox>(editor, "pbc0").Text = "10|seen after bleeding";
+                WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
+                editor.btnSave.PerformClick();
+                editor.Close();
+            });
+            Assert.Contains(index.tblDisorders.Rows.Cast<DataRow>(), r => r["Name"].ToString() == "Bleeding Ulcer");
+            index.Dispose();
+            // the analysis of the sample's test with a low hemoglobin ranks it
+            DateTime taken = main.ConvertDateTimeByCulture(main.DataGridView2.Rows[1].Cells[0].Value.ToString());
+            main.Analyze("1", taken.ToShortDateString() + " " + taken.ToShortTimeString());
+            frmAnalyze analysis = Application.OpenForms.OfType<frmAnalyze>().Last();
+            Assert.Contains(analysis.tblDisorders.Rows.Cast<DataRow>(), r => r["Name"].ToString() == "Bleeding Ulcer");
+            analysis.Dispose();
             Assert.True(editor.DisorderUpdated);
             Assert.Equal("1X", editor.ID);
-            var main = MyProject.Forms.frmMain;
             DataRow disorder = Table("MTA102.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
             Assert.Equal("Bleeding Ulcer", main.Decrypt(disorder["F1"].ToString(), Strings.StrReverse(GlobModl.CryptPassword), "1X"));
             DataRow test = Table("MTA103.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
