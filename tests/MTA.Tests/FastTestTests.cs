@@ -191,7 +191,7 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void ReportAndAnalyzeSaveTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
+        public void ReportAnalyzeAndAllDisordersGoOnAndSwitchLeavesTheSinglePatientWindow()
         {
             frmMain main = Start();
             // the main window's switch opens the single-patient window
@@ -202,9 +202,16 @@ namespace MTA.Tests
                 var test = (frmFastTest)form;
                 Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
                 Find<NumericBox>(test, "txt0").Text = "14";
-                // the report and the analysis they go on to are closed again
+                // the report they go on to is closed again, the analysis and the index disposed
                 WithForms(() => test.btnReport.PerformClick(), report => report.Close());
-                WithForms(() => test.btnAnalyze.PerformClick(), analysis => analysis.Close());
+                test.btnAnalyze.PerformClick();
+                frmAnalyze analysis = Application.OpenForms.OfType<frmAnalyze>().Last();
+                Assert.False(analysis.allDisorders);
+                analysis.Dispose();
+                test.btnDisorders.PerformClick();
+                frmAnalyze index = Application.OpenForms.OfType<frmAnalyze>().Last();
+                Assert.True(index.allDisorders);
+                index.Dispose();
                 test.btnSwitch.PerformClick();
             });
             Assert.Contains(Table("1.xml").Rows.Cast<DataRow>(), r => r["_1"].ToString() == "14|sec|11|13.5");
