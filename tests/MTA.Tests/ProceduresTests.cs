@@ -267,6 +267,7 @@ namespace MTA.Tests
             });
             Assert.Equal(MyProject.Forms.frmMain.UnitsTable("").Rows.Count, nodes);
             Assert.True(nodes > 0);
+            MyProject.Forms.frmReferenceRanges = null;
         }
 
         [Fact]
