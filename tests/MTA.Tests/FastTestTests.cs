@@ -102,10 +102,14 @@ namespace MTA.Tests
             });
         }
 
-        private static void PickSymptom(frmSymptoms picker, string name)
+        // Ticks the symptoms of these names (each found through the search box) and answers OK.
+        private static void PickSymptom(frmSymptoms picker, params string[] names)
         {
-            picker.txtSearch.Text = name;
-            picker.lstSymptoms.SetItemChecked(0, true);
+            foreach (string name in names)
+            {
+                picker.txtSearch.Text = name;
+                picker.lstSymptoms.SetItemChecked(0, true);
+            }
             picker.btnOk.PerformClick();
         }
 
@@ -122,7 +126,13 @@ namespace MTA.Tests
                 Find<NumericBox>(test, "txt1").Text = "88";
                 // a letter where a number belongs is kept as typed and harms nothing
                 Find<NumericBox>(test, "txtMin1").Text = "7O";
-                WithForms(() => test.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
+                WithForms(() => test.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue", "Pale skin"));
+                Assert.Equal(2, test.DataGridView1.RowCount);
+                // a symptom clicked is picked again; another one is deleted
+                WithForms(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(test.DataGridView1, new object[] { new DataGridViewCellEventArgs(2, 0) }),
+                    picker => PickSymptom((frmSymptoms)picker, "Fever"));
+                test.BindingNavigator1.BindingSource.Position = 1;
+                test.BindingNavigatorDeleteItem.PerformClick();
                 test.btnSave.PerformClick();
                 test.Close();
             });
@@ -133,7 +143,7 @@ namespace MTA.Tests
             DataGridView grid = MyProject.Forms.frmMain.DataGridView2;
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["_10"].Value.ToString() == "9.5" && r.Cells["_10"].Style.BackColor == Color.PowderBlue);
             DataRow symptom = Table("1S.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
-            Assert.Equal("Fatigue", MyProject.Forms.frmMain.Decrypt(symptom["F2"].ToString(), "frmFastTest", "S"));
+            Assert.Equal("Fever", MyProject.Forms.frmMain.Decrypt(symptom["F2"].ToString(), "frmFastTest", "S"));
         }
 
         // The sample patient's latest test in the quick form, as the tests grid's Edit opens it.
@@ -181,7 +191,7 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void AnalyzeSavesTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
+        public void ReportAndAnalyzeSaveTheTestFirstAndSwitchLeavesTheSinglePatientWindow()
         {
             frmMain main = Start();
             // the main window's switch opens the single-patient window
@@ -192,35 +202,50 @@ namespace MTA.Tests
                 var test = (frmFastTest)form;
                 Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
                 Find<NumericBox>(test, "txt0").Text = "14";
-                test.btnAnalyze.PerformClick();
+                // the report and the analysis they go on to are closed again
+                WithForms(() => test.btnReport.PerformClick(), report => report.Close());
+                WithForms(() => test.btnAnalyze.PerformClick(), analysis => analysis.Close());
                 test.btnSwitch.PerformClick();
             });
             Assert.Contains(Table("1.xml").Rows.Cast<DataRow>(), r => r["_1"].ToString() == "14|sec|11|13.5");
+            Assert.Contains("Prothrombin Time (PT)", File.ReadAllText(Path.Combine(dir, "Report.htm")));
             Assert.False(GlobModl.SinglePatient);
             Assert.Equal("0", Interaction.GetSetting("MTA", "Options", "SinglePatient"));
             Assert.True(main.Visible);
         }
 
         [Fact]
-        public void ADisorderSavedInTheEditorIsReadBackEncrypted()
+        public void ADisorderAddedFromTheAnalysisIsSavedEncryptedListedAndRanked()
         {
-            Start();
-            GlobModl.TestDateTime = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
-            var editor = new frmFastTest { Disorder = true, AddNew = true };
-            editor.Show();
-            editor.txbxTitle.Text = "Bleeding Ulcer";
-            editor.txbxICD10.Text = "K25.4";
-            editor.txbxLink.Text = "ulcer";
-            Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
-            Find<NumericBox>(editor, "txt0").Text = "9";
-            Find<PictureBox>(editor, "pbc0").Text = "10|seen after bleeding";
-            WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
-            editor.btnSave.PerformClick();
-            editor.Close();
-            editor.Dispose();
+            var main = Start();
+            main.AllDisordersToolStripMenuItem_Click(null, EventArgs.Empty);
+            frmAnalyze index = Application.OpenForms.OfType<frmAnalyze>().Last();
+            frmFastTest editor = null;
+            WithForms(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(index.buttonAddDisorder, new object[] { EventArgs.Empty }), form =>
+            {
+                if (!(form is frmFastTest))
+                    return;
+                editor = (frmFastTest)form;
+                editor.txbxTitle.Text = "Bleeding Ulcer";
+                editor.txbxICD10.Text = "K25.4";
+                editor.txbxLink.Text = "ulcer";
+                Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
+                Find<NumericBox>(editor, "txt0").Text = "9";
+                Find<PictureBox>(editor, "pbc0").Text = "10|seen after bleeding";
+                WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Fatigue"));
+                editor.btnSave.PerformClick();
+                editor.Close();
+            });
+            Assert.Contains(index.tblDisorders.Rows.Cast<DataRow>(), r => r["Name"].ToString() == "Bleeding Ulcer");
+            index.Dispose();
+            // the analysis of the sample's test with a low hemoglobin ranks it
+            DateTime taken = main.ConvertDateTimeByCulture(main.DataGridView2.Rows[1].Cells[0].Value.ToString());
+            main.Analyze("1", taken.ToShortDateString() + " " + taken.ToShortTimeString());
+            frmAnalyze analysis = Application.OpenForms.OfType<frmAnalyze>().Last();
+            Assert.Contains(analysis.tblDisorders.Rows.Cast<DataRow>(), r => r["Name"].ToString() == "Bleeding Ulcer");
+            analysis.Dispose();
             Assert.True(editor.DisorderUpdated);
             Assert.Equal("1X", editor.ID);
-            var main = MyProject.Forms.frmMain;
             DataRow disorder = Table("MTA102.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
             Assert.Equal("Bleeding Ulcer", main.Decrypt(disorder["F1"].ToString(), Strings.StrReverse(GlobModl.CryptPassword), "1X"));
             DataRow test = Table("MTA103.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X");
@@ -261,6 +286,26 @@ namespace MTA.Tests
                 Assert.Equal(Color.White, value.BackColor);
                 value.Text = "";
                 Assert.Equal(Color.White, value.BackColor);
+                MessageBoxes.Answer(() => test.Close(), DialogResult.No);
+            });
+        }
+
+        [Fact]
+        public void ARangeChangedThroughTheRowsButtonRecoloursItsValue()
+        {
+            NewTest(test =>
+            {
+                Find<ComboBox>(test, "cb0").Text = "Prothrombin Time (PT)";
+                Find<NumericBox>(test, "txt0").Text = "14";
+                Assert.Equal(Color.LightPink, Find<NumericBox>(test, "txt0").BackColor);
+                WithForms(() => Find<Button>(test, "btnmsr0").PerformClick(), form =>
+                {
+                    var ranges = (frmReferenceRanges)form;
+                    ranges.Ranges.Rows[0]["High"] = "15";
+                    ranges.btnOk.PerformClick();
+                });
+                Assert.Equal("15", Find<NumericBox>(test, "txtMax0").Text);
+                Assert.Equal(Color.White, Find<NumericBox>(test, "txt0").BackColor);
                 MessageBoxes.Answer(() => test.Close(), DialogResult.No);
             });
         }
