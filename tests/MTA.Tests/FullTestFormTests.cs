@@ -20,6 +20,8 @@ namespace MTA.Tests
             string dir = Path.Combine(Path.GetTempPath(), "mta-fulltest-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
+            // Single-patient mode would open the quick form as the main window starts.
+            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
             main = MyProject.Forms.frmMain;
             main.Show();
             GlobModl.FastTestEditForm = false;
@@ -73,6 +75,34 @@ namespace MTA.Tests
             WithTestForm(() => main.mnItEdit_Click(null, EventArgs.Empty), use);
         }
 
+        // Fills frmNewTestProcedure (past the evaluation reminder it may show) when it opens
+        // during action: the name given, a positive/negative test, Ok.
+        private static void WithNewProcedure(string name, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var reminder in Application.OpenForms.OfType<frmReminder>().Where(f => f.Visible).ToList())
+                    reminder.Close();
+                var dialog = Application.OpenForms.OfType<frmNewTestProcedure>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || Application.OpenForms.OfType<frmReminder>().Any(f => f.Visible))
+                    return;
+                timer.Stop();
+                dialog.txbxName.Text = name;
+                dialog.rb2.Checked = true;
+                dialog.btnOk.PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         private static T Box<T>(frmTest form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
@@ -94,6 +124,27 @@ namespace MTA.Tests
                 Assert.Equal("15", Box<NumericBox>(test, "txt1_2_1").Text);
                 Assert.Equal("150", Box<NumericBox>(test, "txt2_1_3").Text);
                 Assert.Equal("Sample", test.txbLastName.Text);
+            });
+        }
+
+        [Fact]
+        public void AUsersOwnProcedureIsAddedKeptWithItsOwnIdAndEditedThroughItsButton()
+        {
+            EditFirstTest(test =>
+            {
+                WithNewProcedure("Lupus Anticoagulant", () => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(test.lblAddNewTestProcedure6, new object[] { EventArgs.Empty }));
+                var added = Box<ComboBox>(test, "cmb1_1_8X");
+                Assert.NotEqual(test.ID, added.Tag);
+                added.SelectedItem = "Positive";
+                test.btnSave.PerformClick();
+            });
+            EditFirstTest(test =>
+            {
+                Assert.Equal("Positive", Box<ComboBox>(test, "cmb1_1_8X").Text);
+                Assert.Equal("", Box<NumericBox>(test, "txt1_1_1").Text);
+                WithNewProcedure("Lupus Anticoagulant (LA)", () => Box<Button>(test, "btnset1_1_8X").PerformClick());
+                Assert.Equal("Lupus Anticoagulant (LA):", test.Controls.Find("lbl1_1_8X", true).Single().Text);
+                Assert.Equal("Positive", Box<ComboBox>(test, "cmb1_1_8X").Text);
             });
         }
 
