@@ -118,7 +118,8 @@ namespace MTA
 
         /// <summary>
         /// The value of a row as the test files keep it: value|units|min|max for a measured value,
-        /// "1"/"0" for a check box, "1"/"-1" for Positive/Negative, else the text.
+        /// "1"/"-1" for Positive/Negative (a check box ticked or not: the tests grid reads any
+        /// other value of a Boolean as Positive), else the text.
         /// </summary>
         private string RowValue(Control row, Control box)
         {
@@ -131,7 +132,7 @@ namespace MTA
                 return box.Text.Trim() + "|" + getControlByName(ref r, "msrcbx" + i).Text + "|" + getControlByName(ref r, "txtMin" + i).Text + "|" + getControlByName(ref r, "txtMax" + i).Text;
             }
             if (box is CheckBox)
-                return ((CheckBox)box).Checked ? "1" : "0";
+                return ((CheckBox)box).Checked ? "1" : "-1";
             if (box is ComboBox && box.Text == "Positive")
                 return "1";
             if (box is ComboBox && box.Text == "Negative")
@@ -141,9 +142,9 @@ namespace MTA
 
         /// <summary>
         /// Saves the form. For a patient, the rows go into the test row, the test file ID.xml is
-        /// rewritten whole,
-        /// and with symptoms in use ID S.xml is rebuilt as frmTest does. For a disorder, see
-        /// SaveDisorder. Errors are swallowed, and SetUpdated goes back to false on success.
+        /// rewritten whole, and with symptoms in use ID S.xml is rebuilt as frmTest does. For a
+        /// disorder, see SaveDisorder. Errors are swallowed; SetUpdated goes back to false on
+        /// success.
         /// </summary>
         public void Save()
         {
@@ -288,7 +289,7 @@ namespace MTA
                 }
                 else if (value == "1")
                     level = "Positive";
-                else if (value == "-1" || value == "0")
+                else if (value == "-1")
                     level = "Negative";
                 string comment = string.Empty;
                 Control pbc = getControlByName(ref r, "pbc" + i);
@@ -534,7 +535,7 @@ namespace MTA
         /// <summary>
         /// Text typed or set in a procedure combo selects the item it names (any case), so the row
         /// is built as when the item is picked; an emptied combo drops its selection, which hides
-        /// the row. Other text leaves the row as it is.
+        /// the row and changes the test. Other text leaves the row as it is.
         /// </summary>
         private void ComboBox_TextChanged(object sender, EventArgs e)
         {
@@ -543,7 +544,12 @@ namespace MTA
                 ComboBox cmb = (ComboBox)sender;
                 int found = cmb.FindStringExact(cmb.Text.Trim());
                 if (found != cmb.SelectedIndex && (found >= 0 || cmb.Text.Trim() == ""))
+                {
+                    // A procedure taken out of its row changes the test.
+                    if (found < 0)
+                        SetUpdated = true;
                     cmb.SelectedIndex = found;
+                }
             }
             catch (Exception ex)
             {

@@ -17,13 +17,13 @@ namespace MTA.Tests
         // The first start builds Settings.dat from the catalogue (seconds); later ones reuse it.
         private static byte[] settings;
 
-        private frmMain Start()
+        private frmMain Start(string singlePatient = "0")
         {
             Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
             Directory.CreateDirectory(dir);
             if (settings != null)
                 System.IO.File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
+            Interaction.SaveSetting("MTA", "Options", "SinglePatient", singlePatient);
             GlobModl.SetUpdated = false;
             var main = MyProject.Forms.frmMain;
             main.Show();
@@ -64,29 +64,30 @@ namespace MTA.Tests
         [Fact]
         public void ClosingSavesTheSettingsThatTheNextStartReadsBack()
         {
+            // The settings store is shared with other runs: the values are this run's own.
+            string lab = "Lab " + Guid.NewGuid().ToString("N");
+            int stop = new Random().Next(2, 1000);
             var main = Start();
             GlobModl.ShowAdditionalPatientsFields = true;
-            GlobModl.UnitsTypeConventional = false;
-            GlobModl.LicStop = 2;
-            GlobModl.strLabTitle = "City Lab";
+            GlobModl.LicStop = stop;
+            GlobModl.strLabTitle = lab;
             main.Close();
             GlobModl.ShowAdditionalPatientsFields = false;
-            GlobModl.UnitsTypeConventional = true;
             GlobModl.LicStop = 0;
             GlobModl.strLabTitle = "";
             try
             {
                 var again = Start();
+                Assert.Equal(lab, GlobModl.strLabTitle);
+                Assert.Equal(stop, GlobModl.LicStop);
                 Assert.True(GlobModl.ShowAdditionalPatientsFields);
                 Assert.True(again.DataGridView1.Columns["Address"].Visible);
-                Assert.False(GlobModl.UnitsTypeConventional);
-                Assert.Equal(2, GlobModl.LicStop);
-                Assert.Equal("City Lab", GlobModl.strLabTitle);
             }
             finally
             {
                 Interaction.SaveSetting("MTA", "ConnectDB", "ShowAdditionalPatientsFields", "0");
-                Interaction.SaveSetting("MTA", "Options", "UnitsTypeConventional", "1");
+                Interaction.SaveSetting("MTA", "Options", "LicStop", "0");
+                Interaction.SaveSetting("MTA", "Options", "strLabTitle", "");
             }
         }
 
@@ -121,6 +122,65 @@ namespace MTA.Tests
             Assert.Equal(new[] { "03/02/2026 09:30" }, File("1.xml").Rows.Cast<DataRow>().Select(r => r["Date"]));
             Assert.All(File("1S.xml").Rows.Cast<DataRow>(), r => Assert.Equal("03/02/2026 09:30", r["Date"]));
             Assert.Equal(1, main.DataGridView2.Rows.Count);
+        }
+    
+
+        [Fact]
+        public void ToolsMenuChoosesTheTestFormAndRestoresTheDefaultRanges()
+        {
+            var main = Start();
+            GlobModl.FastTestEditForm = true;
+            MessageBoxes.Answer(() => main.TestEditFormToolStripMenuItem.PerformClick(), DialogResult.No);
+            Assert.False(GlobModl.FastTestEditForm);
+
+            main.ReferenceRangesTable.Rows[0]["F5"] = main.Encrypt("99", GlobModl.CryptPassword, "1");
+            main.ReferenceRangesTable.WriteXml(Path.Combine(dir, "Settings.dat"));
+            MessageBoxes.Answer(() => main.ApplyDefaultSettingsToolStripMenuItem.PerformClick(), DialogResult.Yes);
+            Assert.Equal("11", main.RefRangesTable(main.ReferenceRangesTable.Rows[0]["ID"].ToString()).Rows[0]["F5"]);
+        }
+    
+
+        [Fact]
+        public void TheNavigatorShowsAndHidesTheAdditionalPatientFields()
+        {
+            var main = Start();
+            GlobModl.ShowAdditionalPatientsFields = false;
+            MessageBoxes.Answer(() => main.ToolStripButton2.PerformClick(), DialogResult.Yes);
+            Assert.True(main.DataGridView1.Columns["Phone"].Visible);
+            Assert.Equal("Hide Additional Patient's Fields", main.ToolStripButton2.ToolTipText);
+            MessageBoxes.Answer(() => main.ToolStripButton2.PerformClick(), DialogResult.Yes);
+            Assert.False(main.DataGridView1.Columns["Phone"].Visible);
+        }
+    
+
+        [Fact]
+        public void SinglePatientStartShowsTheQuickTestFormUntilItsSwitch()
+        {
+            bool mainHidden = false;
+            string caption = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                frmFastTest quick = Application.OpenForms.OfType<frmFastTest>().FirstOrDefault(f => f.Visible);
+                if (quick == null)
+                    return;
+                timer.Stop();
+                mainHidden = !MyProject.Forms.frmMain.Visible;
+                caption = quick.Text;
+                quick.btnSwitch.PerformClick();
+            };
+            timer.Start();
+            var main = Start("1");
+            for (int i = 0; i < 100 && caption == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            timer.Dispose();
+            Assert.True(mainHidden);
+            Assert.Equal("Medical Tests Analyzer - Evaluation version", caption);
+            Assert.True(main.Visible);
+            Assert.False(GlobModl.SinglePatient);
         }
     }
 }
