@@ -118,7 +118,7 @@ namespace MTA
                 title.Font = new Font(Font, FontStyle.Bold);
             }
             var labels = props.Where(pr => pr.PropertyType == typeof(Label) && Regex.IsMatch(pr.Name, @"^lbl\d+_\d+_\d+(_\d+)*$"))
-                .Select(pr => Make(pr.Name, new Label { AutoSize = false, Text = Strings.Replace(Strings.Mid(pr.Name, 4), "_", "."), BackColor = Color.Transparent })).ToList();
+                .Select(pr => Make(pr.Name, new Label { AutoSize = false, AutoEllipsis = true, Text = Strings.Replace(Strings.Mid(pr.Name, 4), "_", "."), BackColor = Color.Transparent })).ToList();
             // The procedures run down columns of 25 rows, 20 pixels apart. On a panel whose own
             // procedures LabelsUserDefinedTestProcedures puts in the first column, that column
             // stops above them; a probe row (SID "g.p.0X") tells where they begin.

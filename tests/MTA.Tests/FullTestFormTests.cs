@@ -181,6 +181,25 @@ namespace MTA.Tests
             });
         }
 
+        // A procedure listed on two panels (here WBC, ID 8, also as 5.3.1) keeps one value: a
+        // value entered in one box is copied to the other when the box is left.
+        [Fact]
+        public void AProcedureOnTwoPanelsKeepsOneValue()
+        {
+            string catalogue = GlobModl.TempDir + "/MTA000.dat";
+            File.WriteAllText(catalogue, File.ReadAllText(catalogue).Replace("<SID>5.3.1</SID>\n    <ID>250</ID>", "<SID>5.3.1</SID>\n    <ID>8</ID>"));
+            EditFirstTest(test =>
+            {
+                var other = Box<NumericBox>(test, "txt5_3_1");
+                Assert.Equal("6.1", other.Text);
+                test.btnPrenat.PerformClick();
+                other.Focus();
+                other.Text = "7";
+                test.txbMI.Focus();
+                Assert.Equal("7", Box<NumericBox>(test, "txt1_2_1").Text);
+            });
+        }
+
         // frmSearch lists a urine test (a label on panel 5_4) with " (URINE TEST)" added, and
         // choosing that item finds the label and the tabs that show it.
         [Fact]
