@@ -108,16 +108,18 @@ namespace MTA
             PlaceLabel(Label4, "Label4", "Disclaimer", 290, 314, true);
             PlaceLabel(Label8, "Label8", "Bibliography", 380, 314, true);
             pnlButtons.Name = "pnlButtons";
-            pnlButtons.SetBounds(600, 2, 124, 50);
+            // Above the index's first row (Top 40): Load gives it a height of 50, so it starts 10 px
+            // over the page's top.
+            pnlButtons.SetBounds(600, -10, 124, 50);
             pnlButtons.BackColor = Color.Lavender;
             pnlButtons.Visible = false;
             buttonAddDisorder.Name = "buttonAddDisorder";
-            buttonAddDisorder.SetBounds(2, 4, 120, 22);
-            buttonAddDisorder.Image = TextImage("Add Disorder", 120, 22);
+            buttonAddDisorder.SetBounds(2, 12, 120, 18);
+            buttonAddDisorder.Image = TextImage("Add Disorder", 120, 18);
             buttonAddDisorder.Cursor = Cursors.Hand;
             buttonShareDisorders.Name = "buttonShareDisorders";
-            buttonShareDisorders.SetBounds(2, 30, 120, 22);
-            buttonShareDisorders.Image = TextImage("Share Disorders", 120, 22);
+            buttonShareDisorders.SetBounds(2, 32, 120, 20);
+            buttonShareDisorders.Image = TextImage("Share Disorders", 120, 20);
             buttonShareDisorders.Cursor = Cursors.Hand;
             pxbExpander.Name = "pxbExpander";
             pxbExpander.SetBounds(0, 30, 124, 16);
@@ -414,7 +416,7 @@ namespace MTA
                     tbl.Rows.Add(drn);
                 }
                 int k = 0;
-                FillTestsPanel(pnlTests0, "ptTestsEntered", "ptTreeVertical0", "Tests of this test that the disorder concerns", tblEntered, catalogue.Tables[0], 25, ref k);
+                FillTestsPanel(pnlTests0, "ptTestsEntered", "ptTreeVertical0", "Results of this test that the disorder concerns", tblEntered, catalogue.Tables[0], 25, ref k);
                 FillTestsPanel(pnlTests1, "ptTestsRest", "ptTreeVertical1", "The disorder's other tests and the results it expects", tblRest, catalogue.Tables[0], 20, ref k);
                 pnlTests0Height = pnlTests0.Height;
                 pnlTests1Height = pnlTests1.Height;
