@@ -677,7 +677,11 @@ namespace MTA
             frm.AddNew = addNew;
             frm.ID = id;
             frm.ShowDialog();
-            if (frm.DisorderUpdated)
+            bool updated = frm.DisorderUpdated;
+            // A closed dialog is not disposed by itself; its tool strip must not be left to the
+            // finalizer.
+            frm.Dispose();
+            if (updated)
                 RefreshDisordersList();
         }
 
