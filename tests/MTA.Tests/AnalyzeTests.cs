@@ -248,6 +248,7 @@ namespace MTA.Tests
         {
             string seen = string.Empty;
             var done = Application.OpenForms.Cast<Form>().ToList();
+            var closed = new System.Collections.Generic.List<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -258,6 +259,7 @@ namespace MTA.Tests
                     if (r == null)
                         continue;
                     seen = seen + r + ";";
+                    closed.Add(f);
                     f.Close();
                 }
             };
@@ -269,6 +271,9 @@ namespace MTA.Tests
             finally
             {
                 timer.Dispose();
+                // The program leaves its closed dialogs to the finalizer, where Mono's tool
+                // strips fail.
+                closed.ForEach(f => f.Dispose());
             }
             return seen;
         }
