@@ -23,7 +23,7 @@ namespace MTA.Tests
             GlobModl.TempDir = dir;
             GlobModl.bConsoleAppExprd = false;
             GlobModl.AnalyzeConstrictExpand = false;
-            string pw = GlobModl.CryptPassword, rev = Microsoft.VisualBasic.Strings.StrReverse(pw);
+            string pw = GlobModl.CryptPassword;
             Write("MTA000.dat", "ID SID F2 F3 F4 F5 F6 F7 F8 F9 F10 F11 F12 F13 F14",
                 new[] { "10", "1.2.19", "", "", "", Enc("Hemoglobin", pw, "1"), "", "", "", "", "", "", "", "", "" },
                 new[] { "11", "4.1.2", "", "", "", Enc("Glucose", pw, "1"), "", "", "", "", "", "", "", "", "" });
@@ -215,7 +215,6 @@ namespace MTA.Tests
         [Fact]
         public void TheUsersOwnDisorderIsListedAndDeleted()
         {
-            string pw = GlobModl.CryptPassword;
             Write("MTA102.dat", "F0 F1 F2 F3 F4 F5", Disorder("1X", "Bleeding", "Blood loss.", "", "", ""));
             Write("MTA103.dat", "F0 F1 F2 F3 F4 F5 F6", DisorderTest("1X", "10", "Low", ""));
             Write("MTA104.dat", "F0 F1 F2", new[] { "0X", "", "" });
