@@ -384,6 +384,12 @@ namespace MTA
         /// </summary>
         private void ShowUserCredentials()
         {
+            ShowUserCredentials(lblUserName, lblUserNameBig, lblUserInitial, lblUserInitialBig, lblUserEmail, lblStatus);
+        }
+
+        // The main window's account panel has the same labels.
+        internal static void ShowUserCredentials(Label lblUserName, Label lblUserNameBig, Label lblUserInitial, Label lblUserInitialBig, Label lblUserEmail, Label lblStatus)
+        {
             try
             {
                 string user = GlobModl.UserAccountUserName.Trim();

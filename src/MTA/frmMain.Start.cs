@@ -72,6 +72,7 @@ namespace MTA
             ToolStripButton2.ToolTipText = (GlobModl.ShowAdditionalPatientsFields ? "Hide" : "Show") + " Additional Patient's Fields";
             ToolStripMenuItem3.Checked = GlobModl.showWelcome;
             DemoMenuItem1.Checked = GlobModl.showTip;
+            frmFastTest.ShowUserCredentials(lblUserName, lblUserNameBig, lblUserInitial, lblUserInitialBig, lblUserEmail, lblStatus);
             ShowPatients();
             PopulateTestsDataGridView();
             if (GlobModl.SinglePatient)

@@ -82,10 +82,16 @@ namespace MTA.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var reminder in Application.OpenForms.OfType<frmReminder>().Where(f => f.Visible).ToList())
+                // The reminder comes up from the dialog's Load (in some seconds of each minute):
+                // the dialog is filled on a later tick, once its Load has gone on.
+                var reminder = Application.OpenForms.OfType<frmReminder>().FirstOrDefault(f => f.Visible);
+                if (reminder != null)
+                {
                     reminder.Close();
+                    return;
+                }
                 var dialog = Application.OpenForms.OfType<frmNewTestProcedure>().FirstOrDefault(f => f.Visible);
-                if (dialog == null || Application.OpenForms.OfType<frmReminder>().Any(f => f.Visible))
+                if (dialog == null)
                     return;
                 timer.Stop();
                 dialog.txbxName.Text = name;

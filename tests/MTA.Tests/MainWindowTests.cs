@@ -50,8 +50,12 @@ namespace MTA.Tests
         [Fact]
         public void StartShowsTheSamplePatientWithHerTestsFlagged()
         {
+            Interaction.SaveSetting("MTA", "ConnectDB", "UserAccountUserName", "ann lee");
+            Interaction.SaveSetting("MTA", "ConnectDB", "UserAccountEmailAddress", "ann@lab.test");
             var main = Start();
             Assert.Equal("Medical Tests Analyzer - Evaluation version", main.Text);
+            Assert.Equal(new[] { "ann lee", "A", "ann@lab.test", "Evaluation version" },
+                new[] { main.lblUserName.Text, main.lblUserInitial.Text, main.lblUserEmail.Text, main.lblStatus.Text });
             Assert.Equal("Sample", main.DataGridView1.Rows[0].Cells["LastName"].Value);
             DataGridView tests = main.DataGridView2;
             Assert.Equal(2, tests.Rows.Count);
