@@ -331,8 +331,8 @@ namespace MTA
         // tagged with the procedure ID as Save, CrossUpdateBoxes and btnClick look them up: a
         // NumericBox txt<SID> with its unit label lblmsr<SID> and reference ranges button
         // btnmsr<SID>; a check box chb<SID> or a Negative/Positive list cmb<SID> for a Boolean; a
-        // list cmb<SID> for a Combo or Value; a TextBox txt<SID> for a Text. A user's own
-        // procedure also gets its edit button btnset<SID>.
+        // list cmb<SID> for a Combo or Value; a TextBox txt<SID> for a Text. Each procedure also
+        // gets its edit button btnset<SID>.
         private void AddProcedureRow(TabPage page, Label lbl, DataRow procedureRow)
         {
             string sid = Strings.Mid(lbl.Name, 4);
@@ -426,7 +426,6 @@ namespace MTA
             box.Location = new Point(lbl.Left + 160, lbl.Top - 2);
             box.KeyDown += CtrlKeyDown;
             page.Controls.Add(box);
-            if (sid.Contains("X"))
             {
                 var set = new Button { Name = "btnset" + sid, Tag = box is NumericBox ? "1" : "2", Image = imgs.StringImage(imgs.SchGif), ImageAlign = ContentAlignment.BottomCenter, BackColor = Color.LightYellow, FlatStyle = FlatStyle.Popup };
                 set.SetBounds(lbl.Left - 15, lbl.Top, 15, 15);
@@ -506,8 +505,9 @@ namespace MTA
             grid.Columns.Add(Column2);
         }
 
-        // The edit button of a user's own procedure: frmNewTestProcedure edits (or deletes) the
-        // procedure named by the button (btnset<SID>), and the row is rebuilt from the catalogue.
+        // The edit button of a procedure: frmNewTestProcedure edits (or deletes, or for a catalogue
+        // procedure resets) the procedure named by the button (btnset<SID>), and the row is rebuilt
+        // from the catalogue.
         private void btnSetClick(object sender, EventArgs e)
         {
             try
@@ -521,6 +521,8 @@ namespace MTA
                 frmTpa.PanelID = Conversions.ToString(page.Tag);
                 frmTpa.PanelName = frmTpa.PanelID == "5_10" ? lblOtherTestsPanel.Text : page.Controls["lbl" + frmTpa.PanelID].Text;
                 frmTpa.TestType = Conversions.ToInteger(btn.Tag);
+                // A catalogue procedure (its SID has no X) keeps its name; Delete resets it.
+                frmTpa.StandardTest = !sid.Contains("X");
                 frmTpa.ShowDialog();
                 if (!(frmTpa.Ok | frmTpa.Deleted))
                     return;

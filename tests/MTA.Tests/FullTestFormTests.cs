@@ -42,7 +42,7 @@ namespace MTA.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<frmTest>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<frmTest>().LastOrDefault(f => f.Visible);
                 if (form == null)
                     return;
                 timer.Stop();
@@ -79,24 +79,34 @@ namespace MTA.Tests
         // during action: the name given, a positive/negative test, Ok.
         private static void WithNewProcedure(string name, Action action)
         {
+            WithProcedureDialog(dialog =>
+            {
+                dialog.txbxName.Text = name;
+                dialog.rb2.Checked = true;
+                dialog.btnOk.PerformClick();
+            }, action);
+        }
+
+        // Hands frmNewTestProcedure, once it is up past the evaluation reminder, to use.
+        private static void WithProcedureDialog(Action<frmNewTestProcedure> use, Action action)
+        {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 // The reminder comes up from the dialog's Load (in some seconds of each minute):
                 // the dialog is filled on a later tick, once its Load has gone on.
-                var reminder = Application.OpenForms.OfType<frmReminder>().FirstOrDefault(f => f.Visible);
+                // Other tests' dialogs may linger in OpenForms: the newest modal one is this one.
+                var reminder = Application.OpenForms.OfType<frmReminder>().LastOrDefault(f => f.Visible && f.Modal);
                 if (reminder != null)
                 {
                     reminder.Close();
                     return;
                 }
-                var dialog = Application.OpenForms.OfType<frmNewTestProcedure>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.OfType<frmNewTestProcedure>().LastOrDefault(f => f.Visible && f.Modal);
                 if (dialog == null)
                     return;
                 timer.Stop();
-                dialog.txbxName.Text = name;
-                dialog.rb2.Checked = true;
-                dialog.btnOk.PerformClick();
+                use(dialog);
             };
             timer.Start();
             try
@@ -151,6 +161,36 @@ namespace MTA.Tests
                 WithNewProcedure("Lupus Anticoagulant (LA)", () => Box<Button>(test, "btnset1_1_8X").PerformClick());
                 Assert.Equal("Lupus Anticoagulant (LA):", test.Controls.Find("lbl1_1_8X", true).Single().Text);
                 Assert.Equal("Positive", Box<ComboBox>(test, "cmb1_1_8X").Text);
+            });
+        }
+
+        [Fact]
+        public void ACatalogueProcedureIsEditedThroughItsButtonAndResetToItsDefaults()
+        {
+            Func<string> lowDescription = () =>
+            {
+                var ds = new System.Data.DataSet();
+                ds.ReadXml(GlobModl.TempDir + "\\MTA000.dat");
+                var row = ds.Tables[0].Select("SID = '1.1.1'").Single();
+                return main.Decrypt(row["F10"].ToString(), GlobModl.CryptPassword, "1");
+            };
+            string shipped = lowDescription();
+            EditFirstTest(test =>
+            {
+                WithProcedureDialog(dialog =>
+                {
+                    Assert.False(dialog.txbxName.Enabled);
+                    dialog.txbxLowRange.Text = "Low, as this laboratory reads it";
+                    dialog.btnOk.PerformClick();
+                }, () => Box<Button>(test, "btnset1_1_1").PerformClick());
+                Assert.Equal("Low, as this laboratory reads it", lowDescription());
+                WithProcedureDialog(dialog =>
+                {
+                    Assert.Equal("Set Default", dialog.btnDelete.Text);
+                    MessageBoxes.Answer(() => dialog.btnDelete.PerformClick());
+                    dialog.Close();
+                }, () => Box<Button>(test, "btnset1_1_1").PerformClick());
+                Assert.Equal(shipped, lowDescription());
             });
         }
 
