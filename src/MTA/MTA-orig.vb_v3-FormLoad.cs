@@ -390,6 +390,8 @@ namespace MTA
                                 continue;
 
                             string procedureId = ((string)testRow["F1"]).Trim();
+                            if (!dsTests.Tables[0].Columns.Contains("_" + procedureId))
+                                dsTests.Tables[0].Columns.Add("_" + procedureId, Type.GetType("System.String"));
                             // The F2, F3 and F5 decrypt results are discarded; only F4 (the result
                             // level) and F6 (the comment) are used.
                             MTA.My.MyProject.Forms.frmMain.Decrypt(Conversions.ToString(testRow["F2"]), GlobModl.CryptPassword, ID);
@@ -438,7 +440,7 @@ namespace MTA
                                 TestRow["_" + procedureId] = value + "|" + valueType + "|" + lowLimit + "|" + highLimit;
                             }
                             else if (valueType == "Boolean")
-                                TestRow["_" + procedureId] = resultLevel == "Positive" ? "1" : "0";
+                                TestRow["_" + procedureId] = resultLevel == "Positive" ? "1" : "-1";
                             else
                             {
                                 try
@@ -803,7 +805,8 @@ namespace MTA
             catch (Exception)
             {
                 // Any failure during loading closes the form, and the progress bar on the main
-                // form may stay visible.
+                // form may stay visible. What loading set counts as no change.
+                SetUpdated = false;
                 Close();
             }
         }

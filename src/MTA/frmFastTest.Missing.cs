@@ -143,8 +143,8 @@ namespace MTA
         /// <summary>
         /// Saves the form. For a patient, the rows go into the test row, the test file ID.xml is
         /// rewritten whole, and with symptoms in use ID S.xml is rebuilt as frmTest does. For a
-        /// disorder, see SaveDisorder. Errors are swallowed; SetUpdated goes back to false on
-        /// success.
+        /// disorder, see SaveDisorder. Errors are swallowed; on success SetUpdated goes back to
+        /// false and the test is no longer new (a later Save rewrites it).
         /// </summary>
         public void Save()
         {
@@ -219,6 +219,7 @@ namespace MTA
                     dsSymptoms.ReadXml(GlobModl.TempDir + "\\" + ID + "S.xml");
                 }
                 SetUpdated = false;
+                AddNew = false;
             }
             catch (Exception ex)
             {

@@ -588,33 +588,7 @@ namespace MTA
             // with the grid text after repopulating.
             GlobModl.TestDateTime = DT.ToShortDateString() + " " + ConvertDateTimeByCulture(GlobModl.TestDateTime).ToShortTimeString();
             TheTest.ShowDialog();
-            int col = default;
-            int loopTo = DataGridView1.RowCount - 1;
-            // The returned PatientRow is copied into the matching grid row from column 1 on.
-            // Column 0 holds the ID and is left unchanged.
-            for (col = 0; col <= loopTo; col++)
-            {
-                try
-                {
-                    System.Data.DataRowView row = ((dynamic)DataGridView1.DataSource)[col];
-                    if (row[0].ToString() == TheTest.ID)
-                    {
-                        int M1 = 1;
-                        int M2 = TheTest.PatientRow.Table.Columns.Count - 1;
-                        var loopTo1 = M2;
-                        for (int c = M1; c <= loopTo1; c++)
-                        {
-                            var PatientValue = TheTest.PatientRow[c];
-                            DataGridView1.Rows[col].Cells[c].Value = PatientValue.ToString();
-                        }
-
-                        break;
-                    }
-                }
-                catch (Exception ex)
-                {
-                }
-            }
+            CopyPatientRow(TheTest);
 
             TheTest = null;
             // Refreshing the tests grid loses the selection, so the edited test is found again by
@@ -643,6 +617,39 @@ namespace MTA
             }
 
             Grd = null;
+        }
+
+        // The test form's PatientRow, which its Patient button may have changed, goes back into
+        // the patients grid.
+        private void CopyPatientRow(dynamic TheTest)
+        {
+            int col = default;
+            int loopTo = DataGridView1.RowCount - 1;
+            // The returned PatientRow is copied into the matching grid row from column 1 on.
+            // Column 0 holds the ID and is left unchanged.
+            for (col = 0; col <= loopTo; col++)
+            {
+                try
+                {
+                    System.Data.DataRowView row = ((dynamic)DataGridView1.DataSource)[col];
+                    if (row[0].ToString() == TheTest.ID)
+                    {
+                        int M1 = 1;
+                        int M2 = TheTest.PatientRow.Table.Columns.Count - 1;
+                        var loopTo1 = M2;
+                        for (int c = M1; c <= loopTo1; c++)
+                        {
+                            var PatientValue = TheTest.PatientRow[c];
+                            DataGridView1.Rows[col].Cells[c].Value = PatientValue.ToString();
+                        }
+
+                        break;
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
+            }
         }
 
         private void DataGridView2_DoubleClick(object sender, EventArgs e)

@@ -445,6 +445,7 @@ namespace MTA
             TheTest.ID = CurrentPatientID();
             GlobModl.TestDateTime = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
             TheTest.ShowDialog();
+            CopyPatientRow(TheTest);
             TheTest = null;
             PopulateTestsDataGridView();
         }

@@ -176,7 +176,7 @@ namespace MTA.Tests
         [Fact]
         public void PatientDetailsEditedFromTheTestReachPatientsXml()
         {
-            EditTest(test =>
+            NewTest(test =>
             {
                 WithForms(() => test.btnPatient.PerformClick(), form =>
                 {
@@ -188,6 +188,8 @@ namespace MTA.Tests
                 test.Close();
             });
             Assert.Equal("Janet", Table("Patients.xml").Rows[0]["FirstName"]);
+            // and the main window's patients grid shows it at once
+            Assert.Equal("Janet", MyProject.Forms.frmMain.DataGridView1.Rows[0].Cells["FirstName"].Value);
         }
 
         [Fact]
@@ -272,6 +274,51 @@ namespace MTA.Tests
             Assert.Equal("Fatigue", again.DataGridView1.Rows[0].Cells["F2"].Value);
             again.Close();
             again.Dispose();
+        }
+
+        [Fact]
+        public void AUserDisorderReopensFromItsEditIconWithAProcedureThePatientNeverHad()
+        {
+            var main = Start();
+            main.AllDisordersToolStripMenuItem_Click(null, EventArgs.Empty);
+            frmAnalyze index = Application.OpenForms.OfType<frmAnalyze>().Last();
+            var click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            WithForms(() => click.Invoke(index.buttonAddDisorder, new object[] { EventArgs.Empty }), form =>
+            {
+                if (!(form is frmFastTest))
+                    return;
+                var editor = (frmFastTest)form;
+                editor.txbxTitle.Text = "Coombs Anemia";
+                Find<ComboBox>(editor, "cb0").Text = "Hemoglobin (Hgb)";
+                Find<NumericBox>(editor, "txt0").Text = "9";
+                Find<ComboBox>(editor, "cb1").Text = "Direct Coombs Test";
+                Find<ComboBox>(editor, "cmb1").SelectedItem = "Negative";
+                WithForms(() => editor.BindingNavigatorAddNewItem.PerformClick(), picker => PickSymptom((frmSymptoms)picker, "Jaundice"));
+                editor.btnSave.PerformClick();
+                editor.Close();
+            });
+            // the sample patient's tests have no column for the Coombs test (ID 51)
+            Assert.False(Table("1.xml").Columns.Contains("_51"));
+            // its edit icon opens it whole, asks nothing, and an edit saved keeps its rows
+            List<string> asked = MessageBoxes.Answer(() => WithForms(() => click.Invoke(Find<PictureBox>(index, "pbe1X"), new object[] { EventArgs.Empty }), form =>
+            {
+                if (!(form is frmFastTest))
+                    return;
+                var editor = (frmFastTest)form;
+                Assert.Equal("Hemoglobin (Hgb)", Find<ComboBox>(editor, "cb0").Text);
+                Assert.Equal("Direct Coombs Test", Find<ComboBox>(editor, "cb1").Text);
+                Assert.Equal("Negative", Find<ComboBox>(editor, "cmb1").Text);
+                Assert.Equal("Jaundice", editor.DataGridView1.Rows[0].Cells["F2"].Value);
+                editor.txbxICD10.Text = "D59.1";
+                editor.btnSave.PerformClick();
+                editor.Close();
+            }), DialogResult.No);
+            index.Dispose();
+            Assert.Empty(asked);
+            Assert.Equal("D59.1", main.Decrypt(Table("MTA102.dat").Rows.Cast<DataRow>().Single(r => r["F0"].ToString() == "1X")["F4"].ToString(), GlobModl.CryptPassword, "1X"));
+            var levels = Table("MTA103.dat").Rows.Cast<DataRow>().Where(r => r["F0"].ToString() == "1X").ToDictionary(r => r["F1"].ToString(), r => main.Decrypt(r["F4"].ToString(), GlobModl.CryptPassword, "1X"));
+            Assert.Equal(new Dictionary<string, string> { { "10", "Low" }, { "51", "Negative" } }, levels);
+            Assert.Single(Table("MTA104.dat").Rows.Cast<DataRow>(), r => r["F0"].ToString() == "1X");
         }
 
         [Fact]
