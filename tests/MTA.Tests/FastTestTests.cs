@@ -13,93 +13,19 @@ namespace MTA.Tests
 {
     // The quick test form (frmFastTest) as the main window opens it, over a working folder of its
     // own (MTA_TEMPDIR) holding the shipped sample patient.
-    public class FastTestTests : IDisposable
+    public class FastTestTests : ProgramTests
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-fast-" + Guid.NewGuid().ToString("N"));
-        private static byte[] settings;
-
-        // The settings the forms read are set after the start, as the registry is shared.
-        private frmMain Start()
-        {
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
-            Directory.CreateDirectory(dir);
-            if (settings != null)
-                File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
-            GlobModl.SetUpdated = false;
-            var main = MyProject.Forms.frmMain;
-            main.Show();
-            settings = File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
-            GlobModl.FastTestEditForm = true;
-            GlobModl.SymptomsUse = true;
-            GlobModl.ProceduresCopy = false;
-            GlobModl.PositiveNegative = false;
-            GlobModl.UnitsTypeConventional = true;
-            return main;
-        }
-
-        public void Dispose()
-        {
-            MyProject.Forms.frmMain.tip.Dispose();
-            MyProject.Forms.frmMain = null;
-            MyProject.Forms.frmFastTest = null;
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
-            if (Directory.Exists(dir))
-                Directory.Delete(dir, true);
-        }
-
-        // Runs the action; each form that opens meanwhile (modal ones too) is handed once to
-        // onForm, which may close it. They are disposed afterwards (Mono's finalizer would fail on
-        // their tool strips).
-        private static void WithForms(Action action, Action<Form> onForm)
-        {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var seen = new HashSet<Form>(before);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(form);
-                    onForm(form);
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-                foreach (Form form in seen.Except(before).Where(f => !f.IsDisposed && !(f is frmMain)))
-                    form.Dispose();
-            }
-        }
-
         private static T Find<T>(Control parent, string name) where T : Control
         {
             object p = parent;
             return (T)MyProject.Forms.frmFastTest.getControlByName(ref p, name);
         }
 
-        private DataTable Table(string name)
-        {
-            var ds = new DataSet();
-            ds.ReadXml(Path.Combine(dir, name));
-            return ds.Tables[0];
-        }
-
         // A new test of the sample patient in the quick form, as File > Add New Test opens it.
         private void NewTest(Action<frmFastTest> fill)
         {
             var main = Start();
-            WithForms(() => main.mnItAdd_Click(null, EventArgs.Empty), form =>
-            {
-                if (form is frmFastTest)
-                    fill((frmFastTest)form);
-            });
+            WithForm(() => main.mnItAdd_Click(null, EventArgs.Empty), fill);
         }
 
         // Ticks the symptoms of these names (each found through the search box) and answers OK.
@@ -151,11 +77,7 @@ namespace MTA.Tests
         {
             var main = Start();
             main.DataGridView2.Rows[main.DataGridView2.Rows.Count - 1].Selected = true;
-            WithForms(() => main.btnEdit.PerformClick(), form =>
-            {
-                if (form is frmFastTest)
-                    edit((frmFastTest)form);
-            });
+            WithForm(() => main.btnEdit.PerformClick(), edit);
         }
 
         [Fact]

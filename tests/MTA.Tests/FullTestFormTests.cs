@@ -11,62 +11,24 @@ namespace MTA.Tests
 {
     // The full test form (frmTest) as the main window opens it, on the sample patient and the
     // shipped catalogue in a fresh working folder.
-    public class FullTestFormTests : IDisposable
+    public class FullTestFormTests : ProgramTests
     {
         private readonly frmMain main;
 
         public FullTestFormTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "mta-fulltest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
-            // Single-patient mode would open the quick form as the main window starts.
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
-            main = MyProject.Forms.frmMain;
-            main.Show();
+            main = Start();
             GlobModl.FastTestEditForm = false;
-            GlobModl.SymptomsUse = true;
-            GlobModl.UnitsTypeConventional = true;
-        }
-
-        public void Dispose()
-        {
-            MyProject.Forms.frmMain = null;
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
         }
 
         // Opens the form as the main window does (modal), lets use() work on it, then closes it.
         private static void WithTestForm(Action open, Action<frmTest> use)
         {
-            Exception failure = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WithForm<frmTest>(open, form =>
             {
-                var form = Application.OpenForms.OfType<frmTest>().LastOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
-                try
-                {
-                    use(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
+                use(form);
                 MessageBoxes.Answer(() => form.Close(), DialogResult.No);
-            };
-            timer.Start();
-            try
-            {
-                open();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failure != null)
-                throw new Exception("In the test form", failure);
+            });
         }
 
         private void EditFirstTest(Action<frmTest> use)
@@ -90,33 +52,7 @@ namespace MTA.Tests
         // Hands frmNewTestProcedure, once it is up past the evaluation reminder, to use.
         private static void WithProcedureDialog(Action<frmNewTestProcedure> use, Action action)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                // The reminder comes up from the dialog's Load (in some seconds of each minute):
-                // the dialog is filled on a later tick, once its Load has gone on.
-                // Other tests' dialogs may linger in OpenForms: the newest modal one is this one.
-                var reminder = Application.OpenForms.OfType<frmReminder>().LastOrDefault(f => f.Visible && f.Modal);
-                if (reminder != null)
-                {
-                    reminder.Close();
-                    return;
-                }
-                var dialog = Application.OpenForms.OfType<frmNewTestProcedure>().LastOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                use(dialog);
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            WithForm(action, use);
         }
 
         private static T Box<T>(frmTest form, string name) where T : Control
@@ -285,19 +221,11 @@ namespace MTA.Tests
             {
                 EditFirstTest(test =>
                 {
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (s, e) =>
+                    WithForm<frmDefaultSet>(() => test.btnDefault.PerformClick(), defaults =>
                     {
-                        var defaults = Application.OpenForms.OfType<frmDefaultSet>().FirstOrDefault();
-                        if (defaults == null)
-                            return;
-                        timer.Stop();
                         ((CheckBox)defaults.Controls["chbProceduresCopy"]).Checked = true;
                         defaults.btnOk.PerformClick();
-                    };
-                    timer.Start();
-                    test.btnDefault.PerformClick();
-                    timer.Dispose();
+                    });
                 });
                 // (The saved setting is not read back: the settings store is shared with other runs.)
                 Assert.True(GlobModl.ProceduresCopy);

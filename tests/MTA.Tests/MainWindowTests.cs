@@ -11,41 +11,9 @@ using Xunit;
 namespace MTA.Tests
 {
     // The main window as the program starts it, over a working folder of its own (MTA_TEMPDIR).
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : ProgramTests
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-main-" + Guid.NewGuid().ToString("N"));
-        // The first start builds Settings.dat from the catalogue (seconds); later ones reuse it.
-        private static byte[] settings;
-
-        private frmMain Start(string singlePatient = "0")
-        {
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
-            Directory.CreateDirectory(dir);
-            if (settings != null)
-                System.IO.File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", singlePatient);
-            GlobModl.SetUpdated = false;
-            var main = MyProject.Forms.frmMain;
-            main.Show();
-            settings = System.IO.File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
-            return main;
-        }
-
-        public void Dispose()
-        {
-            var main = MyProject.Forms.frmMain;
-            main.tip.Dispose();
-            MyProject.Forms.frmMain = null;
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
-            Directory.Delete(dir, true);
-        }
-
-        private DataTable File(string name)
-        {
-            var ds = new DataSet();
-            ds.ReadXml(Path.Combine(dir, name));
-            return ds.Tables[0];
-        }
+        private DataTable File(string name) => Table(name);
 
         [Fact]
         public void StartShowsTheSamplePatientWithHerTestsFlagged()
@@ -162,25 +130,21 @@ namespace MTA.Tests
         {
             bool mainHidden = false;
             string caption = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            frmMain main = null;
+            WithForm<frmFastTest>(() =>
             {
-                frmFastTest quick = Application.OpenForms.OfType<frmFastTest>().FirstOrDefault(f => f.Visible);
-                if (quick == null)
-                    return;
-                timer.Stop();
+                main = Start("1");
+                for (int i = 0; i < 100 && caption == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+            }, quick =>
+            {
                 mainHidden = !MyProject.Forms.frmMain.Visible;
                 caption = quick.Text;
                 quick.btnSwitch.PerformClick();
-            };
-            timer.Start();
-            var main = Start("1");
-            for (int i = 0; i < 100 && caption == null; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-            timer.Dispose();
+            });
             Assert.True(mainHidden);
             Assert.Equal("Medical Tests Analyzer - Evaluation version", caption);
             Assert.True(main.Visible);

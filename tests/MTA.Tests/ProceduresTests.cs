@@ -11,57 +11,15 @@ using Xunit;
 namespace MTA.Tests
 {
     // The procedures' dialogs over the program as it starts, with a working folder of its own.
-    public class ProceduresTests : IDisposable
+    public class ProceduresTests : ProgramTests
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-proc-" + Guid.NewGuid().ToString("N"));
-        // Settings.dat takes seconds to build from the catalogue: the first start's is reused.
-        private static byte[] settings;
-
-        private void Start()
-        {
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", dir);
-            Directory.CreateDirectory(dir);
-            if (settings != null)
-                File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
-            Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");
-            MyProject.Forms.frmMain.Show();
-            settings = File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
-        }
-
-        public void Dispose()
-        {
-            MyProject.Forms.frmMain.tip.Dispose();
-            MyProject.Forms.frmMain = null;
-            Environment.SetEnvironmentVariable("MTA_TEMPDIR", null);
-            if (Directory.Exists(dir))
-                Directory.Delete(dir, true);
-        }
-
-        // Runs an action as MessageBoxes.Answer does, while the evaluation reminder that may come
-        // up is closed and a reference ranges window that opens is handed, once, to `ranges`.
+        // Runs an action as MessageBoxes.Answer does, while a reference ranges window that opens
+        // is handed, once, to `ranges`.
         private static List<string> Run(Action action, Action<frmReferenceRanges> ranges = null, DialogResult answer = DialogResult.OK)
         {
-            var handled = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToList())
-                {
-                    if (form is frmReminder)
-                        form.Close();
-                    else if (form is frmReferenceRanges)
-                        ranges((frmReferenceRanges)form);
-                }
-            };
-            timer.Start();
-            try
-            {
-                return MessageBoxes.Answer(action, answer);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            List<string> texts = null;
+            WithForm(() => texts = MessageBoxes.Answer(action, answer), ranges ?? (rr => { }));
+            return texts;
         }
 
         private static string Dec(object text) => MyProject.Forms.frmMain.Decrypt(text.ToString(), GlobModl.CryptPassword, "1");
