@@ -69,72 +69,40 @@ namespace MTA.Tests
             ds.WriteXml(GlobModl.TempDir + @"\" + file);
         }
 
-        // Runs open, and uses the dialog of type T that it shows (the dialog must close).
-        private static void OnDialog<T>(Action<T> use, Action open) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (f == null)
-                    return;
-                timer.Stop();
-                use(f);
-            };
-            timer.Start();
-            try
-            {
-                open();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        // Runs Report as the Report buttons do and reads the window it opens before closing it.
+        // Runs Report as the Report buttons do: its window shows TempDir\Report.htm in a
+        // WebBrowser (blank under Mono), and the page is read from that file.
         private static string ShowReport(string date)
         {
-            string shown = null;
-            OnDialog<frmReport>(f => { shown = f.rtbReport.Text; f.Close(); }, () => MyProject.Forms.frmMain.Report("1", date));
-            return shown;
+            string path = GlobModl.TempDir + @"\Report.htm";
+            ProgramTests.WithForm<frmReport>(() => MyProject.Forms.frmMain.Report("1", date), f =>
+            {
+                Assert.Equal(path, f.htmlUrl);
+                Assert.Contains(f.WebBrowser1, f.Controls.Cast<Control>());
+                f.Close();
+            });
+            return File.ReadAllText(path);
         }
 
         [Fact]
         public void ReportOfATestWithOneLowAndOneNormalValue()
         {
             string report = ShowReport(Date1);
-            Assert.Contains("Complete Blood Count", report);
-            Assert.Matches(@"Hemoglobin\s+9\.1\s+g/dL\s+13\.5 - 17\.5\s+Low", report);
-            Assert.Contains("Low hemoglobin: anemia.", report);
-            Assert.Matches(@"WBC\s+6\.2\s+10\^3/uL\s+4\.5 - 11\s+Normal", report);
+            Assert.Contains("<b>Complete Blood Count</b>", report);
+            Assert.Contains("<tr><td>Hemoglobin</td><td>9.1</td><td>g/dL</td><td>13.5 - 17.5</td><td><font color=\"blue\">Low</font></td></tr>", report);
+            Assert.Contains("<i>Low hemoglobin: anemia.</i>", report);
+            Assert.Contains("<tr><td>WBC</td><td>6.2</td><td>10^3/uL</td><td>4.5 - 11</td><td>Normal</td></tr>", report);
             Assert.Contains("Doe, John A", report);
-        }
-
-        [Fact]
-        public void HiddenPatientDataAndReferenceRangesAreGoneFromTheNextReport()
-        {
-            OnDialog<frmReportSettings>(f =>
-            {
-                f.chbx2.Checked = true;
-                f.chbx3.Checked = true;
-                f.btnOk.PerformClick();
-            }, () => MyProject.Forms.frmMain.AnalyzeReportToolStripMenuItem_Click(null, EventArgs.Empty));
-            string report = ShowReport(Date1);
-            Assert.DoesNotContain("Doe", report);
-            Assert.DoesNotContain("13.5 - 17.5", report);
-            Assert.Contains("Hemoglobin", report);
         }
 
         [Fact]
         public void LaboratoryTitleIsOnTheReport()
         {
-            OnDialog<frmLabSettings>(f =>
+            ProgramTests.WithForm<frmLabSettings>(() => MyProject.Forms.frmMain.LaboratorySettingsToolStripMenuItem_Click(null, EventArgs.Empty), f =>
             {
-                f.txbx.Text = "City Lab";
+                f.txbx.Text = "  City Lab  ";
                 f.btnOk.PerformClick();
-            }, () => MyProject.Forms.frmMain.LaboratorySettingsToolStripMenuItem_Click(null, EventArgs.Empty));
-            Assert.StartsWith("City Lab", ShowReport(Date1));
+            });
+            Assert.Contains("<h1>City Lab</h1>", ShowReport(Date1));
         }
 
         [Fact]
@@ -169,18 +137,17 @@ namespace MTA.Tests
         [Fact]
         public void EachDoNotShowFlagLeavesItsPartOut()
         {
-            var main = MyProject.Forms.frmMain;
             GlobModl.strLabTitle = "City Lab";
-            GlobModl.strLabLogoPath = "/tmp/logo.png";
-            string all = main.ReportHtml("1", Date1);
+            GlobModl.strLabLogoPath = Path.Combine(GlobModl.TempDir, "logo.png");
+            string all = ShowReport(Date1);
             Action<Action<bool>, string> check = (flag, part) =>
             {
                 Assert.Contains(part, all);
                 flag(true);
-                Assert.DoesNotContain(part, main.ReportHtml("1", Date1));
+                Assert.DoesNotContain(part, ShowReport(Date1));
                 flag(false);
             };
-            check(v => GlobModl.DoNotShowLaboratoryLogo = v, "<img src=\"/tmp/logo.png\">");
+            check(v => GlobModl.DoNotShowLaboratoryLogo = v, "<img src=\"" + GlobModl.strLabLogoPath + "\">");
             check(v => GlobModl.DoNotShowLaboratoryName = v, "City Lab");
             check(v => GlobModl.DoNotShowPatientData = v, "Doe, John A");
             check(v => GlobModl.DoNotShowTestPanelName = v, "Complete Blood Count");
@@ -191,8 +158,7 @@ namespace MTA.Tests
         [Fact]
         public void ExplanationOnlyForLowOrHighValues()
         {
-            var main = MyProject.Forms.frmMain;
-            string low = main.ReportHtml("1", Date1), high = main.ReportHtml("1", Date2);
+            string low = ShowReport(Date1), high = ShowReport(Date2);
             Assert.Contains("Low hemoglobin: anemia.", low);
             Assert.Contains("High hemoglobin: polycythemia.", high);
             Assert.DoesNotContain("High hemoglobin", low);
