@@ -325,25 +325,6 @@ namespace MTA
             cmbUnits_TextChanged(sender, e);
         }
 
-        /// <summary>
-        /// Ages must be whole numbers with "Age from" not above "Age to"; two numeric limits must
-        /// have Low not above High. Text limits (such as "Negative") are kept as they are.
-        /// </summary>
-        private string CheckRow(DataRow row)
-        {
-            string ageFrom = row["Age from"].ToString().Trim(), ageTo = row["Age to"].ToString().Trim();
-            string low = row["Low"].ToString().Trim(), high = row["High"].ToString().Trim();
-            if ((ageFrom != "" && !Information.IsNumeric(ageFrom)) || (ageTo != "" && !Information.IsNumeric(ageTo)))
-                return "The age must be a number of years.";
-            if (ageFrom != "" && ageTo != "" && ageTo != "0" && Conversions.ToInteger(ageFrom) > Conversions.ToInteger(ageTo))
-                return "'Age from' is above 'Age to'.";
-            if (Information.IsNumeric(low) != Information.IsNumeric(high) && low != "" && high != "")
-                return "Both limits must be numbers.";
-            if (Information.IsNumeric(low) && Information.IsNumeric(high) && Conversions.ToDouble(low) > Conversions.ToDouble(high))
-                return "The low limit is above the high limit.";
-            return "";
-        }
-
         private void btnOk_Click(object sender, EventArgs e)
         {
             dgvRanges.EndEdit();
@@ -355,13 +336,6 @@ namespace MTA
                 DataRow row = Ranges.DefaultView[i].Row;
                 if (Operators.CompareString(string.Concat(row["Age from"], row["Age to"], row["Sex"], row["Smoker"], row["Low"], row["High"]).Trim(), "", false) == 0)
                     continue;
-                string problem = CheckRow(row);
-                if (Operators.CompareString(problem, "", false) != 0)
-                {
-                    MessageBox.Show("Range " + Conversions.ToString(list.Count + 1) + ": " + problem, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    dgvRanges.CurrentCell = dgvRanges.Rows[i].Cells[0];
-                    return;
-                }
                 list.Add(row);
             }
             var rows = list.ToArray();

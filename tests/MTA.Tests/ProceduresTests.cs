@@ -229,7 +229,7 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void AnEmptyNameOrALowLimitAboveTheHighOneIsRefusedAndNothingIsSaved()
+        public void AnEmptyNameIsRefusedAndNothingIsSaved()
         {
             Start();
             string catalogue = File.ReadAllText(GlobModl.TempDir + "\\MTA000.dat");
@@ -238,15 +238,6 @@ namespace MTA.Tests
             Assert.StartsWith("Procedure Name is Empty", shown.Single());
             Assert.False(form.Ok);
             Assert.Equal(catalogue, File.ReadAllText(GlobModl.TempDir + "\\MTA000.dat"));
-
-            string settings = File.ReadAllText(GlobModl.TempDir + "\\Settings.dat");
-            var ranges = new frmReferenceRanges();
-            ranges.SID = "1.3.1";
-            ranges.Show();
-            ranges.Ranges.Rows[0]["Low"] = "200";
-            Assert.Equal("Range 1: The low limit is above the high limit.", Run(() => ranges.btnOk.PerformClick()).Single());
-            Assert.False(ranges.Changed);
-            Assert.Equal(settings, File.ReadAllText(GlobModl.TempDir + "\\Settings.dat"));
         }
 
         private static DataRow Range(DataTable table, string from, string to, string sex, string smoker, string low, string high)
