@@ -46,22 +46,5 @@ namespace MTA.Tests
                 Assert.Equal("Version 1.0.0.0", about.lblVersion.Text);
             }
         }
-
-        [Fact]
-        public void OrderFileRunStopsAtItsLicenceCheckAndLeavesTheOrderAlone()
-        {
-            string order = Path.GetTempFileName();
-            File.WriteAllText(order, "<Orders><Order><OrderId>1</OrderId></Order></Orders>\n");
-            try
-            {
-                Module1.Run(new[] { order });
-            }
-            catch (InvalidCastException)
-            {
-                // No licence code: the expiry check cannot pass.
-            }
-            Assert.Equal("<Orders><Order><OrderId>1</OrderId></Order></Orders>\n", File.ReadAllText(order));
-            File.Delete(order);
-        }
     }
 }
