@@ -9,8 +9,8 @@ using Xunit;
 
 namespace MTA.Tests
 {
-    // The analysis as frmMain.Analyze opens it, on a working folder of its own: a catalogue of
-    // two tests, four disorders and a patient whose test has a low hemoglobin and fatigue.
+    // The analysis as frmMain.Analyze opens it, on a working folder of its own: the shipped
+    // catalogue, four disorders and a patient whose test has a low hemoglobin and fatigue.
     public class AnalyzeTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "mta-analyze-" + Guid.NewGuid().ToString("N"));
@@ -24,15 +24,8 @@ namespace MTA.Tests
             GlobModl.bConsoleAppExprd = false;
             GlobModl.AnalyzeConstrictExpand = false;
             string pw = GlobModl.CryptPassword;
-            Write("MTA000.dat", "ID SID F2 F3 F4 F5 F6 F7 F8 F9 F10 F11 F12 F13 F14",
-                new[] { "10", "1.2.19", "", "", "", Enc("Hemoglobin", pw, "1"), "", "", "", "", "", "", "", "", "" },
-                new[] { "11", "4.1.2", "", "", "", Enc("Glucose", pw, "1"), "", "", "", "", "", "", "", "", "" });
-            var ranges = new DataTable("Settings");
-            foreach (var c in "ID F1 F2 F3 F4 F5 F6 F7 F8 F9 F10 F11".Split(' '))
-                ranges.Columns.Add(c);
-            ranges.Rows.Add("10", "0", "", "", "", Enc("12", pw, "1"), Enc("16", pw, "1"), Enc("g/dL", pw, "1"), Enc("12", pw, "1"), Enc("16", pw, "1"), Enc("g/dL", pw, "1"), "1");
-            ranges.Rows.Add("11", "0", "", "", "", Enc("70", pw, "1"), Enc("100", pw, "1"), Enc("mg/dL", pw, "1"), Enc("70", pw, "1"), Enc("100", pw, "1"), Enc("mg/dL", pw, "1"), "1");
-            MyProject.Forms.frmMain.ReferenceRangesTable = ranges;
+            // The shipped catalogue, and the reference ranges that the program builds from it.
+            ProgramTests.LoadRanges();
             Write("MTA002.dat", "F0 F1 F2 F3 F4 F5",
                 Disorder("1", "Anemia", "Too few red cells.", "285.9", "D64.9", "anemia.htm"),
                 Disorder("2", "Diabetes", "High blood sugar.", "250", "E11", ""),
@@ -40,15 +33,15 @@ namespace MTA.Tests
                 Disorder("4", "Iron Deficiency", "Low iron.", "280.9", "D50.9", ""));
             Write("MTA003.dat", "F0 F1 F2 F3 F4 F5 F6",
                 DisorderTest("1", "10", "Low", "Low in most anemias; the lower it is, the more severe the anemia and the more tired the patient."),
-                DisorderTest("1", "11", "Normal", ""),
-                DisorderTest("2", "11", "High", ""),
+                DisorderTest("1", "53", "Normal", ""),
+                DisorderTest("2", "53", "High", ""),
                 DisorderTest("3", "10", "High", ""),
                 DisorderTest("4", "10", "Low", ""));
             Write("MTA004.dat", "F0 F1 F2",
                 new[] { "1", "7", Enc("Fatigue", pw, "1") },
                 new[] { "2", "8", Enc("Thirst", pw, "1") });
-            Write("Patients.xml", "ID FirstName LastName DOB Sex Smoker", new[] { "5", "Ann", "Lee", new DateTime(1980, 2, 1).ToShortDateString(), "Female", "No" });
-            Write("5.xml", "Date _10 _11", new[] { date, "10.2|g/dL|12|16", "" });
+            Write("Patients.xml", "ID FirstName LastName DOB Sex Smoker", new[] { "5", "Ann", "Lee", new DateTime(1980, 2, 1).ToShortDateString(), "F", "No" });
+            Write("5.xml", "Date _10 _53", new[] { date, "10.2|g/dL|12.1|15.1", "" });
             string key = MyProject.Forms.frmFastTest.Name;
             Write("5S.xml", "Date F1 F2", new[] { date, Enc("7", key, "S"), Enc("Fatigue", key, "S") });
         }
@@ -246,34 +239,14 @@ namespace MTA.Tests
         private static string Dialogs<T>(Action action, Func<T, string> read) where T : Form
         {
             string seen = string.Empty;
-            var done = Application.OpenForms.Cast<Form>().ToList();
-            var closed = new System.Collections.Generic.List<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            ProgramTests.WithForm<T>(action, f =>
             {
-                foreach (T f in Application.OpenForms.OfType<T>().Except(done).ToList())
-                {
-                    done.Add(f);
-                    string r = read(f);
-                    if (r == null)
-                        continue;
-                    seen = seen + r + ";";
-                    closed.Add(f);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-                // The program leaves its closed dialogs to the finalizer, where Mono's tool
-                // strips fail.
-                closed.ForEach(f => f.Dispose());
-            }
+                string r = read(f);
+                if (r == null)
+                    return;
+                seen = seen + r + ";";
+                f.Close();
+            });
             return seen;
         }
 
@@ -282,7 +255,7 @@ namespace MTA.Tests
         {
             var frm = Analyze("5");
             Find<Button>(frm.TabPage1, "btn1").PerformClick();
-            Assert.Equal("1.2.19;", Dialogs<frmReferenceRanges>(() => Find<Button>(frm.pnlTests0, "btnRngV1").PerformClick(), f => f.SID));
+            Assert.Equal("1.2.3;", Dialogs<frmReferenceRanges>(() => Find<Button>(frm.pnlTests0, "btnRngV1").PerformClick(), f => f.SID));
             Click(frm.lblName);
             Assert.Equal(2, frm.TabControl1.SelectedIndex);
         }

@@ -49,6 +49,18 @@ namespace MTA.Tests
                 Directory.Delete(dir, true);
         }
 
+        // The shipped catalogue in the working folder (GlobModl.TempDir), and the reference ranges
+        // that the program builds from it (its Settings.dat, reused as Start reuses it).
+        internal static void LoadRanges()
+        {
+            string dir = GlobModl.TempDir;
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), "MTA000.dat"), Path.Combine(dir, "MTA000.dat"));
+            if (settings != null)
+                File.WriteAllBytes(Path.Combine(dir, "Settings.dat"), settings);
+            MyProject.Forms.frmMain.LoadReferenceRanges();
+            settings = File.ReadAllBytes(Path.Combine(dir, "Settings.dat"));
+        }
+
         // A file of the working folder.
         protected DataTable Table(string name)
         {
