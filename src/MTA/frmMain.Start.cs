@@ -593,14 +593,29 @@ namespace MTA
             GlobModl.showTip = DemoMenuItem1.Checked;
         }
 
+        // Bibliography and Disclaimer open the pages that frmAnalyze's labels of the same names open.
         internal void ToolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            ShowHelpTopic(3);
+            OpenPage("http://www.jalbenix.com/bibliography.htm");
         }
 
         internal void DemoMenuItem4_Click(object sender, EventArgs e)
         {
-            ShowHelpTopic(4);
+            OpenPage("http://www.jalbenix.com/MTADoc/discailmer.htm");
+        }
+
+        private static void OpenPage(string url)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ProjectData.ClearProjectError();
+            }
         }
 
         private static void ShowHelpTopic(int topic)
