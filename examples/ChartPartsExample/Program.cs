@@ -67,7 +67,7 @@ static class Program
                 .Invoke(printing.PrintDocument, new object[] { page });
         }
         sheet.Save("chart-page.png", ImageFormat.Png);
-        Console.WriteLine("The 400x200 chart printed into the margins {100,100,627,969}: chart-page.png");
+        Console.WriteLine("The " + control.Width + "x" + control.Height + " chart printed into the margins {100,100,627,969}: chart-page.png");
     }
 
     static void Show(string title, ChartSeriesItemsCollection items)
