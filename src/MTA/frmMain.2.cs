@@ -255,7 +255,9 @@ namespace MTA
                 // The column order here is the order UpdatePatients saves by index. ID must stay
                 // first, because column 0 is typed as int and hidden below.
                 // Mono drops the rows with the columns but leaves the current cell on them, and
-                // then fails leaving it: a second showing clears the current cell first.
+                // then fails leaving it: a second showing clears the current cell first. The new
+                // rows open their first cell with an empty editor: it is cancelled, not committed.
+                withBlock.CancelEdit();
                 withBlock.CurrentCell = null;
                 withBlock.Columns.Clear();
                 var tbxID = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -580,6 +582,7 @@ namespace MTA
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdatePatients()
         {
+            DataGridView1.EndEdit();
             var patients = new DataSet();
             var dt = new DataTable();
             int i;

@@ -36,6 +36,8 @@ namespace MTA
                     }
 
                     DataGridView1.CurrentRow.Cells[0].Value = m + 1;
+                    // The new patient is kept with her ID, as leaving the row keeps her.
+                    BindingNavigator1.BindingSource.EndEdit();
                 }
             }
             catch (Exception ex)

@@ -115,7 +115,8 @@ namespace MTA
             {
                 GlobModl.SetUpdated = true;
                 // The row is removed and committed before UpdatePatients runs, so the saved data
-                // no longer contains the patient.
+                // no longer contains the patient. The grid lets go of its cell first.
+                DataGridView1.CurrentCell = null;
                 BindingNavigator1.BindingSource.RemoveCurrent();
                 BindingNavigator1.BindingSource.EndEdit();
                 UpdatePatients();
@@ -136,6 +137,9 @@ namespace MTA
                 catch (Exception ex4)
                 {
                 }
+
+                // With no current row the tests pane shows the first patient's.
+                PopulateTestsDataGridView();
             }
         }
 

@@ -100,7 +100,7 @@ namespace MTA.Tests
         {
             var main = Start();
             main.BindingNavigatorAddNewItem.PerformClick();
-            main.DataGridView1.CurrentCell = main.DataGridView1.Rows[1].Cells["LastName"];
+            main.DataGridView1.CurrentCell = main.DataGridView1.Rows[1].Cells["MI"];
             DataGridViewRow added = main.DataGridView1.CurrentRow;
             added.Cells["LastName"].Value = "Doe";
             added.Cells["FirstName"].Value = "John";
@@ -114,6 +114,23 @@ namespace MTA.Tests
             MessageBoxes.Answer(() => main.BindingNavigatorDeleteItem.PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "Sample" }, File("Patients.xml").Rows.Cast<DataRow>().Select(r => r["LastName"]));
             Assert.False(System.IO.File.Exists(Path.Combine(dir, "2.xml")));
+        }
+
+        [Fact]
+        public void APatientDeletedWhileHerCellIsEditedLeavesTheOthersToSelect()
+        {
+            var main = Start();
+            DataGridView grid = main.DataGridView1;
+            main.BindingNavigatorAddNewItem.PerformClick();
+            grid.CurrentCell = grid.Rows[1].Cells["LastName"];
+            grid.CurrentRow.Cells["LastName"].Value = "Doe";
+            grid.BeginEdit(true);
+            MessageBoxes.Answer(() => main.BindingNavigatorDeleteItem.PerformClick(), DialogResult.Yes);
+            Assert.Equal("Tests for Sample, Jane", main.Label2.Text);
+
+            grid.CurrentCell = grid.Rows[0].Cells["FirstName"];
+            Assert.Equal(0, grid.CurrentRow.Index);
+            Assert.Equal(2, main.DataGridView2.Rows.Count);
         }
 
         [Fact]

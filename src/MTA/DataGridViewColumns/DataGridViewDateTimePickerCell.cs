@@ -47,9 +47,10 @@ namespace MTA.DataGridViewColumns
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            // The date picked keeps the kind of value the cell held.
+            // A cell that held a DateTime keeps one; any other gets the short date text that the
+            // program's data hold.
             if (DataGridView?.EditingControl is DataGridViewDateTimePickerEditingControl ctl)
-                return Value is string ? (object)ctl.Value.ToShortDateString() : ctl.Value;
+                return Value is DateTime ? ctl.Value : (object)ctl.Value.ToShortDateString();
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 
