@@ -532,6 +532,9 @@ namespace MTA
                 if (frmTpa.Deleted)
                 {
                     page.Controls.Remove(lbl);
+                    // Save writes the form's copy of the tests back whole: the procedure's column goes too.
+                    if (dsTests.Tables[0].Columns.Contains("_" + frmTpa.newID))
+                        dsTests.Tables[0].Columns.Remove("_" + frmTpa.newID);
                     return;
                 }
                 var dtable = My.MyProject.Forms.frmMain.SIDtable(frmTpa.newSID);

@@ -165,6 +165,31 @@ namespace MTA.Tests
         }
 
         [Fact]
+        public void ADeletedOwnProcedureStaysDeletedWhenTheTestIsSaved()
+        {
+            object id = null;
+            EditFirstTest(test =>
+            {
+                WithNewProcedure("Lupus Anticoagulant", () => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(test.lblAddNewTestProcedure6, new object[] { EventArgs.Empty }));
+                Box<ComboBox>(test, "cmb1_1_8X").SelectedItem = "Positive";
+                id = Box<ComboBox>(test, "cmb1_1_8X").Tag;
+                test.btnSave.PerformClick();
+            });
+            EditFirstTest(test =>
+            {
+                WithProcedureDialog(dialog => MessageBoxes.Answer(() => dialog.btnDelete.PerformClick(), DialogResult.Yes),
+                    () => Box<Button>(test, "btnset1_1_8X").PerformClick());
+                Assert.Empty(test.Controls.Find("lbl1_1_8X", true));
+                Box<NumericBox>(test, "txt1_2_1").Text = "15";
+                test.btnSave.PerformClick();
+            });
+            var ds = new System.Data.DataSet();
+            ds.ReadXml(GlobModl.TempDir + "\\1.xml");
+            Assert.Equal("15", ds.Tables[0].Rows[0]["_8"].ToString());
+            Assert.False(ds.Tables[0].Columns.Contains("_" + id));
+        }
+
+        [Fact]
         public void ACatalogueProcedureIsEditedThroughItsButtonAndResetToItsDefaults()
         {
             Func<string> lowDescription = () =>
