@@ -122,7 +122,7 @@ namespace MTA.Tests
                 Find<ComboBox>(test, "cb0").Text = "Hemoglobin (Hgb)";
                 Find<NumericBox>(test, "txt0").Text = "9.5";
                 low = Find<NumericBox>(test, "txt0").BackColor;
-                Find<ComboBox>(test, "cb1").Text = "Glucose, Fasting";
+                Find<ComboBox>(test, "cb1").Text = "Glucose";
                 Find<NumericBox>(test, "txt1").Text = "88";
                 // a letter where a number belongs is kept as typed and harms nothing
                 Find<NumericBox>(test, "txtMin1").Text = "7O";

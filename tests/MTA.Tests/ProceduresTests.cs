@@ -172,7 +172,7 @@ namespace MTA.Tests
             var form = new frmReferenceRanges();
             form.SID = "1.3.1";
             form.Show();
-            Assert.Equal("Glucose, Fasting", form.lbl.Text);
+            Assert.Equal("Glucose", form.lbl.Text);
             Assert.Equal("mg/dL", form.cmbUnits.Text);
             form.Ranges.Rows[0]["Low"] = "60";
             form.Ranges.Rows.Add("0", "12", "", "", "50", "100", "", "");
