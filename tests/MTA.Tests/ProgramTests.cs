@@ -38,9 +38,12 @@ namespace MTA.Tests
             return main;
         }
 
+        // The forms left open go with the main window: Mono's finalizer fails on their tool strips.
         public void Dispose()
         {
             MyProject.Forms.frmMain.tip.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             MyProject.Forms.frmMain = null;
             MyProject.Forms.frmFastTest = null;
             Interaction.SaveSetting("MTA", "Options", "SinglePatient", "0");

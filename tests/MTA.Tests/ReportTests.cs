@@ -55,8 +55,10 @@ namespace MTA.Tests
             GlobModl.strLabTitle = GlobModl.strLabLogoPath = "";
         }
 
+        // The main window holds WinForms controls that must not be left to the finalizer.
         public void Dispose()
         {
+            MyProject.Forms.frmMain = null;
             ShowAll();
             Directory.Delete(GlobModl.TempDir, true);
             GlobModl.TempDir = oldTempDir;
