@@ -426,13 +426,11 @@ namespace MTA
             box.Location = new Point(lbl.Left + 160, lbl.Top - 2);
             box.KeyDown += CtrlKeyDown;
             page.Controls.Add(box);
-            {
-                var set = new Button { Name = "btnset" + sid, Tag = box is NumericBox ? "1" : "2", Image = imgs.StringImage(imgs.SchGif), ImageAlign = ContentAlignment.BottomCenter, BackColor = Color.LightYellow, FlatStyle = FlatStyle.Popup };
-                set.SetBounds(lbl.Left - 15, lbl.Top, 15, 15);
-                set.Click += btnSetClick;
-                ToolTip1.SetToolTip(set, "Edit Test Procedure");
-                page.Controls.Add(set);
-            }
+            var set = new Button { Name = "btnset" + sid, Tag = box is NumericBox ? "1" : "2", Image = imgs.StringImage(imgs.SchGif), ImageAlign = ContentAlignment.BottomCenter, BackColor = Color.LightYellow, FlatStyle = FlatStyle.Popup };
+            set.SetBounds(lbl.Left - 15, lbl.Top, 15, 15);
+            set.Click += btnSetClick;
+            ToolTip1.SetToolTip(set, "Edit Test Procedure");
+            page.Controls.Add(set);
         }
 
         // The symptoms list that frmSymptoms offers (GlobModl.tblSymptoms, from MTA001.dat, one
