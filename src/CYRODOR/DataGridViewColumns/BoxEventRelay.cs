@@ -22,7 +22,12 @@ namespace CYRODOR.DataGridViewColumns
 
         public void Relay(object sender, EventArgs e)
         {
-            column.GetType().GetMethod(methodName).Invoke(column, new object[] { sender, e });
+            // The grid reuses one editing control for all its columns of a kind, so the event goes
+            // to the column of the cell being edited, not only to the first column edited.
+            object target = (sender as IDataGridViewEditingControl)?.EditingControlDataGridView?.CurrentCell?.OwningColumn;
+            if (target == null || target.GetType() != column.GetType())
+                target = column;
+            target.GetType().GetMethod(methodName).Invoke(target, new object[] { sender, e });
         }
 
         /// <summary>
