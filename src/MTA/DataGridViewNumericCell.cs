@@ -194,9 +194,9 @@ namespace MTA
                 {
                     // Only methods on the hosting form whose third parameter has a type named
                     // NumericEvents count. Their parameter names are joined with ", ", and that
-                    // list decides which box events get relayed below. If the grid's parent is not
-                    // a Form, the list stays empty and no events are wired.
-                    var theForm = (Form)DataGridView.Parent;
+                    // list decides which box events get relayed below. If the grid is on no Form,
+                    // the list stays empty and no events are wired.
+                    var theForm = DataGridView.FindForm();
                     var theMethods = theForm.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                     foreach (var theMethod in theMethods)
                     {

@@ -57,7 +57,7 @@ namespace CYRODOR.DataGridViewColumns
             }
             eventsAssigned = true;
             string Events = string.Empty;
-            if (grid.Parent is Form F)
+            if (grid.FindForm() is Form F)
             {
                 foreach (MethodInfo M in F.GetType().GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
                 {

@@ -175,9 +175,8 @@ namespace CYRODOR.DataGridViewColumns
             string Events = string.Empty;
             try
             {
-                // Only works when the grid sits directly on a Form; inside a panel the cast fails
-                // and no events are relayed.
-                var F = (Form)DataGridView.Parent;
+                // The grid's containing Form is searched; without one no events are relayed.
+                var F = DataGridView.FindForm();
                 System.Reflection.MethodInfo[] MInfo;
                 MInfo = F.GetType().GetMethods(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 foreach (var M in MInfo)

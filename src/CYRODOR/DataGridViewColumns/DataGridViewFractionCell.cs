@@ -113,9 +113,9 @@ namespace CYRODOR.DataGridViewColumns
             string assignString = string.Empty;
             try
             {
-                // Expects the grid's parent to be a Form; any other parent throws, the list stays
-                // empty, and no events are forwarded.
-                var frmd = (Form)DataGridView.Parent;
+                // The grid's containing Form is searched; without one the list stays empty, and
+                // no events are forwarded.
+                var frmd = DataGridView.FindForm();
                 MethodInfo[] methods = frmd.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 foreach (var method in methods)
                 {

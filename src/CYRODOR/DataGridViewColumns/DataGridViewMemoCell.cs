@@ -94,9 +94,9 @@ namespace CYRODOR.DataGridViewColumns
             string Events = string.Empty;
             try
             {
-                // The cast needs the grid's direct parent to be a Form; otherwise no handler names
-                // are gathered and no events are attached.
-                var F = (Form)DataGridView.Parent;
+                // The grid's containing Form is searched; without one no handler names are
+                // gathered and no events are attached.
+                var F = DataGridView.FindForm();
                 System.Reflection.MethodInfo[] MInfo;
                 MInfo = F.GetType().GetMethods(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 foreach (var M in MInfo)
