@@ -7,7 +7,8 @@ namespace DorveLor.Design.Wizard
     {
         private void mlb_Axis_ManualLabels_ListBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            this.tb_Axis_ManualLabel.Text = this.mlb_Axis_ManualLabels.ListBox.SelectedItem.ToString();
+            if (this.mlb_Axis_ManualLabels.ListBox.SelectedItem != null)
+                this.tb_Axis_ManualLabel.Text = this.mlb_Axis_ManualLabels.ListBox.SelectedItem.ToString();
         }
 
         private void FillManualLabels(ChartAxisItemsCollection collection)
