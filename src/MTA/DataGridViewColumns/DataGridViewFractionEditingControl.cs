@@ -118,7 +118,7 @@ namespace MTA.DataGridViewColumns
                         {
                             if (ctl.CurrentRow.Index > 0)
                             {
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - 1].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - 1];
                             }
 
                             break;
@@ -128,19 +128,19 @@ namespace MTA.DataGridViewColumns
                         {
                             // No last-row check here; past the end the indexer throws, the catch
                             // returns false and the grid handles Down itself.
-                            ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + 1].Selected = true;
+                            ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + 1];
                             break;
                         }
 
                     case Keys.Home:
                         {
-                            ctl[0, ctl.CurrentCell.RowIndex].Selected = true;
+                            ctl.CurrentCell = ctl[0, ctl.CurrentCell.RowIndex];
                             break;
                         }
 
                     case Keys.End:
                         {
-                            ctl[ctl.Columns.Count - 1, ctl.CurrentCell.RowIndex].Selected = true;
+                            ctl.CurrentCell = ctl[ctl.Columns.Count - 1, ctl.CurrentCell.RowIndex];
                             break;
                         }
 
@@ -150,7 +150,7 @@ namespace MTA.DataGridViewColumns
                             {
                                 // Page Up moves by the number of fully shown rows; from row 3 with
                                 // 10 rows shown the index is -7, which throws and ends in false.
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - ctl.DisplayedRowCount(false)].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - ctl.DisplayedRowCount(false)];
                             }
 
                             break;
@@ -162,7 +162,7 @@ namespace MTA.DataGridViewColumns
                             {
                                 // Page Down can likewise run past the last row, with the same
                                 // exception path to false.
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + ctl.DisplayedRowCount(false)].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + ctl.DisplayedRowCount(false)];
                             }
 
                             break;
