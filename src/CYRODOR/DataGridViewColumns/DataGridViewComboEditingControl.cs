@@ -58,7 +58,7 @@ namespace CYRODOR.DataGridViewColumns
             }
         }
         /// <summary>
-        /// Arrow and paging keys move the grid selection here and then fall through to return true,
+        /// Arrow and paging keys move the grid's current cell here and then fall through to return true,
         /// so the control keeps those keys; Delete and Decimal are also kept, and every other key
         /// is left to the grid.
         /// </summary>
@@ -92,22 +92,22 @@ namespace CYRODOR.DataGridViewColumns
                 {
                     if (dataGridViewControl.CurrentRow.Index > 0)
                     {
-                        dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex - 1].Selected = true;
+                        dataGridViewControl.CurrentCell = dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex - 1];
                     }
                 }
                 else if (switchValue == Keys.Down)
                 {
                     // There is no last-row check here; on the last row the indexer throws, the
                     // catch returns false, and the grid gets the key instead.
-                    dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex + 1].Selected = true;
+                    dataGridViewControl.CurrentCell = dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex + 1];
                 }
                 else if (switchValue == Keys.Home)
                 {
-                    dataGridViewControl[0, dataGridViewControl.CurrentCell.RowIndex].Selected = true;
+                    dataGridViewControl.CurrentCell = dataGridViewControl[0, dataGridViewControl.CurrentCell.RowIndex];
                 }
                 else if (switchValue == Keys.End)
                 {
-                    dataGridViewControl[dataGridViewControl.Columns.Count - 1, dataGridViewControl.CurrentCell.RowIndex].Selected = true;
+                    dataGridViewControl.CurrentCell = dataGridViewControl[dataGridViewControl.Columns.Count - 1, dataGridViewControl.CurrentCell.RowIndex];
                 }
                 else if (switchValue == Keys.Prior)
                 {
@@ -115,14 +115,14 @@ namespace CYRODOR.DataGridViewColumns
                     {
                         // With 5 displayed rows and the current row at 3, this targets row -2,
                         // which throws; the catch then hands the key to the grid.
-                        dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex - dataGridViewControl.DisplayedRowCount(false)].Selected = true;
+                        dataGridViewControl.CurrentCell = dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex - dataGridViewControl.DisplayedRowCount(false)];
                     }
                 }
                 else if (switchValue == Keys.Next)
                 {
                     if (dataGridViewControl.CurrentRow.Index < dataGridViewControl.Rows.Count - 1)
                     {
-                        dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex + dataGridViewControl.DisplayedRowCount(false)].Selected = true;
+                        dataGridViewControl.CurrentCell = dataGridViewControl[dataGridViewControl.CurrentCell.ColumnIndex, dataGridViewControl.CurrentCell.RowIndex + dataGridViewControl.DisplayedRowCount(false)];
                     }
                 }
                 else if (switchValue == Keys.Delete)

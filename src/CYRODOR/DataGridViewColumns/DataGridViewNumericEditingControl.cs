@@ -152,13 +152,13 @@ namespace CYRODOR.DataGridViewColumns
                     case Keys.Home:
                         {
                             // Select the first cell in the row.
-                            grid[0, grid.CurrentCell.RowIndex].Selected = true;
+                            grid.CurrentCell = grid[0, grid.CurrentCell.RowIndex];
                             break;
                         }
                     case Keys.End:
                         {
                             // Select the last cell in the row.
-                            grid[grid.Columns.Count - 1, grid.CurrentCell.RowIndex].Selected = true;
+                            grid.CurrentCell = grid[grid.Columns.Count - 1, grid.CurrentCell.RowIndex];
                             break;
                         }
                     case Keys.PageUp:
@@ -168,7 +168,7 @@ namespace CYRODOR.DataGridViewColumns
                             if (grid.CurrentRow.Index > 0)
                             {
                                 // Select the cell in the same column and DisplayedRowCount rows above.
-                                grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex - grid.DisplayedRowCount(false)].Selected = true;
+                                grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex - grid.DisplayedRowCount(false)];
                             }
                             break;
                         }
@@ -179,7 +179,7 @@ namespace CYRODOR.DataGridViewColumns
                             if (grid.CurrentRow.Index < grid.Rows.Count - 1)
                             {
                                 // Select the cell in the same column and DisplayedRowCount row below.
-                                grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + grid.DisplayedRowCount(false)].Selected = true;
+                                grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + grid.DisplayedRowCount(false)];
                             }
                             break;
                         }

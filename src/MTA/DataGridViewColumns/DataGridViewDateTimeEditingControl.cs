@@ -68,7 +68,7 @@ namespace MTA.DataGridViewColumns
 
 		/// <summary>
 		/// Returns true for keys the control handles itself. Navigation keys return true after
-		/// moving the selection, so the grid does not act on them again; any failure returns false.
+		/// moving the current cell, so the grid does not act on them again; any failure returns false.
 		/// </summary>
 		public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
 		{
@@ -108,11 +108,11 @@ namespace MTA.DataGridViewColumns
 				}
 				else if (keyCode == Keys.Home)
 				{
-					dataGridView[0, dataGridView.CurrentCell.RowIndex].Selected = true;
+					dataGridView.CurrentCell = dataGridView[0, dataGridView.CurrentCell.RowIndex];
 				}
 				else if (keyCode == Keys.End)
 				{
-					dataGridView[dataGridView.Columns.Count - 1, dataGridView.CurrentCell.RowIndex].Selected = true;
+					dataGridView.CurrentCell = dataGridView[dataGridView.Columns.Count - 1, dataGridView.CurrentCell.RowIndex];
 				}
 				else if (keyCode == Keys.Prior)
 				{
@@ -120,14 +120,14 @@ namespace MTA.DataGridViewColumns
 					{
 						// The row index can go below zero when fewer rows remain above than are
 						// displayed; the catch below then turns that into false.
-						dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - dataGridView.DisplayedRowCount(false)].Selected = true;
+						dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - dataGridView.DisplayedRowCount(false)];
 					}
 				}
 				else if (keyCode == Keys.Next)
 				{
 					if (dataGridView.CurrentRow.Index < dataGridView.Rows.Count - 1)
 					{
-						dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + dataGridView.DisplayedRowCount(false)].Selected = true;
+						dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + dataGridView.DisplayedRowCount(false)];
 					}
 				}
 				else if (keyCode == Keys.Delete || keyCode == Keys.Decimal)

@@ -159,20 +159,20 @@ namespace MTA.DataGridViewColumns
                 {
                     if (dataGridView.CurrentRow.Index > 0)
                     {
-                        dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - 1].Selected = true;
+                        dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - 1];
                     }
                 }
                 else if (keys == Keys.Down)
                 {
-                    dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + 1].Selected = true;
+                    dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + 1];
                 }
                 else if (keys == Keys.Home)
                 {
-                    dataGridView[0, dataGridView.CurrentCell.RowIndex].Selected = true;
+                    dataGridView.CurrentCell = dataGridView[0, dataGridView.CurrentCell.RowIndex];
                 }
                 else if (keys == Keys.End)
                 {
-                    dataGridView[dataGridView.Columns.Count - 1, dataGridView.CurrentCell.RowIndex].Selected = true;
+                    dataGridView.CurrentCell = dataGridView[dataGridView.Columns.Count - 1, dataGridView.CurrentCell.RowIndex];
                 }
                 else if (keys == Keys.Prior)
                 {
@@ -180,7 +180,7 @@ namespace MTA.DataGridViewColumns
                     {
                         // This moves up by the number of rows fully shown, for example 12 visible
                         // rows from row 30 selects row 18.
-                        dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - dataGridView.DisplayedRowCount(false)].Selected = true;
+                        dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex - dataGridView.DisplayedRowCount(false)];
                     }
                 }
                 else if (keys == Keys.Next)
@@ -189,7 +189,7 @@ namespace MTA.DataGridViewColumns
                     {
                         // This moves down by one screen of fully displayed rows, in the same
                         // column.
-                        dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + dataGridView.DisplayedRowCount(false)].Selected = true;
+                        dataGridView.CurrentCell = dataGridView[dataGridView.CurrentCell.ColumnIndex, dataGridView.CurrentCell.RowIndex + dataGridView.DisplayedRowCount(false)];
                     }
                 }
                 else if (keys == Keys.Delete || keys == Keys.Decimal)
@@ -211,8 +211,8 @@ namespace MTA.DataGridViewColumns
                 // the key itself.
                 return false;
             }
-            // The navigation keys are also kept by the control after the grid selection is
-            // adjusted.
+            // The navigation keys are also kept by the control after the grid's current cell is
+            // moved.
             return true;
         }
 

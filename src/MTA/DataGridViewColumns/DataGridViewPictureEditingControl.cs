@@ -81,7 +81,7 @@ namespace MTA.DataGridViewColumns
                             {
                                 // Page Up from near the top can compute a negative row index; that
                                 // throws and results in false.
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - ctl.DisplayedRowCount(false)].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - ctl.DisplayedRowCount(false)];
                             }
 
                             break;
@@ -91,7 +91,7 @@ namespace MTA.DataGridViewColumns
                         {
                             if (ctl.CurrentRow.Index < ctl.Rows.Count - 1)
                             {
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + ctl.DisplayedRowCount(false)].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + ctl.DisplayedRowCount(false)];
                             }
 
                             break;
@@ -99,13 +99,13 @@ namespace MTA.DataGridViewColumns
 
                     case Keys.End:
                         {
-                            ctl[ctl.Columns.Count - 1, ctl.CurrentCell.RowIndex].Selected = true;
+                            ctl.CurrentCell = ctl[ctl.Columns.Count - 1, ctl.CurrentCell.RowIndex];
                             break;
                         }
 
                     case Keys.Home:
                         {
-                            ctl[0, ctl.CurrentCell.RowIndex].Selected = true;
+                            ctl.CurrentCell = ctl[0, ctl.CurrentCell.RowIndex];
                             break;
                         }
 
@@ -125,7 +125,7 @@ namespace MTA.DataGridViewColumns
                         {
                             if (ctl.CurrentRow.Index > 0)
                             {
-                                ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - 1].Selected = true;
+                                ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex - 1];
                             }
 
                             break;
@@ -141,7 +141,7 @@ namespace MTA.DataGridViewColumns
                         {
                             // Down on the last row throws in the indexer and ends in false,
                             // letting the grid handle the key.
-                            ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + 1].Selected = true;
+                            ctl.CurrentCell = ctl[ctl.CurrentCell.ColumnIndex, ctl.CurrentCell.RowIndex + 1];
                             break;
                         }
 
