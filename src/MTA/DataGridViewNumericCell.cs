@@ -52,7 +52,7 @@ namespace MTA
 
                         try
                         {
-                            if (theColumn.box.DecimalLength >= 0)
+                            if (theColumn.box.DecimalLength > 0)
                             {
                                 // InStr is 1-based and returns 0 when the text has no separator,
                                 // so position counts the characters up to and including the
@@ -72,8 +72,7 @@ namespace MTA
                                 else
                                 {
                                     // With no separator in the text, one is added along with
-                                    // DecimalLength zeros. "12" with "," and 2 becomes "12,00"; a
-                                    // DecimalLength of 0 gives "12,".
+                                    // DecimalLength zeros. "12" with "," and 2 becomes "12,00".
                                     theString = theString + theColumn.box.DelimiterChar + new string('0', theColumn.box.DecimalLength);
                                 }
                             }

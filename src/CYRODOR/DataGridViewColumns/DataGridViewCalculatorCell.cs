@@ -52,7 +52,7 @@ namespace CYRODOR.DataGridViewColumns
                     {
                         // Pads decimals to DecimalLength but never truncates: with length 2,
                         // "12,5" gives "12,50" and "12" gives "12,00", while "12,345" stays as is.
-                        if (C.box.DecimalLength >= 0)
+                        if (C.box.DecimalLength > 0)
                         {
                             // InStr is 1-based, so Length minus the index is the count of
                             // characters after the delimiter: "12,5" gives 4 - 3 = 1.
