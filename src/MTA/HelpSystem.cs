@@ -164,22 +164,25 @@ namespace MTA
                     for (int index = ctree.GetNodeCount(false) - 1; index >= 0; index += -1)
                         ctree.Nodes[index].Remove();
                     int index1 = 0; 
-                    // For each sorted text, every clone whose Text equals it is added back. Node
-                    // order therefore follows the sorted array, not the original positions.
+                    // For each sorted text, the first remaining clone whose Text equals it is added
+                    // back and taken out of tv2. Node order therefore follows the sorted array, not
+                    // the original positions.
                     for (int index2 = index1; index2 <= checked(sortString.Length - 1); ++index2)
                     {
                         int index3 = 0; int upperBound2 =  checked (tv2.GetNodeCount(false) - 1);
                         for (int index4 = index3; index4 <= upperBound2; ++index4)
                         {
-                            // The sorted text is trimmed before comparing, but the node text is
-                            // not. A node whose Text has leading or trailing spaces never compares
-                            // equal, so it is not put back. The final argument false selects
-                            // binary, case-sensitive comparison.
-                            if (Operators.CompareString(sortString[index2].Trim(), tv2.Nodes[index4].Text, false) == 0)
+                            // The sorted text and the node text are compared as they are. The
+                            // final argument false selects binary, case-sensitive comparison.
+                            if (Operators.CompareString(sortString[index2], tv2.Nodes[index4].Text, false) == 0)
+                            {
                                 NewLateBinding.LateCall(ctree.Nodes, null, "Add", new object[1]
                                 {
                                     RuntimeHelpers.GetObjectValue(tv2.Nodes[index4].Clone())
                                 }, null, null, null, true);
+                                tv2.Nodes[index4].Remove();
+                                break;
+                            }
                         }
                     }
                 }

@@ -240,13 +240,18 @@ namespace MTA
                 for (int i = 0, loopTo1 = childNodes.GetUpperBound(0); i <= loopTo1; i++)
                 {
                     // The clone still holds the original children after the node is cleared, so
-                    // nodes are matched back by their key and re-added from the clone.
+                    // the first remaining node with the key is taken out of the clone and re-added.
                     for (int j = 0, loopTo2 = cloneNode.GetNodeCount(false) - 1; j <= loopTo2; j++)
                     {
                         try
                         {
-                            if (Operators.CompareString(childNodes[i].Trim(), Conversions.ToString(cloneNode.Nodes[j].ImageIndex) + cloneNode.Nodes[j].Text, false) == 0)
-                                node.Nodes.Add(cloneNode.Nodes[j]);
+                            if (Operators.CompareString(childNodes[i], Conversions.ToString(cloneNode.Nodes[j].ImageIndex) + cloneNode.Nodes[j].Text, false) == 0)
+                            {
+                                TreeNode child = cloneNode.Nodes[j];
+                                child.Remove();
+                                node.Nodes.Add(child);
+                                break;
+                            }
                         }
                         catch (Exception ex)
                         {
