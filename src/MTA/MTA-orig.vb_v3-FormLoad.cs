@@ -428,16 +428,23 @@ namespace MTA
 
                             if (valueType != "Combo" && valueType != "Boolean" && valueType != "Value")
                             {
-                                string value;
-                                if (resultLevel == "Low")
-                                    value = Conversions.ToString(Conversions.ToDouble(lowLimit) - 0.1);
-                                else if (resultLevel == "High")
-                                    value = Conversions.ToString(Conversions.ToDouble(highLimit) + 0.1);
-                                else
-                                    value = Conversions.ToString(Conversions.ToDouble(lowLimit) + ((Conversions.ToDouble(highLimit) - Conversions.ToDouble(lowLimit)) / 2));
-                                // Numeric cells are stored as "value|type|low|high", e.g.
-                                // "15|Range|10|20" for a type of "Range".
-                                TestRow["_" + procedureId] = value + "|" + valueType + "|" + lowLimit + "|" + highLimit;
+                                try
+                                {
+                                    string value;
+                                    if (resultLevel == "Low")
+                                        value = Conversions.ToString(Conversions.ToDouble(lowLimit) - 0.1);
+                                    else if (resultLevel == "High")
+                                        value = Conversions.ToString(Conversions.ToDouble(highLimit) + 0.1);
+                                    else
+                                        value = Conversions.ToString(Conversions.ToDouble(lowLimit) + ((Conversions.ToDouble(highLimit) - Conversions.ToDouble(lowLimit)) / 2));
+                                    // Numeric cells are stored as "value|type|low|high", e.g.
+                                    // "15|Range|10|20" for a type of "Range".
+                                    TestRow["_" + procedureId] = value + "|" + valueType + "|" + lowLimit + "|" + highLimit;
+                                }
+                                catch (Exception)
+                                {
+                                    TestRow["_" + procedureId] = string.Empty;
+                                }
                             }
                             else if (valueType == "Boolean")
                                 TestRow["_" + procedureId] = resultLevel == "Positive" ? "1" : "-1";
@@ -657,10 +664,10 @@ namespace MTA
                     else
                     {
                         string symptomsFile = GlobModl.TempDir + "\\" + ID + "S.xml";
-                        dsSymptoms = new DataSet();
-                        dsSymptoms.ReadXml(symptomsFile);
                         try
                         {
+                            dsSymptoms = new DataSet();
+                            dsSymptoms.ReadXml(symptomsFile);
                             foreach (DataRow stored in dsSymptoms.Tables[0].Rows)
                             {
                                 if (stored["Date"].ToString() == GlobModl.TestDateTime)
