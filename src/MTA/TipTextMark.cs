@@ -74,9 +74,11 @@ namespace MTA
 						{
 							// The match is ordinal and case-sensitive. Clones are re-added in key
 							// order.
-							if (string.CompareOrdinal(strSortKey[i].Trim(), CopyTree.Nodes[j].Text) == 0)
+							if (string.CompareOrdinal(strSortKey[i], CopyTree.Nodes[j].Text) == 0)
 							{
 								ctree.Nodes.Add((TreeNode) CopyTree.Nodes[j].Clone());
+								CopyTree.Nodes.RemoveAt(j);
+								break;
 							}
 						}
 					}
