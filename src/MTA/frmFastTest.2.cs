@@ -529,6 +529,9 @@ namespace MTA {
                                     par.Controls.Add(cmbbw);
                                 }
                                 else {
+                                    cmbbw.Items.Clear();
+                                    cmbbw.Items.Add("Negative");
+                                    cmbbw.Items.Add("Positive");
                                     cmbbw.Text = "";
                                     cmbbw.Visible = true;
                                 }
@@ -671,12 +674,12 @@ namespace MTA {
                             par.Controls.Add(txt);
                         }
                         else {
+                            txt.Text = "";
                             txt.Visible = true;
                         }
 
                         // Tag holds the procedure ID, as on the other value controls.
                         txt.Tag = sID;
-                        txt.Text = "";
                         // add a label
                         var lblTxt = new Label();
                         object lblTxtParam = par;
