@@ -407,7 +407,8 @@ namespace MTA
 				DataTable dt = new DataTable();
 				dt = (DataTable) BindingNavigator1.BindingSource.DataSource;
 				
-				myFrmSymptoms.Symptom = dt.Rows[e.RowIndex]["F1"].ToString().Trim() + "|" + dt.Rows[e.RowIndex]["F2"].ToString().Trim();
+				DataRow row = ((DataRowView) myDataGridView.Rows[e.RowIndex].DataBoundItem).Row;
+				myFrmSymptoms.Symptom = row["F1"].ToString().Trim() + "|" + row["F2"].ToString().Trim();
 				myFrmSymptoms.ShowDialog();
 				
 				// One or more symptoms selected. Loading selected
@@ -422,7 +423,7 @@ namespace MTA
 						foreach (string sympItem in tempSymptomsList) {
 							// The item equal to the row's current symptom is skipped, so it is
 							// neither appended as a copy nor used to replace the row.
-							if ((sympItem.Trim() + "" != dt.Rows[e.RowIndex]["F1"].ToString().Trim() + "|" + dt.Rows[e.RowIndex]["F2"].ToString().Trim() + "")) {
+							if ((sympItem.Trim() + "" != row["F1"].ToString().Trim() + "|" + row["F2"].ToString().Trim() + "")) {
 								try {
 									//If this symptom was entered already don't update
 									if (!SymptomEnteredAlready(sympItem)) {
@@ -430,8 +431,8 @@ namespace MTA
 										
 										if (First) {
 											First = false;
-											dt.Rows[e.RowIndex]["F1"] = strSelectedSymptom[0];
-											dt.Rows[e.RowIndex]["F2"] = strSelectedSymptom[1];
+											row["F1"] = strSelectedSymptom[0];
+											row["F2"] = strSelectedSymptom[1];
 											myDataGridView.Rows[e.RowIndex].Cells["F2"].ToolTipText = strSelectedSymptom[1];
 										} else {
 											SymptomJustAdded = true;
@@ -452,19 +453,19 @@ namespace MTA
 						}
 					} else {
 						string[] strSelectedSymptom = Strings.Split(myFrmSymptoms.Symptom, "|", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-						dt.Rows[e.RowIndex]["F1"] = strSelectedSymptom[0];
-						dt.Rows[e.RowIndex]["F2"] = strSelectedSymptom[1];
+						row["F1"] = strSelectedSymptom[0];
+						row["F2"] = strSelectedSymptom[1];
 						myDataGridView.Rows[e.RowIndex].Cells["F2"].ToolTipText = strSelectedSymptom[1];
 					}
 				}
 			} catch (Exception ex) {
-				// This fallback edits row 0 when the table lookup fails.
+				// This fallback edits the clicked row when the table lookup fails.
 				ProjectData.SetProjectError(ex);
 				Exception Expt_Err = ex;
 				
 				// When a cell holds no value text, Cells[...].ToString() gives the cell's type
 				// description. Such text is turned into null so the picker opens empty.
-				myFrmSymptoms.Symptom = myDataGridView.Rows[0].Cells["F1"].ToString().Trim() + "|" + myDataGridView.Rows[0].Cells["F2"].ToString().Trim();
+				myFrmSymptoms.Symptom = myDataGridView.Rows[e.RowIndex].Cells["F1"].ToString().Trim() + "|" + myDataGridView.Rows[e.RowIndex].Cells["F2"].ToString().Trim();
 				if (Strings.InStr(myFrmSymptoms.Symptom, "DataGridViewTextBoxCell {", Microsoft.VisualBasic.CompareMethod.Binary) == 1) {
 					myFrmSymptoms.Symptom = null;
 				}
@@ -482,10 +483,10 @@ namespace MTA
 					myFrmSymptoms.Symptom = Strings.Mid(myFrmSymptoms.Symptom, 1, checked(Strings.InStr(myFrmSymptoms.Symptom, "^", Microsoft.VisualBasic.CompareMethod.Binary) - 1));
 				}
 				string[] strSelectedSymptom = Strings.Split(myFrmSymptoms.Symptom, "|", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-				myDataGridView.Rows[0].Cells["Date"].Value = GlobModl.TestDateTime;
-				myDataGridView.Rows[0].Cells["F1"].Value = strSelectedSymptom[0];
-				myDataGridView.Rows[0].Cells["F2"].Value = strSelectedSymptom[1];
-				myDataGridView.Rows[0].Cells["F2"].ToolTipText = strSelectedSymptom[1];
+				myDataGridView.Rows[e.RowIndex].Cells["Date"].Value = GlobModl.TestDateTime;
+				myDataGridView.Rows[e.RowIndex].Cells["F1"].Value = strSelectedSymptom[0];
+				myDataGridView.Rows[e.RowIndex].Cells["F2"].Value = strSelectedSymptom[1];
+				myDataGridView.Rows[e.RowIndex].Cells["F2"].ToolTipText = strSelectedSymptom[1];
 				
 				ProjectData.ClearProjectError();
 			}
