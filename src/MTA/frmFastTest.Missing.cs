@@ -143,7 +143,7 @@ namespace MTA
         /// <summary>
         /// Saves the form. For a patient, the rows go into the test row, the test file ID.xml is
         /// rewritten whole, and with symptoms in use ID S.xml is rebuilt as frmTest does. For a
-        /// disorder, see SaveDisorder. Errors are swallowed; on success SetUpdated goes back to
+        /// disorder, see SaveDisorder. Errors are reported; on success SetUpdated goes back to
         /// false and the test is no longer new (a later Save rewrites it).
         /// </summary>
         public void Save()
@@ -224,6 +224,7 @@ namespace MTA
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                MessageBox.Show("Test data could not be saved: " + ex.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
         }

@@ -127,7 +127,15 @@ namespace MTA
                 if (SetUpdated)
                     Saved = MessageBox.Show(Interaction.IIf(Disorder, "Disorder", "Patient's test").ToString() + " data have been " + Interaction.IIf(AddNew, "add", "chang").ToString() + "ed. Would you like to Save the Updates?", GlobModl.shortAppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 if (Saved) 
+                {
                     Save();
+                    // A failed Save has told the user and leaves SetUpdated set: the form stays open.
+                    if (SetUpdated)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
                 MTA.My.MyProject.Forms.frmMain.tip.TopMost = true; 
                 if (GlobModl.SinglePatient) 
                     Interaction.SaveSetting("MTA", "Options", "SinglePatient", "1");
