@@ -241,8 +241,10 @@ namespace MTA
 
 				if (so == System.Windows.Forms.SortOrder.Ascending)
 					Array.Sort(str1);
-				else
+				else {
+					Array.Sort(str1);
 					Array.Reverse(str1);
+				}
 
 				int j;
 				for (j = ctree.GetNodeCount(false) - 1; j >= 0; j += -1) {
@@ -256,8 +258,10 @@ namespace MTA
 				for (k = 0; k <= loopTo1; k++) {
 					int loopTo2 = tempTree.GetNodeCount(false) - 1;
 					for (j1 = 0; j1 <= loopTo2; j1++) {
-						if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(str1[k].Trim(), tempTree.Nodes[j1].Text, false) == 0) {
+						if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(str1[k], tempTree.Nodes[j1].Text, false) == 0) {
 							Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(ctree.Nodes, null, "Add", new object[] { tempTree.Nodes[j1].Clone() }, null, null, null, true);
+							tempTree.Nodes.RemoveAt(j1);
+							break;
 						}
 					}
 				}
