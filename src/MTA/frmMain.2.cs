@@ -133,11 +133,11 @@ namespace MTA
 
                 x += 1;
 
-                // x now points at the next row. Reaching the last index both flushes the page and
-                // ends the loop, so the final row is only ever read here through Rows[x], never as
-                // the loop variable.
-                if (!Information.IsDBNull(DisordersSet.Tables[1].Rows[x]["ID"]) ||
-                    x == DisordersSet.Tables[1].Rows.Count - 1)
+                // x now points at the next row. Moving past the last row both flushes the page and
+                // ends the loop, so every row, the final one included, is read as the loop
+                // variable.
+                if (x == DisordersSet.Tables[1].Rows.Count ||
+                    !Information.IsDBNull(DisordersSet.Tables[1].Rows[x]["ID"]))
                 {
                     pos = Microsoft.VisualBasic.Strings.InStr(htmTemplate, "_Tests_", CompareMethod.Binary);
                     htmTemplate = Microsoft.VisualBasic.Strings.Mid(htmTemplate, 1, pos - 1) + testLinks + "<i>" + GlobModl.curAppName +
@@ -182,7 +182,7 @@ namespace MTA
                     desc = desc + "<A href=\"http://healthsite.example/" + fileName + "\" style='color:grey'>" +
                            keywords + "</A> &#183;\r\n";
                     y = 0;
-                    if (x == DisordersSet.Tables[1].Rows.Count - 1)
+                    if (x == DisordersSet.Tables[1].Rows.Count)
                         break;
                 }
             }
