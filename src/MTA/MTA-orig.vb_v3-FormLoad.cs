@@ -575,10 +575,9 @@ namespace MTA
                     }
                     catch (Exception)
                     {
-                        // When the temp copy is missing or unreadable it is copied from the
-                        // install folder; File.Copy throws if an unreadable file already exists
-                        // there, and the outer catch then closes the form.
-                        File.Copy(GlobModl.AppPath + "MTA001.dat", GlobModl.TempDir + "\\MTA001.dat");
+                        // When the temp copy is missing or unreadable it is copied again from the
+                        // install folder, over the unreadable file.
+                        File.Copy(GlobModl.AppPath + "MTA001.dat", GlobModl.TempDir + "\\MTA001.dat", true);
                         dsSymptoms = new DataSet();
                         dsSymptoms.ReadXml(GlobModl.TempDir + "\\MTA001.dat");
                     }

@@ -356,7 +356,7 @@ namespace MTA
             }
             catch (Exception ex)
             {
-                System.IO.File.Copy(GlobModl.AppPath + @"MTA000.dat", GlobModl.TempDir + @"\MTA000.dat");
+                System.IO.File.Copy(GlobModl.AppPath + @"MTA000.dat", GlobModl.TempDir + @"\MTA000.dat", true);
                 dsPar = new DataSet();
                 dsPar.ReadXml(GlobModl.TempDir + @"\MTA000.dat");
             }
