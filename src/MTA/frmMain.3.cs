@@ -222,11 +222,12 @@ namespace MTA
                             // SIDtable can return null on a read failure. The DefaultView access
                             // would then throw, and the outer catch would show the message.
                             System.Data.DataTable SIDTable = SIDtable(SID);
+                            SIDTable.Columns.Add("AgeSort", typeof(double), "IIF(Len(Age) = 0, 0, Convert(Age, 'System.Double'))");
                             var DView = SIDTable.DefaultView;
-                            // The sort is by Sex and then Age, so within each sex the ages run
-                            // upward. The loop below relies on that order to turn each row's Age
+                            // The sort is by Sex and then Age as a number, so within each sex the
+                            // ages run upward. The loop below relies on that order to turn each row's Age
                             // into the upper end of a band.
-                            DView.Sort = "Sex, Age";
+                            DView.Sort = "Sex, AgeSort";
                             SIDTable = DView.ToTable();
                             foreach (System.Data.DataRow Row2 in SIDTable.Rows)
                             {
@@ -552,7 +553,12 @@ namespace MTA
                 UpdatePatients();
             }
 
-            // This throws when no test row is selected.
+            // Nothing is edited when no test row is selected.
+            if (DataGridView2.SelectedRows.Count == 0)
+            {
+                return;
+            }
+
             int rowno = DataGridView2.SelectedRows[0].Index;
             dynamic TheTest;
             if (GlobModl.FastTestEditForm)
