@@ -435,6 +435,10 @@ namespace MTA
                 }
             }
 
+            if (DataGridView2.SelectedRows.Count == 0)
+            {
+                return;
+            }
             string dt = DataGridView2.SelectedRows[0].Cells[0].Value.ToString().Trim();
             dt = ConvertDateTimeByCulture(dt).ToShortDateString() + " " + ConvertDateTimeByCulture(dt).ToShortTimeString();
             if (MessageBox.Show("Are you sure you want to Delete the test dated as '" + dt + "'?", GlobModl.shortAppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -10,6 +10,10 @@ namespace MTA
         private void btnAnalyze_Click(object sender, EventArgs e)
         {
             string s;
+            if (DataGridView2.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int index = DataGridView2.SelectedRows[0].Index;
             s = "1";
             try

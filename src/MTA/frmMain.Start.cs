@@ -415,6 +415,10 @@ namespace MTA
 
         private void btnReport_Click(object sender, EventArgs e)
         {
+            if (DataGridView2.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int index = DataGridView2.SelectedRows[0].Index;
             DateTime DT = ConvertDateTimeByCulture(DataGridView2.Rows[index].Cells[0].Value.ToString().Trim());
             GlobModl.TestDateTime = DT.ToShortDateString() + " " + DT.ToShortTimeString();
