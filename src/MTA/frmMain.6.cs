@@ -272,10 +272,11 @@ namespace MTA {
                     }
                 }
             } catch (Exception ex8) {
-                // This method-wide catch swallows any remaining failure. An exception partway
-                // through the saves leaves only the earlier settings written, and the caller is
-                // never told.
-                ProjectData.SetProjectError(ex8); Exception rerr = ex8; ProjectData.ClearProjectError();
+                // This method-wide catch reports any remaining failure to the user. An exception
+                // partway through the saves leaves only the earlier settings written.
+                ProjectData.SetProjectError(ex8); Exception rerr = ex8;
+                MessageBox.Show("Patients information or settings could not be saved: " + rerr.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ProjectData.ClearProjectError();
             }
         }
     }
