@@ -72,7 +72,7 @@ namespace MTA
 								// children. Its siblings are still listed.
 								try
 								{
-									var SSKEY = SKEY.OpenSubKey(SSKN[j], true);
+									var SSKEY = SKEY.OpenSubKey(SSKN[j], false);
 									string[] SSSKN = SSKEY.GetSubKeyNames();
 									for (int k = 0, loopTo5 = SSSKN.Length - 1; k <= loopTo5; k++)
 									{
