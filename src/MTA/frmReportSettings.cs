@@ -477,13 +477,15 @@ namespace MTA
 						for (int j = 0; j <= num4; j++)
 						{
 							// A binary comparison, so letter case must match.
-							flag = Operators.CompareString(array[i].Trim(), treeView.Nodes[j].Text, false) == 0;
+							flag = Operators.CompareString(array[i], treeView.Nodes[j].Text, false) == 0;
 							if (flag)
 							{
 								NewLateBinding.LateCall(ctree.Nodes, null, "Add", new object[]
 								{
 									RuntimeHelpers.GetObjectValue(treeView.Nodes[j].Clone())
 								}, null, null, null, true);
+								treeView.Nodes[j].Remove();
+								break;
 							}
 						}
 					}
