@@ -254,8 +254,8 @@ namespace MTA
 
         /// <summary>
         /// Writes the patient row, the test readings and the symptom notes to files in TempDir.
-        /// Each file is deleted and then rewritten whole. Errors are swallowed at each stage, so a
-        /// failure in the patient stage does not stop the test data from being saved.
+        /// Each file is deleted and then rewritten whole. Errors are caught and reported at each
+        /// stage, so a failure in the patient stage does not stop the test data from being saved.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Save()
@@ -282,10 +282,9 @@ namespace MTA
                     PatientRow["PatientID"] = txbPatientID.Text;
                     PatientRow["Phone"] = txbPhone.Text;
                     PatientRow["DOB"] = dtpDOB.Value.ToShortDateString();
-                    // If no item is selected, SelectedItem is null and this line throws.
-                    // Patients.xml is then not written, but the test data is still saved.
-                    PatientRow["Sex"] = cmbSex.SelectedItem.ToString();
-                    PatientRow["Smoker"] = cmbSmoker.SelectedItem.ToString();
+                    // With no item selected the field is saved empty.
+                    PatientRow["Sex"] = Convert.ToString(cmbSex.SelectedItem);
+                    PatientRow["Smoker"] = Convert.ToString(cmbSmoker.SelectedItem);
                     try
                     {
                         // Kill throws when the file does not exist. That error is ignored so the
@@ -304,6 +303,7 @@ namespace MTA
                 {
                     ProjectData.SetProjectError(ex);
                     Exception exc = ex;
+                    MessageBox.Show("Patient data could not be saved: " + ex.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ProjectData.ClearProjectError();
                 }
 
@@ -534,6 +534,7 @@ namespace MTA
             {
                 ProjectData.SetProjectError(ex);
                 Exception exc = ex;
+                MessageBox.Show("Test data could not be saved: " + ex.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
         }
