@@ -783,6 +783,7 @@ namespace MTA
           catch (Exception ex)
           {
               ProjectData.SetProjectError(ex);
+              MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
               ProjectData.ClearProjectError();
           }
       }
