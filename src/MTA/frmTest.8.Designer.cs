@@ -112,7 +112,8 @@ namespace MTA
                 DataTable dt;
                 dt = new DataTable();
                 dt = (DataTable)BindingNavigator1.BindingSource.DataSource;
-                Sym_form.Symptom = dt.Rows[e.RowIndex]["F1"].ToString().Trim() + "|" + dt.Rows[e.RowIndex]["F2"].ToString().Trim();
+                DataRow row = ((DataRowView)DGV_sender.Rows[e.RowIndex].DataBoundItem).Row;
+                Sym_form.Symptom = row["F1"].ToString().Trim() + "|" + row["F2"].ToString().Trim();
                 Sym_form.ShowDialog();
                 if (string.IsNullOrEmpty(Sym_form.Symptom) == false)
                 {
@@ -123,7 +124,7 @@ namespace MTA
                         Syms = Strings.Split(Sym_form.Symptom, "^", -1, Constants.vbBinaryCompare);
                         foreach (string S in Syms)
                         {
-                            if (S.Trim() != dt.Rows[e.RowIndex]["F1"].ToString().Trim() + "|" + dt.Rows[e.RowIndex]["F2"].ToString().Trim())
+                            if (S.Trim() != row["F1"].ToString().Trim() + "|" + row["F2"].ToString().Trim())
                             {
                                 try
                                 {
@@ -134,8 +135,8 @@ namespace MTA
                                         if (firstrun)
                                         {
                                             firstrun = false;
-                                            dt.Rows[e.RowIndex]["F1"] = s[0];
-                                            dt.Rows[e.RowIndex]["F2"] = s[1];
+                                            row["F1"] = s[0];
+                                            row["F2"] = s[1];
                                             DGV_sender.Rows[e.RowIndex].Cells["F2"].ToolTipText = s[1];
                                         }
                                         else
@@ -160,15 +161,15 @@ namespace MTA
                     {
                         string[] s;
                         s = Strings.Split(Sym_form.Symptom, "|", -1, Constants.vbBinaryCompare);
-                        dt.Rows[e.RowIndex]["F1"] = s[0];
-                        dt.Rows[e.RowIndex]["F2"] = s[1];
+                        row["F1"] = s[0];
+                        row["F2"] = s[1];
                         DGV_sender.Rows[e.RowIndex].Cells["F2"].ToolTipText = s[1];
                     }
                 }
             }
             catch (Exception ex)
             {
-                Sym_form.Symptom = DGV_sender.Rows[0].Cells["F1"].ToString().Trim() + "|" + DGV_sender.Rows[0].Cells["F2"].ToString().Trim();
+                Sym_form.Symptom = DGV_sender.Rows[e.RowIndex].Cells["F1"].ToString().Trim() + "|" + DGV_sender.Rows[e.RowIndex].Cells["F2"].ToString().Trim();
                 if (Strings.InStr(Sym_form.Symptom, "DataGridViewTextBoxCell {", Constants.vbBinaryCompare) == 1)
                     Sym_form.Symptom = null;
                 Sym_form.ShowDialog();
@@ -178,10 +179,10 @@ namespace MTA
                     Sym_form.Symptom = Strings.Mid(Sym_form.Symptom, 1, Strings.InStr(Sym_form.Symptom, "^", Constants.vbBinaryCompare) - 1);
                 string[] s;
                 s = Strings.Split(Sym_form.Symptom, "|", -1, Constants.vbBinaryCompare);
-                DGV_sender.Rows[0].Cells["Date"].Value = GlobModl.TestDateTime;
-                DGV_sender.Rows[0].Cells["F1"].Value = s[0];
-                DGV_sender.Rows[0].Cells["F2"].Value = s[1];
-                DGV_sender.Rows[0].Cells["F2"].ToolTipText = s[1];
+                DGV_sender.Rows[e.RowIndex].Cells["Date"].Value = GlobModl.TestDateTime;
+                DGV_sender.Rows[e.RowIndex].Cells["F1"].Value = s[0];
+                DGV_sender.Rows[e.RowIndex].Cells["F2"].Value = s[1];
+                DGV_sender.Rows[e.RowIndex].Cells["F2"].ToolTipText = s[1];
             }
             DGV_sender.Refresh();
         }
