@@ -166,15 +166,19 @@ namespace DataGridViewColumns.Tests
         }
 
         [Fact]
-        public void MaskedTextBoxCellStartsWithTheCellTextAndKeepsTheMaskedText()
+        public void MaskedTextBoxCellStartsWithTheCellTextKeepsTheMaskedTextAndMovesDownOnDown()
         {
             var column = new DataGridViewMaskedTextBoxColumn();
             column.box.Mask = "000-000";
             using (var form = new GridForm(column, "123-456"))
             {
+                form.View.Rows.Add("000-000");
                 var box = form.Edit<MaskedTextBox>();
                 Assert.Equal("123-456", box.Text);
                 box.Text = "654321";
+                // Down, kept by the editor, moves the grid to the next row
+                Assert.True(((IDataGridViewEditingControl)box).EditingControlWantsInputKey(Keys.Down, false));
+                Assert.Equal(1, form.View.CurrentCell.RowIndex);
                 Assert.Equal("654-321", form.End());
             }
         }

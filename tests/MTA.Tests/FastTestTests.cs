@@ -309,7 +309,7 @@ namespace MTA.Tests
         }
 
         [Fact]
-        public void PositiveAndNegativeFindingsReadBackAsSaved()
+        public void PositiveNegativeAndTextFindingsReadBackAsSaved()
         {
             NewTest(test =>
             {
@@ -318,6 +318,8 @@ namespace MTA.Tests
                 Assert.Equal(Color.LightPink, Find<ComboBox>(test, "cmb0").BackColor);
                 Find<ComboBox>(test, "cb1").Text = "Urine Nitrite";
                 Find<ComboBox>(test, "cmb1").SelectedItem = "Negative";
+                Find<ComboBox>(test, "cb2").Text = "Urine Color";
+                Find<TextBox>(test, "txtIT2").Text = "Amber";
                 test.btnSave.PerformClick();
                 test.Close();
             });
@@ -328,11 +330,13 @@ namespace MTA.Tests
                 var test = (frmFastTest)form;
                 Assert.Equal("Positive", Find<ComboBox>(test, "cmb0").Text);
                 Assert.Equal("Negative", Find<ComboBox>(test, "cmb1").Text);
+                Assert.Equal("Amber", Find<TextBox>(test, "txtIT2").Text);
                 test.Close();
             });
             DataRow saved = Table("1.xml").Rows.Cast<DataRow>().Single(r => r["Date"].ToString() == GlobModl.TestDateTime);
             Assert.Equal("1", saved["_135"]);
             Assert.Equal("-1", saved["_210"]);
+            Assert.Equal("Amber", saved["_298"]);
         }
 
         [Fact]
