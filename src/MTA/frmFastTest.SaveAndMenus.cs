@@ -8,7 +8,7 @@ using MTA.My;
 
 namespace MTA
 {
-    // frmFastTest's members that no piece of the form held: the row lookups, the save of a
+    // frmFastTest's row lookups, the save of a
     // patient's test or of a user's disorder, the account panel and the handlers the designers
     // and the rows attach.
     public partial class frmFastTest : System.Windows.Forms.Form
