@@ -8,9 +8,8 @@ using MTA.My;
 
 namespace MTA
 {
-    // frmFastTest's row lookups, the save of a
-    // patient's test or of a user's disorder, the account panel and the handlers the designers
-    // and the rows attach.
+    // frmFastTest's row lookups, the save of a patient's test or of a user's disorder, the account
+    // panel and the handlers the designers and the rows attach.
     public partial class frmFastTest : System.Windows.Forms.Form
     {
         /// <summary>
