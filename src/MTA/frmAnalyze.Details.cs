@@ -632,7 +632,7 @@ namespace MTA
 		/// Sets each tree line to its panel's full height. Each panel is handled in its own try so
 		/// a failure on one still sizes the other.
 		/// </summary>
-		private void DrowTreeVerticalLines()
+		private void DrawTreeVerticalLines()
 		{
 			object pnlRef;
 			try {

@@ -66,7 +66,7 @@ namespace MTA {
 
         public frmFastTest() {
             Load += frmFastTest_Load;
-            FormClosing += frmTest_FormClosing;
+            FormClosing += frmFastTest_FormClosing;
             HelpButtonClicked += frmFastTest_HelpButtonClicked;
             SizeChanged += frmFastTest_SizeChanged;
             GotFocus += frmFastTest_GotFocus;

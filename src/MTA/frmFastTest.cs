@@ -88,7 +88,7 @@ namespace MTA
             }
         }
 
-        private void frmTest_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmFastTest_FormClosing(object sender, FormClosingEventArgs e)
         {
             bool Saved;
 

@@ -18,7 +18,7 @@ namespace MTA
 
 		public frmLabSettings()
 		{
-			Load += frmSaveSettings_Load;
+			Load += frmLabSettings_Load;
 			__ENCAddToList(this);
 			fileOpen = new OpenFileDialog();
 			argTang = DataGridWidth(SystemInformation.UserName);
@@ -48,7 +48,7 @@ namespace MTA
 			}
 		}
 
-		private void frmSaveSettings_Load(object sender, System.EventArgs e)
+		private void frmLabSettings_Load(object sender, System.EventArgs e)
 		{
 			txbx.Text = GlobModl.strLabTitle;
 			fileOpen.FileName = GlobModl.strLabLogoPath;

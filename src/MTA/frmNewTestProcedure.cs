@@ -750,7 +750,7 @@ namespace MTA {
         public frmNewTestProcedure() {
             // Load is hooked before InitializeComponent. The control property setters attach the
             // Click and CheckedChanged handlers as the designer assigns each control.
-            Load += frm_Load;
+            Load += frmNewTestProcedure_Load;
             AddNew = true;
             TestType = 1;
             dsXML = new DataSet();
@@ -788,7 +788,7 @@ namespace MTA {
         public bool StandardTest;
 
         // Methods
-        private void frm_Load(object sender, EventArgs e) {
+        private void frmNewTestProcedure_Load(object sender, EventArgs e) {
             // The form takes its background from frmMain's top panel, so that form's default
             // instance must already exist.
             BackgroundImage = MyProject.Forms.frmMain.pnlTop.BackgroundImage;

@@ -17,7 +17,7 @@ namespace MTA
 		public frmProcedures()
 		{
 			Load += frmProcedures_Load;
-			this.SizeChanged += new EventHandler(frmSizeChanged);
+			this.SizeChanged += new EventHandler(frmProcedures_SizeChanged);
 			__ENCAddToList(this);
 			// The data set exists before any control is created, so every handler that reads it
 			// finds an instance.
@@ -113,7 +113,7 @@ namespace MTA
 			this.Controls.Add(btnCancel);
 			// The panel is sized from the form as it is now, after the form's scaling, so that it
 			// ends above the buttons.
-			frmSizeChanged(this, EventArgs.Empty);
+			frmProcedures_SizeChanged(this, EventArgs.Empty);
 			try
 			{
 				// If reading or parsing the catalogue fails, the catch below discards the error,
@@ -239,7 +239,7 @@ namespace MTA
 			this.Close();
 		}
 
-		private void frmSizeChanged(object sender, EventArgs e)
+		private void frmProcedures_SizeChanged(object sender, EventArgs e)
 		{
 			// Setting Height or Width here raises SizeChanged again. That nested call sees a valid
 			// size and only resizes the panel and list.

@@ -20,7 +20,7 @@ namespace MTA
         [DebuggerNonUserCode()]
         public frmSpecialComment()
         {
-            base.Load += frmCmdProc_Load;
+            base.Load += frmSpecialComment_Load;
             base.FormClosing += frmSpecialComment_FormClosing;
             Title = "";
             Disorder = "";
@@ -79,7 +79,7 @@ namespace MTA
             this.PerformLayout();
         }
 
-        private void frmCmdProc_Load(object sender, EventArgs e)
+        private void frmSpecialComment_Load(object sender, EventArgs e)
         {
             try
             {
