@@ -131,19 +131,18 @@ namespace MTA {
                     imgD = (PictureBox)imgD1;
                     if (imgD is  null) {
                         imgD = new PictureBox();
-                        PictureBox pb8 = imgD;
-                        pb8.Tag = rowIndex;
-                        pb8.Name = "pbx" + rowIndex;
-                        pb8.Height = 10;
-                        pb8.Top = cmb.Top + 5;
+                        imgD.Tag = rowIndex;
+                        imgD.Name = "pbx" + rowIndex;
+                        imgD.Height = 10;
+                        imgD.Top = cmb.Top + 5;
                         // When the comment icon is shown, the delete icon moves 20 px right to sit
                         // beside it: 315 without Disorder, 335 with it. The shift applies only
                         // when the icon is created.
-                        pb8.Left =(sameRowNextRight + 315) + (Disorder ? 20 : 0);
-                        pb8.Width = 10;
-                        pb8.Image = PictureBox1.Image;
-                        pb8.BackColor = Color.Transparent;
-                        pb8.Click += imgDeleteClick;
+                        imgD.Left =(sameRowNextRight + 315) + (Disorder ? 20 : 0);
+                        imgD.Width = 10;
+                        imgD.Image = PictureBox1.Image;
+                        imgD.BackColor = Color.Transparent;
+                        imgD.Click += imgDeleteClick;
                         ToolTip1.SetToolTip(imgD, "Delete Procedure");
                         par.Controls.Add(imgD);
                     }
@@ -169,21 +168,20 @@ namespace MTA {
                             par = (Control)imgmsrParam;
                             btn2 = (Button)imgmsrTest;
                             if (btn2 is  null) {
-                                var ctlh = btn1;
-                                ctlh.Text = "";
+                                btn1.Text = "";
                                 // This button's Tag holds the underscored SID, while the value
                                 // controls below hold the ID.
-                                ctlh.Tag = sRowID;
-                                ctlh.Name = "btnmsr" + rowIndex;
-                                ctlh.Height = 17;
-                                ctlh.Top = cmb.Top + 1;
-                                ctlh.Left = sameRowNextRight + 292;
-                                ctlh.Width = 17;
-                                ctlh.Image = MTA.My.Resources.Resources.msr;
-                                ctlh.ImageAlign = ContentAlignment.BottomCenter;
-                                ctlh.BackColor = Color.Lavender;
-                                ctlh.FlatStyle = FlatStyle.Popup;
-                                ctlh.Click += btnClick;
+                                btn1.Tag = sRowID;
+                                btn1.Name = "btnmsr" + rowIndex;
+                                btn1.Height = 17;
+                                btn1.Top = cmb.Top + 1;
+                                btn1.Left = sameRowNextRight + 292;
+                                btn1.Width = 17;
+                                btn1.Image = MTA.My.Resources.Resources.msr;
+                                btn1.ImageAlign = ContentAlignment.BottomCenter;
+                                btn1.BackColor = Color.Lavender;
+                                btn1.FlatStyle = FlatStyle.Popup;
+                                btn1.Click += btnClick;
                                 ToolTip1.SetToolTip(btn1, "Reference Ranges");
                                 par.Controls.Add(btn1);
                             }
@@ -201,21 +199,20 @@ namespace MTA {
                             nMax = (NumericBox)nMaxTest;
                             if (nMax is  null) {
                                 nMax = new NumericBox();
-                                var ctly = nMax;
                                 // InitMaxRange replaces the range-table maximum only when the box
                                 // is first created. A reused box gets the table value at the
                                 // assignment below.
                                 if (InitMaxRange > 0)
                                     Max = Conversions.ToString(InitMaxRange);
-                                ctly.Name = "txtMax" + rowIndex;
-                                ctly.Height = cmb.Height;
-                                ctly.Top = cmb.Top;
-                                ctly.Left = sameRowNextRight + 230;
-                                ctly.Width = 60;
+                                nMax.Name = "txtMax" + rowIndex;
+                                nMax.Height = cmb.Height;
+                                nMax.Top = cmb.Top;
+                                nMax.Left = sameRowNextRight + 230;
+                                nMax.Width = 60;
                                 // Every new box starts at TabIndex 0. The real order is assigned
                                 // after all boxes exist.
-                                ctly.TabIndex = 0;
-                                ctly.PositiveOnly = true;
+                                nMax.TabIndex = 0;
+                                nMax.PositiveOnly = true;
                                 nMax.TextChanged += Box_ValueChanged;
                                 nMax.KeyDown += CtrlKeyDown;
                                 par.Controls.Add(nMax);
@@ -235,16 +232,15 @@ namespace MTA {
                             nMin = (NumericBox)nMinTest;
                             if (nMin is  null) {
                                 nMin = new NumericBox();
-                                var ctlz = nMin;
                                 if (InitMinRange > 0)
                                     Min = Conversions.ToString(InitMinRange);
-                                ctlz.Name = "txtMin" + rowIndex;
-                                ctlz.Height = cmb.Height;
-                                ctlz.Top = cmb.Top;
-                                ctlz.Left = sameRowNextRight + 160;
-                                ctlz.Width = 60;
-                                ctlz.TabIndex = 0;
-                                ctlz.PositiveOnly = true;
+                                nMin.Name = "txtMin" + rowIndex;
+                                nMin.Height = cmb.Height;
+                                nMin.Top = cmb.Top;
+                                nMin.Left = sameRowNextRight + 160;
+                                nMin.Width = 60;
+                                nMin.TabIndex = 0;
+                                nMin.PositiveOnly = true;
                                 nMin.TextChanged += Box_ValueChanged;
                                 nMin.KeyDown += CtrlKeyDown;
                                 par.Controls.Add(nMin);
@@ -263,13 +259,12 @@ namespace MTA {
                             cmbu = (ComboBox)cmbuTest;
                             if (cmbu is  null) {
                                 cmbu = new ComboBox();
-                                var ctl = cmbu;
-                                ctl.Text = InitUnits;
-                                ctl.Name = "msrcbx" + rowIndex;
-                                ctl.Height = cmb.Height;
-                                ctl.Top = cmb.Top;
-                                ctl.Left = sameRowNextRight + 75;
-                                ctl.Width = 80;
+                                cmbu.Text = InitUnits;
+                                cmbu.Name = "msrcbx" + rowIndex;
+                                cmbu.Height = cmb.Height;
+                                cmbu.Top = cmb.Top;
+                                cmbu.Left = sameRowNextRight + 75;
+                                cmbu.Width = 80;
                                 // load the units list
                                 var dtu = MyProject.Forms.frmMain.UnitsTable("");
                                 foreach (DataRow drui in dtu.Rows) {
@@ -309,18 +304,17 @@ namespace MTA {
                             n = (NumericBox)nTest;
                             if (n is  null) {
                                 n = new NumericBox();
-                                var ctli = n;
-                                ctli.Text = InitValue;
-                                ctli.Name = "txt" + rowIndex;
-                                ctli.Height = cmb.Height;
-                                ctli.Top = cmb.Top;
-                                ctli.Left = sameRowNextRight + 10;
-                                ctli.Width = 60;
-                                ctli.TabIndex = 0;
-                                ctli.PositiveOnly = true;
+                                n.Text = InitValue;
+                                n.Name = "txt" + rowIndex;
+                                n.Height = cmb.Height;
+                                n.Top = cmb.Top;
+                                n.Left = sameRowNextRight + 10;
+                                n.Width = 60;
+                                n.TabIndex = 0;
+                                n.PositiveOnly = true;
                                 // 2006_07_05 At this point define the proper color for the text box
-                                ctli.BackColor = DefineColorByValue(rowIndex, ctli.Text);
-                                ctli.Focus();
+                                n.BackColor = DefineColorByValue(rowIndex, n.Text);
+                                n.Focus();
                                 n.TextChanged += txtbox_Changed;
                                 n.Leave += txtbox_Leave;
                                 n.KeyDown += CtrlKeyDown;
@@ -342,17 +336,16 @@ namespace MTA {
                             par = (Control)lblvParam;
                             lblv1 = (Label)lblvTest;
                             if (lblv1 is  null) {
-                                var ctlj = lblv;
-                                ctlj.Name = "lblV" + rowIndex;
-                                ctlj.Text = "Value";
-                                ctlj.AutoSize = true;
-                                ctlj.Left = n.Left;
+                                lblv.Name = "lblV" + rowIndex;
+                                lblv.Text = "Value";
+                                lblv.AutoSize = true;
+                                lblv.Left = n.Left;
                                 // Labels sit at Top -1 in a small grey font, above the inputs they
                                 // name, and take their Left from them.
-                                ctlj.Top = -1;
-                                ctlj.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                                ctlj.ForeColor = Color.Gray;
-                                ctlj.BackColor = Color.Transparent;
+                                lblv.Top = -1;
+                                lblv.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                                lblv.ForeColor = Color.Gray;
+                                lblv.BackColor = Color.Transparent;
                                 par.Controls.Add(lblv);
                             }
                             else {
@@ -368,19 +361,18 @@ namespace MTA {
                             par = (Control)lbluParam;
                             lblu1 = (Label)lbluTest;
                             if (lblu1 is  null) {
-                                var ctlk = lblu;
-                                ctlk.Name = "lblU" + rowIndex;
-                                ctlk.Text = "Units";
-                                ctlk.AutoSize = true;
-                                ctlk.Left = cmbu.Left;
-                                ctlk.Top = -1;
-                                ctlk.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                                ctlk.ForeColor = Color.Gray;
-                                ctlk.BackColor = Color.Transparent;
+                                lblu.Name = "lblU" + rowIndex;
+                                lblu.Text = "Units";
+                                lblu.AutoSize = true;
+                                lblu.Left = cmbu.Left;
+                                lblu.Top = -1;
+                                lblu.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                                lblu.ForeColor = Color.Gray;
+                                lblu.BackColor = Color.Transparent;
                                 ToolTip1.SetToolTip(lblu, "Read About Units");
-                                ctlk.Click += lblClick;
-                                ctlk.MouseHover += lblMouseHover;
-                                ctlk.MouseLeave += lblMouseLeave;
+                                lblu.Click += lblClick;
+                                lblu.MouseHover += lblMouseHover;
+                                lblu.MouseLeave += lblMouseLeave;
                                 par.Controls.Add(lblu);
                             }
                             else {
@@ -396,15 +388,14 @@ namespace MTA {
                             par = (Control)lblMaxParam;
                             lblMax1 = (Label)lblMaxTest;
                             if (lblMax1 is  null) {
-                                var ctll = lblMax;
-                                ctll.Name = "lblMax" + rowIndex;
-                                ctll.Text = "Max Range";
-                                ctll.AutoSize = true;
-                                ctll.Left = nMax.Left;
-                                ctll.Top = -1;
-                                ctll.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                                ctll.ForeColor = Color.Gray;
-                                ctll.BackColor = Color.Transparent;
+                                lblMax.Name = "lblMax" + rowIndex;
+                                lblMax.Text = "Max Range";
+                                lblMax.AutoSize = true;
+                                lblMax.Left = nMax.Left;
+                                lblMax.Top = -1;
+                                lblMax.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                                lblMax.ForeColor = Color.Gray;
+                                lblMax.BackColor = Color.Transparent;
                                 par.Controls.Add(lblMax);
                             }
                             else {
@@ -420,15 +411,14 @@ namespace MTA {
                             par = (Control)lblMinParam;
                             lblMin1 = (Label)lblMinTest;
                             if (lblMin1 is  null) {
-                                var ctlm = lblMin;
-                                ctlm.Name = "lblMin" + rowIndex;
-                                ctlm.Text = "Min Range";
-                                ctlm.AutoSize = true;
-                                ctlm.Left = nMin.Left;
-                                ctlm.Top = -1;
-                                ctlm.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                                ctlm.ForeColor = Color.Gray;
-                                ctlm.BackColor = Color.Transparent;
+                                lblMin.Name = "lblMin" + rowIndex;
+                                lblMin.Text = "Min Range";
+                                lblMin.AutoSize = true;
+                                lblMin.Left = nMin.Left;
+                                lblMin.Top = -1;
+                                lblMin.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                                lblMin.ForeColor = Color.Gray;
+                                lblMin.BackColor = Color.Transparent;
                                 par.Controls.Add(lblMin);
                             }
                             else {
@@ -464,24 +454,23 @@ namespace MTA {
                                 chb = (CheckBox)chbTest;
                                 if (chb is  null) {
                                     chb = new CheckBox();
-                                    var ctln = chb;
                                     // For "5_5_4" the check box reads "Negative", so a tick
                                     // records the negative finding. Every other procedure reads
                                     // "Positive".
-                                    ctln.Text = Interaction.IIf(((sRowID) ?? "") == ("5_5_4" ?? ""), "Negative", "Positive").ToString();
-                                    ctln.Name = "chb" + rowIndex;
+                                    chb.Text = Interaction.IIf(((sRowID) ?? "") == ("5_5_4" ?? ""), "Negative", "Positive").ToString();
+                                    chb.Name = "chb" + rowIndex;
                                     // Only the InitValue "1" starts ticked. The CheckedChanged
                                     // handler is attached after this, so the initial state does
                                     // not raise it.
-                                    ctln.Checked = ((InitValue) ?? "") == ("1" ?? "");
-                                    ctln.Height = cmb.Height + 4;
-                                    ctln.Top = cmb.Top - 2;
-                                    ctln.Left = sameRowNextRight + 30;
-                                    ctln.Width = 100;
-                                    ctln.TabIndex = 0;
+                                    chb.Checked = ((InitValue) ?? "") == ("1" ?? "");
+                                    chb.Height = cmb.Height + 4;
+                                    chb.Top = cmb.Top - 2;
+                                    chb.Left = sameRowNextRight + 30;
+                                    chb.Width = 100;
+                                    chb.TabIndex = 0;
                                     // Pink marks a ticked box. This colour is set only when the
                                     // box is created.
-                                    ctln.BackColor = (Color)Interaction.IIf(ctln.Checked, Color.LightPink, Color.Transparent);
+                                    chb.BackColor = (Color)Interaction.IIf(chb.Checked, Color.LightPink, Color.Transparent);
                                     chb.CheckedChanged += Box_ValueChanged;
                                     chb.KeyDown += CtrlKeyDown;
                                     par.Controls.Add(chb);
@@ -505,25 +494,24 @@ namespace MTA {
                                 cmbbw = (ComboBox)cmbbwTest;
                                 if (cmbbw is  null) {
                                     cmbbw = new ComboBox();
-                                    var ctlo = cmbbw;
-                                    ctlo.Name = "cmb" + rowIndex;
-                                    ctlo.Height = cmb.Height + 4;
-                                    ctlo.Top = cmb.Top - 2;
-                                    ctlo.Left = sameRowNextRight + 30;
-                                    ctlo.Width = 100;
-                                    ctlo.TabIndex = 0;
-                                    ctlo.Items.Add("Negative");
-                                    ctlo.Items.Add("Positive");
+                                    cmbbw.Name = "cmb" + rowIndex;
+                                    cmbbw.Height = cmb.Height + 4;
+                                    cmbbw.Top = cmb.Top - 2;
+                                    cmbbw.Left = sameRowNextRight + 30;
+                                    cmbbw.Width = 100;
+                                    cmbbw.TabIndex = 0;
+                                    cmbbw.Items.Add("Negative");
+                                    cmbbw.Items.Add("Positive");
                                     // "1" shows Positive and "-1" shows Negative. Any other
                                     // InitValue leaves the combo blank.
                                     if (((InitValue) ?? "") == ("1" ?? ""))
-                                        ctlo.Text = "Positive";
+                                        cmbbw.Text = "Positive";
                                     else if (((InitValue) ?? "") == ("-1" ?? ""))
-                                        ctlo.Text = "Negative";
+                                        cmbbw.Text = "Negative";
                                     // Pink when the shown text is the flagged choice: "Negative"
                                     // for "5_5_4", "Positive" otherwise. The compare is
                                     // case-sensitive.
-                                    ctlo.BackColor = (Color)Interaction.IIf(Operators.ConditionalCompareObjectEqual(ctlo.Text, Interaction.IIf(((sRowID) ?? "") == ("5_5_4" ?? ""), "Negative", "Positive"), false), Color.LightPink, SystemColors.Control);
+                                    cmbbw.BackColor = (Color)Interaction.IIf(Operators.ConditionalCompareObjectEqual(cmbbw.Text, Interaction.IIf(((sRowID) ?? "") == ("5_5_4" ?? ""), "Negative", "Positive"), false), Color.LightPink, SystemColors.Control);
                                     cmbbw.SelectedValueChanged += Box_ValueChanged;
                                     cmbbw.KeyDown += CtrlKeyDown;
                                     par.Controls.Add(cmbbw);
@@ -548,14 +536,13 @@ namespace MTA {
                             lblSV = (Label)lblSVTest;
                             if (lblSV is  null) {
                                 lblSV = new Label();
-                                var cmblv = lblSV;
-                                cmblv.Name = "lblSV" + rowIndex;
-                                cmblv.Text = "Select Value";
-                                cmblv.AutoSize = true;
-                                cmblv.Left = sameRowNextRight + 30;
-                                cmblv.Top = -1;
-                                cmblv.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                                cmblv.BackColor = Color.Transparent;
+                                lblSV.Name = "lblSV" + rowIndex;
+                                lblSV.Text = "Select Value";
+                                lblSV.AutoSize = true;
+                                lblSV.Left = sameRowNextRight + 30;
+                                lblSV.Top = -1;
+                                lblSV.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                                lblSV.BackColor = Color.Transparent;
                                 par.Controls.Add(lblSV);
                             }
                             else {
@@ -573,16 +560,15 @@ namespace MTA {
                             cmVal = (ComboBox)cmValTest;
                             if (cmVal is  null) {
                                 cmVal = new ComboBox();
-                                var ctlg = cmVal;
                                 // A stored "1" or "-1" reads as the Positive or Negative it was
                                 // saved from, as in the Negative/Positive combo above.
-                                ctlg.Text = ((InitValue) ?? "") == "1" ? "Positive" : (((InitValue) ?? "") == "-1" ? "Negative" : InitValue);
-                                ctlg.Name = "cmb" + rowIndex;
-                                ctlg.Height = cmb.Height;
-                                ctlg.Top = cmb.Top;
-                                ctlg.Left = sameRowNextRight + 30;
-                                ctlg.Width = 100;
-                                ctlg.TabIndex = 0;
+                                cmVal.Text = ((InitValue) ?? "") == "1" ? "Positive" : (((InitValue) ?? "") == "-1" ? "Negative" : InitValue);
+                                cmVal.Name = "cmb" + rowIndex;
+                                cmVal.Height = cmb.Height;
+                                cmVal.Top = cmb.Top;
+                                cmVal.Left = sameRowNextRight + 30;
+                                cmVal.Width = 100;
+                                cmVal.TabIndex = 0;
                                 par.Controls.Add(cmVal);
                             }
                             else {
@@ -659,16 +645,15 @@ namespace MTA {
                         txt = (TextBox)txtTest;
                         if (txt is  null) {
                             txt = new TextBox();
-                            var tctl1 = txt;
-                            tctl1.Text = InitValue;
-                            tctl1.Name = "txtIT" + rowIndex;
-                            tctl1.Height = cmb.Height;
-                            tctl1.Top = cmb.Top;
-                            tctl1.Left = sameRowNextRight + 10;
-                            tctl1.Width = 290;
-                            tctl1.Multiline = true;
-                            tctl1.TabIndex = 0;
-                            tctl1.Focus();
+                            txt.Text = InitValue;
+                            txt.Name = "txtIT" + rowIndex;
+                            txt.Height = cmb.Height;
+                            txt.Top = cmb.Top;
+                            txt.Left = sameRowNextRight + 10;
+                            txt.Width = 290;
+                            txt.Multiline = true;
+                            txt.TabIndex = 0;
+                            txt.Focus();
                             txt.TextChanged += Box_ValueChanged;
                             txt.KeyDown += CtrlKeyDown;
                             par.Controls.Add(txt);
@@ -688,13 +673,12 @@ namespace MTA {
                         lblTxt = (Label)lblTxtTest;
                         if (lblTxt is  null) {
                             lblTxt = new Label();
-                            var ctlf = lblTxt;
-                            ctlf.Name = "lblIT" + rowIndex;
-                            ctlf.AutoSize = true;
-                            ctlf.Left = txt.Left;
-                            ctlf.Top = -1;
-                            ctlf.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-                            ctlf.BackColor = Color.Transparent;
+                            lblTxt.Name = "lblIT" + rowIndex;
+                            lblTxt.AutoSize = true;
+                            lblTxt.Left = txt.Left;
+                            lblTxt.Top = -1;
+                            lblTxt.Font = new Font("Arial", 6.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+                            lblTxt.BackColor = Color.Transparent;
                             par.Controls.Add(lblTxt);
                         }
                         else {

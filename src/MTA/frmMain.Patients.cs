@@ -237,29 +237,28 @@ namespace MTA
 
             BindingNavigator1.BindingSource = bdsPatients;
             {
-                var withBlock = DataGridView1;
-                withBlock.AutoGenerateColumns = false;
-                withBlock.BackColor = System.Drawing.Color.Navy;
-                withBlock.ForeColor = System.Drawing.Color.DarkSlateBlue;
-                withBlock.Font = new System.Drawing.Font(DataGridView1.Font, System.Drawing.FontStyle.Bold);
-                withBlock.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
-                withBlock.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
-                withBlock.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Raised;
-                withBlock.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-                withBlock.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SunkenVertical;
-                withBlock.GridColor = System.Drawing.SystemColors.ActiveBorder;
-                withBlock.RowsDefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
-                withBlock.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.Lavender;
-                withBlock.RowHeadersVisible = false;
-                withBlock.DataSource = bdsPatients;
+                DataGridView1.AutoGenerateColumns = false;
+                DataGridView1.BackColor = System.Drawing.Color.Navy;
+                DataGridView1.ForeColor = System.Drawing.Color.DarkSlateBlue;
+                DataGridView1.Font = new System.Drawing.Font(DataGridView1.Font, System.Drawing.FontStyle.Bold);
+                DataGridView1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+                DataGridView1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
+                DataGridView1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Raised;
+                DataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+                DataGridView1.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SunkenVertical;
+                DataGridView1.GridColor = System.Drawing.SystemColors.ActiveBorder;
+                DataGridView1.RowsDefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
+                DataGridView1.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.Lavender;
+                DataGridView1.RowHeadersVisible = false;
+                DataGridView1.DataSource = bdsPatients;
                 // The column order here is the order UpdatePatients saves by index. ID must stay
                 // first, because column 0 is typed as int and hidden below.
                 // Mono drops the rows with the columns but leaves the current cell on them, and
                 // then fails leaving it: a second showing clears the current cell first. The new
                 // rows open their first cell with an empty editor: it is cancelled, not committed.
-                withBlock.CancelEdit();
-                withBlock.CurrentCell = null;
-                withBlock.Columns.Clear();
+                DataGridView1.CancelEdit();
+                DataGridView1.CurrentCell = null;
+                DataGridView1.Columns.Clear();
                 var tbxID = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock1 = ref tbxID;
@@ -270,7 +269,7 @@ namespace MTA
                     withBlock1.Width = Math.Max(1, withBlock1.MinimumWidth);
                 }
 
-                withBlock.Columns.Add(tbxID);
+                DataGridView1.Columns.Add(tbxID);
                 var tbxFN = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock2 = ref tbxFN;
@@ -280,7 +279,7 @@ namespace MTA
                     withBlock2.Width = 150;
                 }
 
-                withBlock.Columns.Add(tbxFN);
+                DataGridView1.Columns.Add(tbxFN);
                 var tbxLN = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock3 = ref tbxLN;
@@ -290,7 +289,7 @@ namespace MTA
                     withBlock3.Width = 150;
                 }
 
-                withBlock.Columns.Add(tbxLN);
+                DataGridView1.Columns.Add(tbxLN);
                 var tbxMI = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock4 = ref tbxMI;
@@ -300,7 +299,7 @@ namespace MTA
                     withBlock4.Width = 30;
                 }
 
-                withBlock.Columns.Add(tbxMI);
+                DataGridView1.Columns.Add(tbxMI);
                 var tbxDOB = new MTA.DataGridViewColumns.DataGridViewDateTimePickerColumn();
                 {
                     ref var withBlock5 = ref tbxDOB;
@@ -311,7 +310,7 @@ namespace MTA
                     withBlock5.DateTimeDisplayFormat = MTA.DataGridViewColumns.DateTimeStencils.MMDDYYYY;
                 }
 
-                withBlock.Columns.Add(tbxDOB);
+                DataGridView1.Columns.Add(tbxDOB);
                 var tbxAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock6 = ref tbxAddress;
@@ -324,7 +323,7 @@ namespace MTA
                     withBlock6.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxAddress);
+                DataGridView1.Columns.Add(tbxAddress);
                 var tbxCity = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock7 = ref tbxCity;
@@ -335,7 +334,7 @@ namespace MTA
                     withBlock7.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxCity);
+                DataGridView1.Columns.Add(tbxCity);
                 var tbxSt = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock8 = ref tbxSt;
@@ -346,7 +345,7 @@ namespace MTA
                     withBlock8.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxSt);
+                DataGridView1.Columns.Add(tbxSt);
                 var tbxZIP = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock9 = ref tbxZIP;
@@ -357,7 +356,7 @@ namespace MTA
                     withBlock9.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxZIP);
+                DataGridView1.Columns.Add(tbxZIP);
                 var tbxPatientID = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock10 = ref tbxPatientID;
@@ -368,7 +367,7 @@ namespace MTA
                     withBlock10.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxPatientID);
+                DataGridView1.Columns.Add(tbxPatientID);
                 var tbxPhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 {
                     ref var withBlock11 = ref tbxPhone;
@@ -379,7 +378,7 @@ namespace MTA
                     withBlock11.Visible = GlobModl.ShowAdditionalPatientsFields;
                 }
 
-                withBlock.Columns.Add(tbxPhone);
+                DataGridView1.Columns.Add(tbxPhone);
                 var cbxSex = new System.Windows.Forms.DataGridViewComboBoxColumn();
                 {
                     ref var withBlock12 = ref cbxSex;
@@ -394,7 +393,7 @@ namespace MTA
                     withBlock12.Items.Add("M");
                 }
 
-                withBlock.Columns.Add(cbxSex);
+                DataGridView1.Columns.Add(cbxSex);
                 var cbxSmoker = new System.Windows.Forms.DataGridViewComboBoxColumn();
                 {
                     ref var withBlock13 = ref cbxSmoker;
@@ -407,13 +406,13 @@ namespace MTA
                     withBlock13.Items.Add("No");
                 }
 
-                withBlock.Columns.Add(cbxSmoker);
-                withBlock.Columns[0].ValueType = typeof(int);
-                withBlock.Columns[0].Visible = false;
+                DataGridView1.Columns.Add(cbxSmoker);
+                DataGridView1.Columns[0].ValueType = typeof(int);
+                DataGridView1.Columns[0].Visible = false;
                 try
                 {
                     // This throws when there are no rows, and that exception is ignored.
-                    withBlock.Rows[0].Selected = true;
+                    DataGridView1.Rows[0].Selected = true;
                 }
                 catch (Exception ex)
                 {
