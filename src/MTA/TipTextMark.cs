@@ -86,7 +86,6 @@ namespace MTA
 				catch (Exception uex)
 				{
 					ProjectData.SetProjectError(uex);
-					Exception ex = uex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -250,7 +249,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception Outlook_Err_Number = ex;
 				CalcChrNumberRet = 0L;
 				ProjectData.ClearProjectError();
 			}

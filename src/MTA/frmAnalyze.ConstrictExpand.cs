@@ -61,7 +61,6 @@ namespace MTA
 							catch (System.Exception ex)
 							{
 								ProjectData.SetProjectError(ex);
-								System.Exception excep = ex;
 								ProjectData.ClearProjectError();
 								break;
 							}							
@@ -309,7 +308,6 @@ namespace MTA
 					catch (System.Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						System.Exception excep = ex;
 						ProjectData.ClearProjectError();
 					}
 					
@@ -327,7 +325,6 @@ namespace MTA
 			catch (System.Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				System.Exception exc = ex;
 				ProjectData.ClearProjectError();
 			}
 		}

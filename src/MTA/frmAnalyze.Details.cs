@@ -186,7 +186,6 @@ namespace MTA
 
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
 				ProjectData.ClearProjectError();
 
 			}
@@ -256,7 +255,6 @@ namespace MTA
 				Process.Start("http://www.jalbenix.com");
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				// Any failure to launch the system browser is reported as a connection problem.
 				MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				ProjectData.ClearProjectError();
@@ -270,7 +268,6 @@ namespace MTA
 				Process.Start("http://www.jalbenix.com/bibliography.htm");
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				ProjectData.ClearProjectError();
 			}
@@ -282,7 +279,6 @@ namespace MTA
 				Process.Start("http://www.jalbenix.com/MTADoc/discailmer.htm");
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				ProjectData.ClearProjectError();
 			}
@@ -315,7 +311,6 @@ namespace MTA
 
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -382,7 +377,6 @@ namespace MTA
 				return tbl;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
 				ProjectData.ClearProjectError();
 				return null;
 			}
@@ -416,7 +410,6 @@ namespace MTA
 							Process.Start("http://www.labtestsonline.org/understanding/analytes/" + target + "/test.html");
 						} catch (Exception ex) {
 							ProjectData.SetProjectError(ex);
-							Exception exception1 = ex;
 							MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							ProjectData.ClearProjectError();
 							return;
@@ -429,7 +422,6 @@ namespace MTA
 							Process.Start(target);
 						} catch (Exception ex) {
 							ProjectData.SetProjectError(ex);
-							Exception exception1 = ex;
 							MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							ProjectData.ClearProjectError();
 							return;
@@ -472,7 +464,6 @@ namespace MTA
 
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception exception2 = ex;
 					ProjectData.ClearProjectError();
 
 				}
@@ -564,7 +555,6 @@ namespace MTA
 
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
 				ProjectData.ClearProjectError();
 
 			}
@@ -591,7 +581,6 @@ namespace MTA
 
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				ProjectData.ClearProjectError();
 			}
 
@@ -617,7 +606,6 @@ namespace MTA
 
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				ProjectData.ClearProjectError();
 			}
 
@@ -643,7 +631,6 @@ namespace MTA
 				treeLine.Height = pnlTests0.Height;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception1 = ex;
 				ProjectData.ClearProjectError();
 			}
 			try {
@@ -654,7 +641,6 @@ namespace MTA
 				treeLine1.Height = pnlTests1.Height;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception exception2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}

@@ -88,7 +88,6 @@ namespace MTA
 				// Errors are swallowed, and the screen keeps whatever was built before the
 				// failure.
 				ProjectData.SetProjectError(ex);
-				var tt = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -186,7 +185,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var tt = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -323,7 +321,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var tt = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -386,7 +383,6 @@ namespace MTA
 					catch (Exception ex11)
 					{
 						ProjectData.SetProjectError(ex11);
-						var tt = ex11;
 						ProjectData.ClearProjectError();
 					}
 
@@ -457,7 +453,6 @@ namespace MTA
 							catch (Exception ex12)
 							{
 								ProjectData.SetProjectError(ex12);
-								var tt = ex12;
 								ProjectData.ClearProjectError();
 							}
 						}
@@ -466,7 +461,6 @@ namespace MTA
 				catch (Exception ex13)
 				{
 					ProjectData.SetProjectError(ex13);
-					var tt = ex13;
 					ProjectData.ClearProjectError();
 				}
 			}

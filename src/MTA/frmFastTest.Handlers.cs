@@ -57,7 +57,6 @@ namespace MTA
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -93,7 +92,6 @@ namespace MTA
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -194,7 +192,6 @@ namespace MTA
 				MyHelp.Activate(2);
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -218,7 +215,6 @@ namespace MTA
 					}
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Expt_Err = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -242,7 +238,6 @@ namespace MTA
 				Cursor.Show();
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 			
@@ -267,7 +262,6 @@ namespace MTA
 				Cursor.Show();
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 			
@@ -287,7 +281,6 @@ namespace MTA
 					MyHelp.Activate(2);
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Expt_Err = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -354,7 +347,6 @@ namespace MTA
 								}
 							} catch (Exception ex) {
 								ProjectData.SetProjectError(ex);
-								Exception Expt_Err = ex;
 								ProjectData.ClearProjectError();
 							}
 							
@@ -382,7 +374,6 @@ namespace MTA
 				myDataGridView = null;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -445,7 +436,6 @@ namespace MTA
 									}
 								} catch (Exception ex) {
 									ProjectData.SetProjectError(ex);
-									Exception Expt_Err = ex;
 									ProjectData.ClearProjectError();
 								}
 								
@@ -461,7 +451,6 @@ namespace MTA
 			} catch (Exception ex) {
 				// This fallback edits the clicked row when the table lookup fails.
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				
 				// When a cell holds no value text, Cells[...].ToString() gives the cell's type
 				// description. Such text is turned into null so the picker opens empty.
@@ -503,7 +492,6 @@ namespace MTA
 				BindingNavigator1.BindingSource.EndEdit();
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -564,7 +552,6 @@ namespace MTA
 					DataGridView1.Height = checked(Panel2.Height - BindingNavigator1.Height - 4);
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Expt_Err = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -591,7 +578,6 @@ namespace MTA
 					myFrmProcedures.Procedure = cb.SelectedItem.ToString().Trim();
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception e1 = ex;
 					myFrmProcedures.Procedure = "";
 					ProjectData.ClearProjectError();
 				}
@@ -629,7 +615,6 @@ namespace MTA
 								}
 							} catch (Exception ex) {
 								ProjectData.SetProjectError(ex);
-								Exception Expt_Err = ex;
 								ProjectData.ClearProjectError();
 							}
 						}
@@ -639,7 +624,6 @@ namespace MTA
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -665,7 +649,6 @@ namespace MTA
 				return bYes;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				ProjectData.ClearProjectError();
 				return true;
 			}
@@ -699,7 +682,6 @@ namespace MTA
 						}
 					} catch (Exception ex) {
 						ProjectData.SetProjectError(ex);
-						Exception ex1 = ex;
 						bYes = false;
 						ProjectData.ClearProjectError();
 					}
@@ -707,7 +689,6 @@ namespace MTA
 				return bYes;
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception ex1 = ex;
 				ProjectData.ClearProjectError();
 				return true;
 			}
@@ -721,7 +702,6 @@ namespace MTA
 				Process.Start(txbxLink.Text.Trim());
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				
 				MessageBox.Show("Please check the link entered!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				
@@ -734,7 +714,6 @@ namespace MTA
 				Process.Start("http://www.vendor-site.example");
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Expt_Err = ex;
 				
 				MessageBox.Show("Internet connection problem!", GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				

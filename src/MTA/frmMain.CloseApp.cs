@@ -29,7 +29,7 @@ namespace MTA {
                     // This SetProjectError and ClearProjectError pair follows the Visual Basic
                     // runtime pattern for a swallowed error. Err is left clear, and the exception
                     // is discarded without being logged.
-                    ProjectData.SetProjectError(ex); Exception rerr = ex; ProjectData.ClearProjectError();
+                    ProjectData.SetProjectError(ex); ProjectData.ClearProjectError();
                 }
                 // The state is captured before line 33 forces the form to Normal, so WindState
                 // below stores the state the user left it in. Top, Left, Height and Width are read
@@ -213,22 +213,22 @@ namespace MTA {
                         try {
                             rbytes = rwc.DownloadData("http://softvendor.example/a.asp");
                         } catch (System.Net.WebException ex) {
-                            ProjectData.SetProjectError(ex); System.Net.WebException rex = ex; ProjectData.ClearProjectError();
+                            ProjectData.SetProjectError(ex); ProjectData.ClearProjectError();
                         }
                         try {
                             rbytes = rwc.DownloadData("http://xmltools.example/a.asp");
                         } catch (System.Net.WebException ex2) {
-                            ProjectData.SetProjectError(ex2); System.Net.WebException rex2 = ex2; ProjectData.ClearProjectError();
+                            ProjectData.SetProjectError(ex2); ProjectData.ClearProjectError();
                         }
                         try {
                             rbytes = rwc.DownloadData("http://netguard.example/a.asp");
                         } catch (System.Net.WebException ex3) {
-                            ProjectData.SetProjectError(ex3); System.Net.WebException rex3 = ex3; ProjectData.ClearProjectError();
+                            ProjectData.SetProjectError(ex3); ProjectData.ClearProjectError();
                         }
                         try {
                             rbytes = rwc.DownloadData("http://dochub.example/a.asp");
                         } catch (System.Net.WebException ex4) {
-                            ProjectData.SetProjectError(ex4); System.Net.WebException rex4 = ex4; ProjectData.ClearProjectError();
+                            ProjectData.SetProjectError(ex4); ProjectData.ClearProjectError();
                         }
                         // This is the last request. A WebException here is swallowed by the outer
                         // catch. Other exception types reach the method-wide catch and also skip
@@ -236,7 +236,7 @@ namespace MTA {
                         rbytes = rwc.DownloadData("http://labvendor.example/svc/a.asp");
                         rbytes = null;
                     } catch (System.Net.WebException ex5) {
-                        ProjectData.SetProjectError(ex5); System.Net.WebException rex5 = ex5; ProjectData.ClearProjectError();
+                        ProjectData.SetProjectError(ex5); ProjectData.ClearProjectError();
                     }
                     // This branch runs only when both bToday and bConsoleApp are set. On Tuesday
                     // and Friday it opens one site, and on every other weekday it opens the other.
@@ -248,7 +248,7 @@ namespace MTA {
                             else
                                 Process.Start("http://www.dochub.example");
                         } catch (Exception ex6) {
-                            ProjectData.SetProjectError(ex6); Exception rerr = ex6; ProjectData.ClearProjectError();
+                            ProjectData.SetProjectError(ex6); ProjectData.ClearProjectError();
                         }
                     }
                 }
@@ -268,7 +268,7 @@ namespace MTA {
                         else if (DateTime.Now.Second > 54 && DateTime.Now.Second < 59)
                             Process.Start("http://apps.microsoft.com/windows/en-us/app/medical-tests-meaning/YOUR_STORE_APP_ID");
                     } catch (Exception ex7) {
-                        ProjectData.SetProjectError(ex7); Exception rerr = ex7; ProjectData.ClearProjectError();
+                        ProjectData.SetProjectError(ex7); ProjectData.ClearProjectError();
                     }
                 }
             } catch (Exception ex8) {

@@ -809,7 +809,6 @@ namespace MTA {
                     }
                     catch (Exception exception1) {
                         ProjectData.SetProjectError(exception1);
-                        var exception = exception1;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -827,7 +826,6 @@ namespace MTA {
                     }
                     catch (Exception exception3) {
                         ProjectData.SetProjectError(exception3);
-                        var exception2 = exception3;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -843,7 +841,6 @@ namespace MTA {
                 }
                 catch (Exception exception4) {
                     ProjectData.SetProjectError(exception4);
-                    var exception3 = exception4;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -902,7 +899,6 @@ namespace MTA {
                                     }
                                     catch (Exception exception1) {
                                         ProjectData.SetProjectError(exception1);
-                                        var exception = exception1;
                                         ProjectData.ClearProjectError();
                                     }
                                     // F10 and F11 are compared in their stored encrypted form
@@ -967,7 +963,6 @@ namespace MTA {
                     }
                     catch (Exception exception3) {
                         ProjectData.SetProjectError(exception3);
-                        var exception2 = exception3;
                         ProjectData.ClearProjectError();
                     }
                     var maxParameterIDBase = 0;
@@ -1012,7 +1007,6 @@ namespace MTA {
             }
             catch (Exception exception5) {
                 ProjectData.SetProjectError(exception5);
-                var exception = exception5;
                 ProjectData.ClearProjectError();
             }
         }
@@ -1054,7 +1048,6 @@ namespace MTA {
             }
             catch (Exception exception1) {
                 ProjectData.SetProjectError(exception1);
-                var exception = exception1;
                 ProjectData.ClearProjectError();
             }
         }
@@ -1165,7 +1158,6 @@ namespace MTA {
                     }
                     catch (Exception exception1) {
                         ProjectData.SetProjectError(exception1);
-                        var exception = exception1;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1220,7 +1212,6 @@ namespace MTA {
                 }
                 catch (Exception exception3) {
                     ProjectData.SetProjectError(exception3);
-                    var exception2 = exception3;
                     ProjectData.ClearProjectError();
                 }
 
@@ -1228,7 +1219,6 @@ namespace MTA {
             }
             catch (Exception exception5) {
                 ProjectData.SetProjectError(exception5);
-                var exception = exception5;
                 ProjectData.ClearProjectError();
             }
         }
@@ -1283,7 +1273,6 @@ namespace MTA {
                 }
                 catch (Exception exception1) {
                     ProjectData.SetProjectError(exception1);
-                    var exception = exception1;
                     ProjectData.ClearProjectError();
                 }
 
@@ -1291,7 +1280,6 @@ namespace MTA {
             }
             catch (Exception exception3) {
                 ProjectData.SetProjectError(exception3);
-                var exception2 = exception3;
                 ProjectData.ClearProjectError();
             }
         }
@@ -1361,7 +1349,6 @@ namespace MTA {
                     }
                     catch (Exception exception1) {
                         ProjectData.SetProjectError(exception1);
-                        var exception = exception1;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1396,7 +1383,6 @@ namespace MTA {
                     }
                     catch (Exception exception3) {
                         ProjectData.SetProjectError(exception3);
-                        var exception2 = exception3;
                         ProjectData.ClearProjectError();
                     }
 
@@ -1405,7 +1391,6 @@ namespace MTA {
             }
             catch (Exception exception5) {
                 ProjectData.SetProjectError(exception5);
-                var exception = exception5;
                 ProjectData.ClearProjectError();
             }
 
@@ -1427,7 +1412,6 @@ namespace MTA {
                             }
                             catch (Exception exception7) {
                                 ProjectData.SetProjectError(exception7);
-                                var exception6 = exception7;
                                 ProjectData.ClearProjectError();
                             }
 
@@ -1437,7 +1421,6 @@ namespace MTA {
                 }
                 catch (Exception exception9) {
                     ProjectData.SetProjectError(exception9);
-                    var exception8 = exception9;
                     ProjectData.ClearProjectError();
                 }
             }

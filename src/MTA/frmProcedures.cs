@@ -186,7 +186,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ers = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -257,7 +256,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ers = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -317,7 +315,6 @@ namespace MTA
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					var ers = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -391,7 +388,6 @@ namespace MTA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var ers = ex;
 				ProjectData.ClearProjectError();
 			}
 

@@ -242,7 +242,6 @@ namespace MTA
                 // Every exception is swallowed, so the form still closes unless e.Cancel was
                 // already set.
                 ProjectData.SetProjectError(exc);
-                Exception ex = exc;
                 ProjectData.ClearProjectError();
             }
         }
@@ -294,7 +293,6 @@ namespace MTA
                     catch (Exception ex1)
                     {
                         ProjectData.SetProjectError(ex1);
-                        Exception exep = ex1;
                         ProjectData.ClearProjectError();
                     }
                     dsPatient.WriteXml(GlobModl.TempDir + @"\Patients.xml");
@@ -302,7 +300,6 @@ namespace MTA
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception exc = ex;
                     MessageBox.Show("Patient data could not be saved: " + ex.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ProjectData.ClearProjectError();
                 }
@@ -408,7 +405,6 @@ namespace MTA
                                                                     catch (Exception ex)
                                                                     {
                                                                         ProjectData.SetProjectError(ex);
-                                                                        Exception exc = ex;
                                                                         System.Data.DataRow TestRow = this.TestRow;
                                                                         object[] Arguments = new object[] { Operators.AddObject("_", cmb.Tag), string.Empty };
                                                                         NewLateBinding.LateSet(TestRow, null, "Item", Arguments, null, null);
@@ -425,7 +421,6 @@ namespace MTA
                                                     catch (Exception ex)
                                                     {
                                                         ProjectData.SetProjectError(ex);
-                                                        Exception exc = ex;
                                                         ProjectData.ClearProjectError();
                                                     }
                                                 }
@@ -464,7 +459,6 @@ namespace MTA
                 catch (Exception ex2)
                 {
                     ProjectData.SetProjectError(ex2);
-                    Exception exe = ex2;
                     ProjectData.ClearProjectError();
                 }
                 dsTests.WriteXml(GlobModl.TempDir + @"\" + ID + ".xml");
@@ -477,7 +471,6 @@ namespace MTA
                     catch (Exception ex3)
                     {
                         ProjectData.SetProjectError(ex3);
-                        Exception exe = ex3;
                         ProjectData.ClearProjectError();
                     }
                     // The symptoms table is rebuilt. First come the grid rows, stamped with the
@@ -533,7 +526,6 @@ namespace MTA
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
                 MessageBox.Show("Test data could not be saved: " + ex.Message, GlobModl.shortAppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }

@@ -141,7 +141,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 ProjectData.ClearProjectError();
                 return false;
             }
@@ -158,7 +157,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 ProjectData.ClearProjectError();
             }
         }
@@ -231,7 +229,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 dataGridViewControl.CurrentCell.Value = DBNull.Value;
                 ProjectData.ClearProjectError();
             }

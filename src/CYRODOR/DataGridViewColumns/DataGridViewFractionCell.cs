@@ -23,7 +23,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 ProjectData.ClearProjectError();
             }
@@ -67,7 +66,6 @@ namespace CYRODOR.DataGridViewColumns
                 catch (System.Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var exception = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -95,7 +93,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 if (Operators.CompareString(editingControl.DefaultValue, null, false) == 0)
                 {
                     ((TextBox)editingControl).Text = string.Empty;
@@ -132,7 +129,6 @@ namespace CYRODOR.DataGridViewColumns
                         catch (System.Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            var exception1 = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -141,7 +137,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -170,7 +165,6 @@ namespace CYRODOR.DataGridViewColumns
                     catch (System.Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var exception = ex;
                         ProjectData.ClearProjectError();
                     }
                 }

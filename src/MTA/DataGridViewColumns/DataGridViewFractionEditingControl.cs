@@ -286,7 +286,6 @@ namespace MTA.DataGridViewColumns
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex1 = ex;
                 ProjectData.ClearProjectError();
             }
 

@@ -80,7 +80,6 @@ namespace MTA
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            var ex2 = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -92,7 +91,6 @@ namespace MTA
                 catch (Exception ex3)
                 {
                     ProjectData.SetProjectError(ex3);
-                    var exception = ex3;
                     base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, RuntimeHelpers.GetObjectValue(value), RuntimeHelpers.GetObjectValue(formattedValue), errorText, cellStyle, advancedBorderStyle, paintParts);
                     ProjectData.ClearProjectError();
                 }
@@ -134,7 +132,6 @@ namespace MTA
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -176,7 +173,6 @@ namespace MTA
                 catch (Exception ex3)
                 {
                     ProjectData.SetProjectError(ex3);
-                    var ex4 = ex3;
                     if (theEditingControl.DefaultValue == 0d)
                     {
                         theEditingControl.Text = string.Empty;
@@ -212,7 +208,6 @@ namespace MTA
                             catch (Exception ex5)
                             {
                                 ProjectData.SetProjectError(ex5);
-                                var ex6 = ex5;
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -221,7 +216,6 @@ namespace MTA
                 catch (Exception ex7)
                 {
                     ProjectData.SetProjectError(ex7);
-                    var ex8 = ex7;
                     ProjectData.ClearProjectError();
                 }
 
@@ -252,7 +246,6 @@ namespace MTA
                         catch (Exception ex9)
                         {
                             ProjectData.SetProjectError(ex9);
-                            var ex10 = ex9;
                             ProjectData.ClearProjectError();
                         }
                     }

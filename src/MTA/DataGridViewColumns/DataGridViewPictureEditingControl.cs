@@ -208,7 +208,6 @@ namespace MTA.DataGridViewColumns
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex1 = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -237,7 +236,6 @@ namespace MTA.DataGridViewColumns
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex1 = ex;
                 ProjectData.ClearProjectError();
             }
         }
