@@ -1037,13 +1037,13 @@ namespace CYRODOR.DataGridViewColumns
                     Combo cb = (Combo)box.Parent;
                     DataGridView dg = (DataGridView)cb.Parent.Parent;
                     if (string.IsNullOrEmpty(cb.Value))
-                        ((ComboBox)this.box).Text = this.box.queryRowList(string.Empty, dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
+                        this.box.Text = this.box.queryRowList(string.Empty, dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
                     else
                     {
                         if (Versioned.IsNumeric(cb.Value))
-                            ((ComboBox)this.box).Text = this.box.queryRowList(cb.Value.ToString(), dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
+                            this.box.Text = this.box.queryRowList(cb.Value.ToString(), dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
                         else
-                            ((ComboBox)this.box).Text = this.box.queryRowList("'" + cb.Value.ToString() + "'", dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
+                            this.box.Text = this.box.queryRowList("'" + cb.Value.ToString() + "'", dg.CurrentCell.RowIndex, this.box.Tbl, null, null, true).Text;
                     }
                 }
             }

@@ -78,16 +78,16 @@ namespace CYRODOR.DataGridViewColumns
                 {
                     if (Operators.CompareString(editingControl.DefaultValue, null, false) == 0)
                     {
-                        ((TextBox)editingControl).Text = string.Empty;
+                        editingControl.Text = string.Empty;
                     }
                     else
                     {
-                        ((TextBox)editingControl).Text = editingControl.DefaultValue;
+                        editingControl.Text = editingControl.DefaultValue;
                     }
                 }
                 else
                 {
-                    ((TextBox)editingControl).Text = Conversions.ToString(this.GetValue(rowIndex));
+                    editingControl.Text = Conversions.ToString(this.GetValue(rowIndex));
                 }
             }
             catch (System.Exception ex)
@@ -95,11 +95,11 @@ namespace CYRODOR.DataGridViewColumns
                 ProjectData.SetProjectError(ex);
                 if (Operators.CompareString(editingControl.DefaultValue, null, false) == 0)
                 {
-                    ((TextBox)editingControl).Text = string.Empty;
+                    editingControl.Text = string.Empty;
                 }
                 else
                 {
-                    ((TextBox)editingControl).Text = editingControl.DefaultValue;
+                    editingControl.Text = editingControl.DefaultValue;
                 }
 
                 ProjectData.ClearProjectError();

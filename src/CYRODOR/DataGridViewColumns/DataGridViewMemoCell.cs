@@ -179,7 +179,7 @@ namespace CYRODOR.DataGridViewColumns
             // to read.
             get
             {
-                return (object)(string.Empty);
+                return string.Empty;
             }
         }
 

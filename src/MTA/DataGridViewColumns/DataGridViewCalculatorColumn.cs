@@ -149,7 +149,7 @@ namespace MTA.DataGridViewColumns
 		/// never passes through the CellTemplate setter check.
 		/// </summary>
 		public DataGridViewCalculatorColumn()
-        : base((DataGridViewCell)(new DataGridViewCalculatorCell()))
+        : base(new DataGridViewCalculatorCell())
 		{
 			// Set through the property so the new box gets its handlers attached. Writing _box
 			// here would leave every forwarded event silent.

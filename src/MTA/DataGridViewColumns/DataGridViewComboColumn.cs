@@ -44,7 +44,7 @@ namespace MTA.DataGridViewColumns
                     var loopTo = __ENCList.Count - 1;
                     for (int i = 0; i <= loopTo; i++)
                     {
-                        var wr = (WeakReference)__ENCList[i];
+                        var wr = __ENCList[i];
                         if (wr.IsAlive)
                         {
                             // Copies only when an earlier slot was freed, keeping live entries in
@@ -220,7 +220,7 @@ namespace MTA.DataGridViewColumns
         /// <summary>
         /// The base receives a DataGridViewComboCell as the initial cell template.
         /// </summary>
-        public DataGridViewComboColumn() : base((DataGridViewCell)new DataGridViewComboCell())
+        public DataGridViewComboColumn() : base(new DataGridViewComboCell())
         {
             __ENCAddToList(this);
             // Assigned through the property rather than the field, so the forwarding handlers get

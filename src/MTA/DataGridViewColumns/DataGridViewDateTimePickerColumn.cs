@@ -48,7 +48,7 @@ namespace MTA.DataGridViewColumns
 		/// The base receives a new picker cell as the initial CellTemplate, so the column never
 		/// starts with a null template.
 		/// </summary>
-		public DataGridViewDateTimePickerColumn() : base((DataGridViewCell)(new DataGridViewDateTimePickerCell()))
+		public DataGridViewDateTimePickerColumn() : base(new DataGridViewDateTimePickerCell())
 		{
 			// Assigned through the `box` property, not the `_box` field, so the setter attaches
 			// all forwarding handlers. Writing the field directly would leave every event below

@@ -86,7 +86,7 @@ namespace MTA
 
                     // The cell still passes the raw value on and only swaps in the built text as
                     // the formatted value.
-                    base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, RuntimeHelpers.GetObjectValue(value), (object)theString, errorText, cellStyle, advancedBorderStyle, paintParts);
+                    base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, RuntimeHelpers.GetObjectValue(value), theString, errorText, cellStyle, advancedBorderStyle, paintParts);
                 }
                 catch (Exception ex3)
                 {

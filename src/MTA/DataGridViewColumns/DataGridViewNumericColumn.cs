@@ -789,7 +789,7 @@ namespace MTA.DataGridViewColumns
 		/// <summary>
 		/// The numeric cell is handed to the base as the column's cell template.
 		/// </summary>
-		public DataGridViewNumericColumn() : base((DataGridViewCell) new DataGridViewNumericCell())
+		public DataGridViewNumericColumn() : base(new DataGridViewNumericCell())
 		{
 			// The box is assigned through the property, not the field, so that the forwarding
 			// subscriptions are made.

@@ -52,7 +52,7 @@ namespace MTA.DataGridViewColumns {
         /// <summary>
         /// The new cell becomes the template that the grid copies for each row of this column.
         /// </summary>
-        public DataGridViewPictureColumn(): base((DataGridViewCell) new DataGridViewPictureCell())
+        public DataGridViewPictureColumn(): base(new DataGridViewPictureCell())
         {
             // This goes through the box property rather than the field, so the new PictureBox is
             // subscribed to all forwarded events from the start.
@@ -239,7 +239,7 @@ namespace MTA.DataGridViewColumns {
                 // Combine returns the other argument when one side is null, so the first
                 // subscription simply stores the delegate, and adding null leaves the list
                 // unchanged.
-                ClickEvent = (ClickEventHandler) System.Delegate.Combine((Delegate) ClickEvent, (Delegate) value);
+                ClickEvent = (ClickEventHandler) System.Delegate.Combine(ClickEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
@@ -248,7 +248,7 @@ namespace MTA.DataGridViewColumns {
             {
                 // Remove leaves the list unchanged when the handler is not subscribed, and returns
                 // null when the last handler is removed.
-                ClickEvent = (ClickEventHandler) System.Delegate.Remove((Delegate) ClickEvent, (Delegate) value);
+                ClickEvent = (ClickEventHandler) System.Delegate.Remove(ClickEvent, value);
             }
         }
 
@@ -263,14 +263,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                DoubleClickEvent = (DoubleClickEventHandler) System.Delegate.Combine((Delegate) DoubleClickEvent, (Delegate) value);
+                DoubleClickEvent = (DoubleClickEventHandler) System.Delegate.Combine(DoubleClickEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                DoubleClickEvent = (DoubleClickEventHandler) System.Delegate.Remove((Delegate) DoubleClickEvent, (Delegate) value);
+                DoubleClickEvent = (DoubleClickEventHandler) System.Delegate.Remove(DoubleClickEvent, value);
             }
         }
 
@@ -284,14 +284,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                boxEnterEvent = (boxEnterEventHandler) System.Delegate.Combine((Delegate) boxEnterEvent, (Delegate) value);
+                boxEnterEvent = (boxEnterEventHandler) System.Delegate.Combine(boxEnterEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                boxEnterEvent = (boxEnterEventHandler) System.Delegate.Remove((Delegate) boxEnterEvent, (Delegate) value);
+                boxEnterEvent = (boxEnterEventHandler) System.Delegate.Remove(boxEnterEvent, value);
             }
         }
 
@@ -302,14 +302,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                GotFocusEvent = (GotFocusEventHandler) System.Delegate.Combine((Delegate) GotFocusEvent, (Delegate) value);
+                GotFocusEvent = (GotFocusEventHandler) System.Delegate.Combine(GotFocusEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                GotFocusEvent = (GotFocusEventHandler) System.Delegate.Remove((Delegate) GotFocusEvent, (Delegate) value);
+                GotFocusEvent = (GotFocusEventHandler) System.Delegate.Remove(GotFocusEvent, value);
             }
         }
 
@@ -320,14 +320,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                LeaveEvent = (LeaveEventHandler) System.Delegate.Combine((Delegate) LeaveEvent, (Delegate) value);
+                LeaveEvent = (LeaveEventHandler) System.Delegate.Combine(LeaveEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                LeaveEvent = (LeaveEventHandler) System.Delegate.Remove((Delegate) LeaveEvent, (Delegate) value);
+                LeaveEvent = (LeaveEventHandler) System.Delegate.Remove(LeaveEvent, value);
             }
         }
 
@@ -338,14 +338,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                LostFocusEvent = (LostFocusEventHandler) System.Delegate.Combine((Delegate) LostFocusEvent, (Delegate) value);
+                LostFocusEvent = (LostFocusEventHandler) System.Delegate.Combine(LostFocusEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                LostFocusEvent = (LostFocusEventHandler) System.Delegate.Remove((Delegate) LostFocusEvent, (Delegate) value);
+                LostFocusEvent = (LostFocusEventHandler) System.Delegate.Remove(LostFocusEvent, value);
             }
         }
         private LostFocusEventHandler LostFocusEvent;
@@ -355,14 +355,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseDownEvent = (MouseDownEventHandler) System.Delegate.Combine((Delegate) MouseDownEvent, (Delegate) value);
+                MouseDownEvent = (MouseDownEventHandler) System.Delegate.Combine(MouseDownEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseDownEvent = (MouseDownEventHandler) System.Delegate.Remove((Delegate) MouseDownEvent, (Delegate) value);
+                MouseDownEvent = (MouseDownEventHandler) System.Delegate.Remove(MouseDownEvent, value);
             }
         }
 
@@ -373,14 +373,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseEnterEvent = (MouseEnterEventHandler) System.Delegate.Combine((Delegate) MouseEnterEvent, (Delegate) value);
+                MouseEnterEvent = (MouseEnterEventHandler) System.Delegate.Combine(MouseEnterEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseEnterEvent = (MouseEnterEventHandler) System.Delegate.Remove((Delegate) MouseEnterEvent, (Delegate) value);
+                MouseEnterEvent = (MouseEnterEventHandler) System.Delegate.Remove(MouseEnterEvent, value);
             }
         }
 
@@ -391,14 +391,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseHoverEvent = (MouseHoverEventHandler) System.Delegate.Combine((Delegate) MouseHoverEvent, (Delegate) value);
+                MouseHoverEvent = (MouseHoverEventHandler) System.Delegate.Combine(MouseHoverEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseHoverEvent = (MouseHoverEventHandler) System.Delegate.Remove((Delegate) MouseHoverEvent, (Delegate) value);
+                MouseHoverEvent = (MouseHoverEventHandler) System.Delegate.Remove(MouseHoverEvent, value);
             }
         }
 
@@ -409,14 +409,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseLeaveEvent = (MouseLeaveEventHandler) System.Delegate.Combine((Delegate) MouseLeaveEvent, (Delegate) value);
+                MouseLeaveEvent = (MouseLeaveEventHandler) System.Delegate.Combine(MouseLeaveEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseLeaveEvent = (MouseLeaveEventHandler) System.Delegate.Remove((Delegate) MouseLeaveEvent, (Delegate) value);
+                MouseLeaveEvent = (MouseLeaveEventHandler) System.Delegate.Remove(MouseLeaveEvent, value);
             }
         }
 
@@ -427,14 +427,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseMoveEvent = (MouseMoveEventHandler) System.Delegate.Combine((Delegate) MouseMoveEvent, (Delegate) value);
+                MouseMoveEvent = (MouseMoveEventHandler) System.Delegate.Combine(MouseMoveEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseMoveEvent = (MouseMoveEventHandler) System.Delegate.Remove((Delegate) MouseMoveEvent, (Delegate) value);
+                MouseMoveEvent = (MouseMoveEventHandler) System.Delegate.Remove(MouseMoveEvent, value);
             }
         }
 
@@ -445,14 +445,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseUpEvent = (MouseUpEventHandler) System.Delegate.Combine((Delegate) MouseUpEvent, (Delegate) value);
+                MouseUpEvent = (MouseUpEventHandler) System.Delegate.Combine(MouseUpEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseUpEvent = (MouseUpEventHandler) System.Delegate.Remove((Delegate) MouseUpEvent, (Delegate) value);
+                MouseUpEvent = (MouseUpEventHandler) System.Delegate.Remove(MouseUpEvent, value);
             }
         }
 
@@ -463,14 +463,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MouseWheelEvent = (MouseWheelEventHandler) System.Delegate.Combine((Delegate) MouseWheelEvent, (Delegate) value);
+                MouseWheelEvent = (MouseWheelEventHandler) System.Delegate.Combine(MouseWheelEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MouseWheelEvent = (MouseWheelEventHandler) System.Delegate.Remove((Delegate) MouseWheelEvent, (Delegate) value);
+                MouseWheelEvent = (MouseWheelEventHandler) System.Delegate.Remove(MouseWheelEvent, value);
             }
         }
 
@@ -484,14 +484,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                TextChangedEvent = (TextChangedEventHandler) System.Delegate.Combine((Delegate) TextChangedEvent, (Delegate) value);
+                TextChangedEvent = (TextChangedEventHandler) System.Delegate.Combine(TextChangedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                TextChangedEvent = (TextChangedEventHandler) System.Delegate.Remove((Delegate) TextChangedEvent, (Delegate) value);
+                TextChangedEvent = (TextChangedEventHandler) System.Delegate.Remove(TextChangedEvent, value);
             }
         }
 
@@ -502,14 +502,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                InvalidatedEvent = (InvalidatedEventHandler) System.Delegate.Combine((Delegate) InvalidatedEvent, (Delegate) value);
+                InvalidatedEvent = (InvalidatedEventHandler) System.Delegate.Combine(InvalidatedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                InvalidatedEvent = (InvalidatedEventHandler) System.Delegate.Remove((Delegate) InvalidatedEvent, (Delegate) value);
+                InvalidatedEvent = (InvalidatedEventHandler) System.Delegate.Remove(InvalidatedEvent, value);
             }
         }
 
@@ -520,14 +520,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                KeyDownEvent = (KeyDownEventHandler) System.Delegate.Combine((Delegate) KeyDownEvent, (Delegate) value);
+                KeyDownEvent = (KeyDownEventHandler) System.Delegate.Combine(KeyDownEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                KeyDownEvent = (KeyDownEventHandler) System.Delegate.Remove((Delegate) KeyDownEvent, (Delegate) value);
+                KeyDownEvent = (KeyDownEventHandler) System.Delegate.Remove(KeyDownEvent, value);
             }
         }
 
@@ -538,14 +538,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                KeyPressEvent = (KeyPressEventHandler) System.Delegate.Combine((Delegate) KeyPressEvent, (Delegate) value);
+                KeyPressEvent = (KeyPressEventHandler) System.Delegate.Combine(KeyPressEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                KeyPressEvent = (KeyPressEventHandler) System.Delegate.Remove((Delegate) KeyPressEvent, (Delegate) value);
+                KeyPressEvent = (KeyPressEventHandler) System.Delegate.Remove(KeyPressEvent, value);
             }
         }
 
@@ -556,14 +556,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                KeyUpEvent = (KeyUpEventHandler) System.Delegate.Combine((Delegate) KeyUpEvent, (Delegate) value);
+                KeyUpEvent = (KeyUpEventHandler) System.Delegate.Combine(KeyUpEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                KeyUpEvent = (KeyUpEventHandler) System.Delegate.Remove((Delegate) KeyUpEvent, (Delegate) value);
+                KeyUpEvent = (KeyUpEventHandler) System.Delegate.Remove(KeyUpEvent, value);
             }
         }
 
@@ -574,14 +574,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                LayoutEvent = (LayoutEventHandler) System.Delegate.Combine((Delegate) LayoutEvent, (Delegate) value);
+                LayoutEvent = (LayoutEventHandler) System.Delegate.Combine(LayoutEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                LayoutEvent = (LayoutEventHandler) System.Delegate.Remove((Delegate) LayoutEvent, (Delegate) value);
+                LayoutEvent = (LayoutEventHandler) System.Delegate.Remove(LayoutEvent, value);
             }
         }
 
@@ -592,14 +592,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                SizeChangedEvent = (SizeChangedEventHandler) System.Delegate.Combine((Delegate) SizeChangedEvent, (Delegate) value);
+                SizeChangedEvent = (SizeChangedEventHandler) System.Delegate.Combine(SizeChangedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                SizeChangedEvent = (SizeChangedEventHandler) System.Delegate.Remove((Delegate) SizeChangedEvent, (Delegate) value);
+                SizeChangedEvent = (SizeChangedEventHandler) System.Delegate.Remove(SizeChangedEvent, value);
             }
         }
 
@@ -610,14 +610,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                MoveEvent = (MoveEventHandler) System.Delegate.Combine((Delegate) MoveEvent, (Delegate) value);
+                MoveEvent = (MoveEventHandler) System.Delegate.Combine(MoveEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                MoveEvent = (MoveEventHandler) System.Delegate.Remove((Delegate) MoveEvent, (Delegate) value);
+                MoveEvent = (MoveEventHandler) System.Delegate.Remove(MoveEvent, value);
             }
         }
 
@@ -628,14 +628,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                RightToLeftChangedEvent = (RightToLeftChangedEventHandler) System.Delegate.Combine((Delegate) RightToLeftChangedEvent, (Delegate) value);
+                RightToLeftChangedEvent = (RightToLeftChangedEventHandler) System.Delegate.Combine(RightToLeftChangedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                RightToLeftChangedEvent = (RightToLeftChangedEventHandler) System.Delegate.Remove((Delegate) RightToLeftChangedEvent, (Delegate) value);
+                RightToLeftChangedEvent = (RightToLeftChangedEventHandler) System.Delegate.Remove(RightToLeftChangedEvent, value);
             }
         }
 
@@ -646,14 +646,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                ValidatedEvent = (ValidatedEventHandler) System.Delegate.Combine((Delegate) ValidatedEvent, (Delegate) value);
+                ValidatedEvent = (ValidatedEventHandler) System.Delegate.Combine(ValidatedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                ValidatedEvent = (ValidatedEventHandler) System.Delegate.Remove((Delegate) ValidatedEvent, (Delegate) value);
+                ValidatedEvent = (ValidatedEventHandler) System.Delegate.Remove(ValidatedEvent, value);
             }
         }
 
@@ -667,14 +667,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                ValidatingEvent = (ValidatingEventHandler) System.Delegate.Combine((Delegate) ValidatingEvent, (Delegate) value);
+                ValidatingEvent = (ValidatingEventHandler) System.Delegate.Combine(ValidatingEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                ValidatingEvent = (ValidatingEventHandler) System.Delegate.Remove((Delegate) ValidatingEvent, (Delegate) value);
+                ValidatingEvent = (ValidatingEventHandler) System.Delegate.Remove(ValidatingEvent, value);
             }
         }
 
@@ -685,14 +685,14 @@ namespace MTA.DataGridViewColumns {
             [DebuggerNonUserCode()]
             add
             {
-                VisibleChangedEvent = (VisibleChangedEventHandler) System.Delegate.Combine((Delegate) VisibleChangedEvent, (Delegate) value);
+                VisibleChangedEvent = (VisibleChangedEventHandler) System.Delegate.Combine(VisibleChangedEvent, value);
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             remove
             {
-                VisibleChangedEvent = (VisibleChangedEventHandler) System.Delegate.Remove((Delegate) VisibleChangedEvent, (Delegate) value);
+                VisibleChangedEvent = (VisibleChangedEventHandler) System.Delegate.Remove(VisibleChangedEvent, value);
             }
         }
 
