@@ -23,7 +23,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 ProjectData.ClearProjectError();
             }
@@ -67,7 +66,6 @@ namespace CYRODOR.DataGridViewColumns
                 catch (System.Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var exception = ex;
                     ProjectData.ClearProjectError();
                 }
             }
@@ -80,29 +78,28 @@ namespace CYRODOR.DataGridViewColumns
                 {
                     if (Operators.CompareString(editingControl.DefaultValue, null, false) == 0)
                     {
-                        ((TextBox)editingControl).Text = string.Empty;
+                        editingControl.Text = string.Empty;
                     }
                     else
                     {
-                        ((TextBox)editingControl).Text = editingControl.DefaultValue;
+                        editingControl.Text = editingControl.DefaultValue;
                     }
                 }
                 else
                 {
-                    ((TextBox)editingControl).Text = Conversions.ToString(this.GetValue(rowIndex));
+                    editingControl.Text = Conversions.ToString(this.GetValue(rowIndex));
                 }
             }
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 if (Operators.CompareString(editingControl.DefaultValue, null, false) == 0)
                 {
-                    ((TextBox)editingControl).Text = string.Empty;
+                    editingControl.Text = string.Empty;
                 }
                 else
                 {
-                    ((TextBox)editingControl).Text = editingControl.DefaultValue;
+                    editingControl.Text = editingControl.DefaultValue;
                 }
 
                 ProjectData.ClearProjectError();
@@ -132,7 +129,6 @@ namespace CYRODOR.DataGridViewColumns
                         catch (System.Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            var exception1 = ex;
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -141,7 +137,6 @@ namespace CYRODOR.DataGridViewColumns
             catch (System.Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -170,7 +165,6 @@ namespace CYRODOR.DataGridViewColumns
                     catch (System.Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var exception = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
