@@ -203,41 +203,39 @@ namespace MTA
 						break;
 					var BR = new Button();
 					{
-						var withBlock = BR;
-						withBlock.Name = "btn" + dr[0].ToString();
+						BR.Name = "btn" + dr[0].ToString();
 						// Columns are read by position: 0 is the ID, 1 the weight and 2 the name.
 						// Changing the column order breaks the buttons and bars.
-						withBlock.Text = dr[2].ToString();
-						withBlock.AutoSize = false;
-						withBlock.Left = 5;
+						BR.Text = dr[2].ToString();
+						BR.AutoSize = false;
+						BR.Left = 5;
 						// Index mode starts the rows 20 px lower to leave room above them.
-						withBlock.Top = (allDisorders ? 40 : 20) + 24 * (n - 1);
-						withBlock.Height = 23;
-						withBlock.Width = TabPage1.Width - SystemInformation.VerticalScrollBarWidth - (allDisorders ? 10 : 66);
-						withBlock.FlatStyle = FlatStyle.Popup;
-						withBlock.ForeColor = Math.Round(n / 2d) == n / 2d ? Color.Black : Color.Blue;
+						BR.Top = (allDisorders ? 40 : 20) + 24 * (n - 1);
+						BR.Height = 23;
+						BR.Width = TabPage1.Width - SystemInformation.VerticalScrollBarWidth - (allDisorders ? 10 : 66);
+						BR.FlatStyle = FlatStyle.Popup;
+						BR.ForeColor = Math.Round(n / 2d) == n / 2d ? Color.Black : Color.Blue;
 						// Even rows get a lavender background and odd rows get the top panel
 						// image, giving alternating stripes.
 						if (Math.Round(n / 2d) == n / 2d)
 						{
-							withBlock.BackColor = Color.Lavender;
-							withBlock.ForeColor = Color.Black;
+							BR.BackColor = Color.Lavender;
+							BR.ForeColor = Color.Black;
 						}
 						else
 						{
-							withBlock.ForeColor = Color.Blue;
-							withBlock.BackgroundImage = My.MyProject.Forms.frmMain.pnlTop.BackgroundImage;
-							withBlock.BackgroundImageLayout = ImageLayout.Stretch;
+							BR.ForeColor = Color.Blue;
+							BR.BackgroundImage = My.MyProject.Forms.frmMain.pnlTop.BackgroundImage;
+							BR.BackgroundImageLayout = ImageLayout.Stretch;
 						}
-						withBlock.Click += btnClick;
+						BR.Click += btnClick;
 					}
 					TabPage1.Controls.Add(BR);
 
 					var pbc = new PictureBox();
 					{
-						var withBlock1 = pbc;
-						withBlock1.Name = "pcb" + dr[0].ToString();
-						withBlock1.Height = 21;
+						pbc.Name = "pcb" + dr[0].ToString();
+						pbc.Height = 21;
 						int wx = Conversions.ToInteger(dr[1].ToString());
 						if (n == 1)
 						{
@@ -254,18 +252,18 @@ namespace MTA
 						}
 						if (wx < 5)
 						{
-							withBlock1.Width = 5;
+							pbc.Width = 5;
 						}
 						else
 						{
-							withBlock1.Width = wx;
+							pbc.Width = wx;
 						}
-						withBlock1.Left = TabPage1.Width - SystemInformation.VerticalScrollBarWidth - 56;
+						pbc.Left = TabPage1.Width - SystemInformation.VerticalScrollBarWidth - 56;
 						// Each row is 24 px high. The bar sits 1 px below its 23 px button in
 						// index-free mode (20 + 24 × (n − 1)).
-						withBlock1.Top = 21 + 24 * (n - 1);
-						withBlock1.BackgroundImage = My.Resources.Resources.shtrikh;
-						withBlock1.BackgroundImageLayout = ImageLayout.Tile;
+						pbc.Top = 21 + 24 * (n - 1);
+						pbc.BackgroundImage = My.Resources.Resources.shtrikh;
+						pbc.BackgroundImageLayout = ImageLayout.Tile;
 					}
 					if (!allDisorders)
 					{
@@ -275,41 +273,38 @@ namespace MTA
 					{
 						BR.ForeColor = Color.DarkMagenta;
 						{
-							var withBlock2 = BR;
 							// Narrowing the button by 50 px makes room for the edit icon at +10
 							// and the delete icon at +36. Both offsets assume the button's Left is
 							// 5.
-							withBlock2.Width = withBlock2.Width - 50;
+							BR.Width = BR.Width - 50;
 						}
 
 						var pbe = new PictureBox();
 						{
-							var withBlock3 = pbe;
-							withBlock3.Text = "Edit";
-							withBlock3.Tag = dr[0].ToString();
-							withBlock3.Name = "pbe" + dr[0].ToString();
-							withBlock3.Height = 17;
-							withBlock3.Top = BR.Top + 3;
-							withBlock3.Left = BR.Width + 10;
-							withBlock3.Width = 17;
-							withBlock3.Image = My.MyProject.Forms.frmFastTest.PictureBox2.Image;
-							withBlock3.BackColor = Color.Transparent;
-							withBlock3.Click += pbeDisorderEditClick;
+							pbe.Text = "Edit";
+							pbe.Tag = dr[0].ToString();
+							pbe.Name = "pbe" + dr[0].ToString();
+							pbe.Height = 17;
+							pbe.Top = BR.Top + 3;
+							pbe.Left = BR.Width + 10;
+							pbe.Width = 17;
+							pbe.Image = My.MyProject.Forms.frmFastTest.PictureBox2.Image;
+							pbe.BackColor = Color.Transparent;
+							pbe.Click += pbeDisorderEditClick;
 						}
 						ToolTip1.SetToolTip(pbe, "Edit Disorder");
 						TabPage1.Controls.Add(pbe);
 						var pbx = new PictureBox();
 						{
-							var withBlock4 = pbx;
-							withBlock4.Tag = dr[0].ToString();
-							withBlock4.Name = "pbx" + dr[0].ToString();
-							withBlock4.Height = 10;
-							withBlock4.Top = BR.Top + 5;
-							withBlock4.Left = BR.Width + 36;
-							withBlock4.Width = 10;
-							withBlock4.Image = My.MyProject.Forms.frmFastTest.PictureBox1.Image;
-							withBlock4.BackColor = Color.Transparent;
-							withBlock4.Click += pbxDisorderDeleteClick;
+							pbx.Tag = dr[0].ToString();
+							pbx.Name = "pbx" + dr[0].ToString();
+							pbx.Height = 10;
+							pbx.Top = BR.Top + 5;
+							pbx.Left = BR.Width + 36;
+							pbx.Width = 10;
+							pbx.Image = My.MyProject.Forms.frmFastTest.PictureBox1.Image;
+							pbx.BackColor = Color.Transparent;
+							pbx.Click += pbxDisorderDeleteClick;
 						}
 						ToolTip1.SetToolTip(pbx, "Delete Disorder");
 						TabPage1.Controls.Add(pbx);

@@ -263,8 +263,7 @@ namespace MTA
 		private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			{
-				var withBlock = ListBox1;
-				withBlock.Items.Clear();
+				ListBox1.Items.Clear();
 				var Item = default(ComboboxItem);
 				Item = (ComboboxItem)ComboBox1.SelectedItem;
 				var De = default(IEnumerator);
@@ -297,7 +296,7 @@ namespace MTA
 											li = new ListViewItem();
 											li.Text = Proc;
 											li.ToolTipText = Proc;
-											withBlock.Items.Add(li);
+											ListBox1.Items.Add(li);
 										}
 									}
 								}

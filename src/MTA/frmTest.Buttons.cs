@@ -632,22 +632,19 @@ namespace MTA
                       if (mLbl == null)
                       {
                           mLbl = new System.Windows.Forms.Label();
-                          var lbl1 = mLbl;
-                          System.Windows.Forms.Label itm = lbl1;
                           // The units text comes from column F7 when conventional units are set,
                           // and from F10 otherwise. An empty range table throws and is swallowed.
-                          itm.Text = ((refRangeTable.Rows[0][Conversions.ToString(Interaction.IIf(GlobModl.UnitsTypeConventional, "F7", "F10"))]).ToString());
-                          lbl1.Name = "lblmsr" + newId;
-                          lbl1.Height = lblTest.Height;
-                          lbl1.Top = lblTest.Top;
-                          lbl1.Left = lblTest.Left + 270 - delta;
-                          lbl1.Width = 70;
-                          lbl1.BackColor = System.Drawing.Color.Transparent;
+                          mLbl.Text = ((refRangeTable.Rows[0][Conversions.ToString(Interaction.IIf(GlobModl.UnitsTypeConventional, "F7", "F10"))]).ToString());
+                          mLbl.Name = "lblmsr" + newId;
+                          mLbl.Height = lblTest.Height;
+                          mLbl.Top = lblTest.Top;
+                          mLbl.Left = lblTest.Left + 270 - delta;
+                          mLbl.Width = 70;
+                          mLbl.BackColor = System.Drawing.Color.Transparent;
                           this.ToolTip1.SetToolTip(mLbl, "Read About Units");
-                          lbl1.Click += this.lblClick;
-                          lbl1.MouseHover += this.lblMouseHover;
-                          lbl1.MouseLeave += this.lblMouseLeave;
-                          lbl1 = null;
+                          mLbl.Click += this.lblClick;
+                          mLbl.MouseHover += this.lblMouseHover;
+                          mLbl.MouseLeave += this.lblMouseLeave;
                           this_TabPage.Controls.Add(mLbl);
                       }
                       else
@@ -664,18 +661,16 @@ namespace MTA
                       if (box == null)
                       {
                           box = new NumericBox();
-                          var lbl1 = box;
-                          lbl1.Name = "txt" + newId;
+                          box.Name = "txt" + newId;
                           // The Tag must be the test ID, because txtbox_Leave passes it to
                           // DefineColorByValue.
-                          lbl1.Tag = (frmTpa.newID);
-                          lbl1.Height = lblTest.Height;
-                          lbl1.Top = lblTest.Top - 2;
-                          lbl1.Left = lblTest.Left + 210 - delta;
-                          lbl1.Width = 50;
-                          lbl1.TabIndex = 0;
-                          lbl1.PositiveOnly = true;
-                          lbl1 = null;
+                          box.Tag = (frmTpa.newID);
+                          box.Height = lblTest.Height;
+                          box.Top = lblTest.Top - 2;
+                          box.Left = lblTest.Left + 210 - delta;
+                          box.Width = 50;
+                          box.TabIndex = 0;
+                          box.PositiveOnly = true;
                           // Validated runs CrossUpdateBoxes, TextChanged marks the form updated,
                           // and Leave recolours the box against the ranges.
                           box.Validated += this.CrossUpdateBoxes;
@@ -707,20 +702,17 @@ namespace MTA
                           if (chkBox1 == null)
                           {
                               chkBox1 = new System.Windows.Forms.CheckBox();
-                              var box = chkBox1;
-                              box.Text = "Positive";
-                              box.Name = ("chb" + newId);
-                              box.Tag = (frmTpa.newID);
-                              box.Height = lblTest.Height + 4;
-                              box.Top = lblTest.Top - 2;
-                              box.Left = lblTest.Left + 210 - delta;
-                              box.Width = 100;
-                              box.TabIndex = 0;
-                              box.BackColor = System.Drawing.Color.Transparent;
-                              var chkBox2 = box;
-                              // A new box is unchecked, so this always starts transparent.
-                              chkBox2.BackColor = ((Color)(Interaction.IIf(box.Checked, Color.LightPink, Color.Transparent)));
-                              box = null;
+                              chkBox1.Text = "Positive";
+                              chkBox1.Name = ("chb" + newId);
+                              chkBox1.Tag = (frmTpa.newID);
+                              chkBox1.Height = lblTest.Height + 4;
+                              chkBox1.Top = lblTest.Top - 2;
+                              chkBox1.Left = lblTest.Left + 210 - delta;
+                              chkBox1.Width = 100;
+                              chkBox1.TabIndex = 0;
+                              chkBox1.BackColor = System.Drawing.Color.Transparent;
+                              // A new chkBox1 is unchecked, so this always starts transparent.
+                              chkBox1.BackColor = ((Color)(Interaction.IIf(chkBox1.Checked, Color.LightPink, Color.Transparent)));
                               chkBox1.Validated += this.CrossUpdateBoxes;
                               chkBox1.CheckedChanged += this.Box_ValueChanged;
                               chkBox1.KeyDown += this.CtrlKeyDown;
@@ -743,30 +735,28 @@ namespace MTA
                           if (box == null)
                           {
                               box = new ComboBox();
-                              var lbl1 = box;
-                              lbl1.Name = "cmb" + newId;
-                              lbl1.Tag = frmTpa.newID;
-                              lbl1.Height = lblTest.Height;
-                              lbl1.Top = lblTest.Top - 2;
-                              lbl1.Left = lblTest.Left + 210 - delta;
-                              lbl1.Width = 100;
-                              lbl1.TabIndex = 0;
-                              lbl1.Items.Add("Negative");
-                              lbl1.Items.Add("Positive");
+                              box.Name = "cmb" + newId;
+                              box.Tag = frmTpa.newID;
+                              box.Height = lblTest.Height;
+                              box.Top = lblTest.Top - 2;
+                              box.Left = lblTest.Left + 210 - delta;
+                              box.Width = 100;
+                              box.TabIndex = 0;
+                              box.Items.Add("Negative");
+                              box.Items.Add("Positive");
                               // The new procedure has no column in the test yet; Save would add it.
                               if (!TestRow.Table.Columns.Contains("_" + frmTpa.newID)) TestRow.Table.Columns.Add("_" + frmTpa.newID);
                               // The stored value "1" shows Positive and "-1" shows Negative.
                               // Anything else leaves the box blank, which colours it white.
                               if (TestRow["_" + frmTpa.newID].ToString() == "1")
                               {
-                                  lbl1.Text = "Positive";
+                                  box.Text = "Positive";
                               }
                               else if (TestRow["_" + frmTpa.newID].ToString() == "-1")
                               {
-                                  lbl1.Text = "Negative";
+                                  box.Text = "Negative";
                               }
-                              lbl1.BackColor = DefineColorByValue(frmTpa.newID, Conversions.ToString(lbl1.SelectedItem));
-                              lbl1 = null;
+                              box.BackColor = DefineColorByValue(frmTpa.newID, Conversions.ToString(box.SelectedItem));
                               box.Validated += this.CrossUpdateBoxes;
                               box.SelectedValueChanged += this.Box_ValueChanged;
                               box.KeyDown += this.CtrlKeyDown;
