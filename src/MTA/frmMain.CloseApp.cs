@@ -31,8 +31,8 @@ namespace MTA {
                     // is discarded without being logged.
                     ProjectData.SetProjectError(ex); ProjectData.ClearProjectError();
                 }
-                // The state is captured before line 33 forces the form to Normal, so WindState
-                // below stores the state the user left it in. Top, Left, Height and Width are read
+                // The state is captured before the form is forced to Normal, so WindState below
+                // stores the state the user left it in. Top, Left, Height and Width are read
                 // after the reset, so they record the restored bounds rather than the maximized or
                 // minimized ones.
                 WindowStateSaved = (int)this.WindowState;
@@ -119,13 +119,13 @@ namespace MTA {
                 Interaction.SaveSetting("MTA", "Positions", "FillStyleMainColor", Conversions.ToString(GlobModl.FillStyleMainColor));
                 Interaction.SaveSetting("MTA", "Options", "FillStyleSecondColor", Conversions.ToString(GlobModl.FillStyleSecondColor));
                 Interaction.SaveSetting("MTA", "Positions", "ChartTextColor", Conversions.ToString(GlobModl.ChartTextColor));
-                // Height, Width, Top and Left are taken after line 33, so they hold the
-                // normal-window bounds.
+                // Height, Width, Top and Left are taken after the form is set to Normal, so they
+                // hold the normal-window bounds.
                 Interaction.SaveSetting("MTA", "Positions", "frmHeight", Conversions.ToString(this.Height));
                 Interaction.SaveSetting("MTA", "Positions", "frmWidth", Conversions.ToString(this.Width));
                 Interaction.SaveSetting("MTA", "Positions", "ChartWindowHeight", Conversions.ToString(GlobModl.ChartWindowHeight));
                 Interaction.SaveSetting("MTA", "Positions", "ChartWindowWidth", Conversions.ToString(GlobModl.ChartWindowWidth));
-                // This stores the state captured on line 31, as its integer value, not the forced
+                // This stores the state captured before the reset, as its integer value, not the forced
                 // Normal state.
                 Interaction.SaveSetting("MTA", "Positions", "WindState", Conversions.ToString(WindowStateSaved));
                 Interaction.SaveSetting("MTA", "Positions", "WindTop", Conversions.ToString(Top));
@@ -204,8 +204,8 @@ namespace MTA {
                     Byte[] rbytes;
                     System.Net.WebClient rwc;
                     // The four requests after this one each catch their own WebException, so a
-                    // failure at one site does not stop the next. The fifth request on line 188
-                    // has no inner catch, so its failure falls straight to line 190. The
+                    // failure at one site does not stop the next. The fifth request has no inner
+                    // catch, so its failure falls straight to the outer catch. The
                     // downloaded bytes are never read, and only the requests themselves have an
                     // effect.
                     try {
@@ -232,7 +232,7 @@ namespace MTA {
                         }
                         // This is the last request. A WebException here is swallowed by the outer
                         // catch. Other exception types reach the method-wide catch and also skip
-                        // the browser step at line 193.
+                        // the browser step below.
                         rbytes = rwc.DownloadData("http://labvendor.example/svc/a.asp");
                         rbytes = null;
                     } catch (System.Net.WebException ex5) {
